@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace EEdit2.Tests
+{
+    /// <summary>
+    /// The one main window of the test run, driven the way its menus drive it.
+    /// </summary>
+    static class App
+    {
+        static Form1 form;
+
+        public static Form1 Form
+        {
+            get
+            {
+                if (form == null)
+                {
+                    form = new Form1(new string[0]);
+                    form.initDelegates();
+                    form.Show();
+                    Application.DoEvents();
+                }
+                return form;
+            }
+        }
+
+        public static object Call(string name, params object[] args)
+        {
+            MethodInfo m = typeof(Form1).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            try
+            {
+                return m.Invoke(Form, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        public static T Field<T>(string name)
+        {
+            return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+        }
+
+        public static void Menu(string item)
+        {
+            Call(item + "ToolStripMenuItem_Click", null, EventArgs.Empty);
+        }
+
+        public static TabControl Tabs
+        {
+            get { return Field<TabControl>("tcTop"); }
+        }
+
+        /// <summary>Opens a file as File &gt; Open does after its dialog.</summary>
+        public static void Open(string path)
+        {
+            Form1.filename = path;
+            Call("readDataFile");
+        }
+
+        public static byte[] Save(string path)
+        {
+            Form1.filename = path;
+            Menu("save");
+            return Read(path);
+        }
+
+        public static void Edit(bool on)
+        {
+            Call("updateReadOnly", on);
+        }
+
+        /// <summary>The bytes of a .dat file in the program's text format.</summary>
+        public static byte[] Read(string path)
+        {
+            return File.ReadAllLines(path).Skip(3)
+                .SelectMany(l => l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Skip(2))
+                .Select(w => Convert.ToByte(w, 16)).ToArray();
+        }
+
+        public static string Write(byte[] bytes, string name = "edid.dat")
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "eedit2-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string path = Path.Combine(dir, name);
+            List<string> lines = new List<string> { "EDID BYTES:", "0x", "--" };
+            for (int i = 0; i < bytes.Length; i += 16)
+                lines.Add(i.ToString("X4") + " | " + string.Join(" ", bytes.Skip(i).Take(16).Select(b => b.ToString("X2"))));
+            File.WriteAllLines(path, lines);
+            return path;
+        }
+
+        /// <summary>Sets byte 127 of each block so that the block sums to 0.</summary>
+        public static byte[] Checksummed(byte[] bytes)
+        {
+            for (int b = 0; b < bytes.Length / 128; b++)
+                bytes[b * 128 + 127] = (byte)(256 - bytes.Skip(b * 128).Take(127).Sum(x => x) & 0xFF);
+            return bytes;
+        }
+    }
+}
