@@ -1638,12 +1638,30 @@ namespace EEdit2
             }
         }
 
+        private FileSystemWatcher fileWatcher;
+
+        /// <summary>
+        /// Watches the current file for changes made outside, as the EnableWatcher setting says.
+        /// </summary>
         private void setUpWatcher()
         {
+            tearDownWatcher();
+            if (!persistentData.getBool("EnableWatcher") || filename.Equals(""))
+                return;
+            string path = Path.GetFullPath(filename);
+            fileWatcher = new FileSystemWatcher(Path.GetDirectoryName(path), Path.GetFileName(path));
+            fileWatcher.NotifyFilter = NotifyFilters.LastWrite | NotifyFilters.Size;
+            fileWatcher.Changed += new FileSystemEventHandler(watcher_Changed);
+            fileWatcher.EnableRaisingEvents = true;
         }
 
         private void tearDownWatcher()
         {
+            if (fileWatcher != null)
+            {
+                fileWatcher.Dispose();
+                fileWatcher = null;
+            }
         }
 
         public void initDelegates()

@@ -79,6 +79,50 @@ namespace EEdit2.Tests
             Call("updateReadOnly", on);
         }
 
+        /// <summary>
+        /// Once a form that fits shows (a dialog too), runs act on it and closes it.
+        /// </summary>
+        public static void WhenShown(Func<Form, bool> fits, Action<Form> act)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (fits(f))
+                    {
+                        timer.Stop();
+                        act(f);
+                        f.Close();
+                        return;
+                    }
+            };
+            timer.Start();
+        }
+
+        public static Button Button(Control parent, string text)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                Button b = c is Button && c.Text == text ? (Button)c : Button(c, text);
+                if (b != null)
+                    return b;
+            }
+            return null;
+        }
+
+        /// <summary>Pumps messages until done holds or the time runs out.</summary>
+        public static bool Wait(Func<bool> done, int milliseconds = 10000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            return done();
+        }
+
         /// <summary>The bytes of a .dat file in the program's text format.</summary>
         public static byte[] Read(string path)
         {
