@@ -246,7 +246,8 @@ namespace EEdit2
             // This must run as a separate pass before loading. Loading one box can change radio
             // buttons and fire handlers that reach the other boxes.
             foreach (Control c in list) ((baseGroupBox)c).dirty = true;
-            foreach (Control c in list) ((baseGroupBox)c).updateValues(b);
+            // An editor replaced while its descriptor box loads is disposed but still listed.
+            foreach (Control c in list) if (!c.IsDisposed) ((baseGroupBox)c).updateValues(b);
         }
 
         /// <summary>
@@ -1600,6 +1601,16 @@ namespace EEdit2
                 dirty = false;
 
                 updateDisplay(b);
+                loadGroupBox(b);
+            }
+            /// <summary>
+            /// Loads the editor from the descriptor's slot in b. An editor built while the buttons
+            /// were set starts clean, so it and its inner boxes are marked dirty first, or their
+            /// updateValues would return at once.
+            /// </summary>
+            private void loadGroupBox(Buffer b)
+            {
+                foreach (Control c in Util.findControlsOfType(Controls, new GroupBox(), false)) ((baseGroupBox)c).dirty = true;
 
                 foreach (Control c in Controls)
                 {
@@ -1729,16 +1740,23 @@ namespace EEdit2
                     gb.Location = P;
                     Controls.Add(gb);
 
-                    postBuild();
+                    // Sized as postBuild does; postBuild itself would hook the buttons' handlers
+                    // once more on every new editor.
+                    Size = Util.getControlSize(this) + new Size(Bld.padding, Bld.padding);
                 }
             }
             /// <summary>
             /// A radio click passes null, so the buttons are not reset from the bytes and only the
-            /// editor is swapped.
+            /// editor is swapped. The editor then shows this slot's bytes as last read or saved
+            /// (block 0 of Form1.data), so its boxes are never left empty.
             /// </summary>
             public override void rb_CheckedChanged(Object sender, EventArgs e)
             {
+                Buffer b = new Buffer();
+
                 updateDisplay(null);
+                Array.Copy(Form1.data, b.data, 128);
+                loadGroupBox(b);
             }
         }
 
