@@ -312,9 +312,10 @@ namespace EEdit2
                 b = setBit(b, 2, findCB(TAG_SG).Checked);
                 b = setBit(b, 1, findCB(TAG_SV).Checked);
 
-                // While the analog part is disabled (digital input selected), the mask is 0 and
-                // these bits are not claimed. When enabled, the mask 0x0F claims bits 3..0.
-                if (findCB(TAG_SS).Enabled)
+                // While this box is disabled (digital input selected), the mask is 0 and these
+                // bits are not claimed. When enabled, the mask 0x0F claims bits 3..0. The check
+                // boxes' own Enabled follows edit mode, so it says nothing about the input type.
+                if (Enabled)
                     ret.mask[OFFSET] = 0x0f;
                 else
                     ret.mask[OFFSET] = 0x0;
@@ -576,8 +577,8 @@ namespace EEdit2
                 postBuild();
             }
             /// <summary>
-            /// Writes bit 7 from the Digital button. The mask grows to 0x81 only when the DFP check
-            /// box is enabled, so bit 0 is not claimed in other cases.
+            /// Writes bit 7 from the Digital button. The mask grows to 0x81 only for digital input,
+            /// so bit 0 is not claimed in other cases.
             /// </summary>
             public override Buffer updateData()
             {
@@ -590,11 +591,8 @@ namespace EEdit2
                 // analog boxes supply bits 6..0 through their own updateData.
                 if (findRB(TAG_DIG).Checked)
                 {
-                    if (findCB(TAG_DFP).Enabled)
-                    {
-                        b = setBit(b, 0x1, findCB(TAG_DFP).Checked);
-                        ret.mask[OFFSET] = 0x81;
-                    }
+                    b = setBit(b, 0x1, findCB(TAG_DFP).Checked);
+                    ret.mask[OFFSET] = 0x81;
                 }
                 else
                 {
