@@ -2198,7 +2198,7 @@ namespace EEdit2
                 P = new Point(2 * Bld.padding, 2 * Bld.padding);
                 w = Util.MeasureDisplayStringWidth(CreateGraphics(), "8888888888888", Font);
                 tb = Util.GTB(P, w, TAG_SN, GTextBox.StringBase.STR_NONE, 0, 0, HorizontalAlignment.Left);
-                tb.MaxValue = 13.0;
+                tb.MaxLength = 13;
                 Controls.Add(tb);
 
                 postBuild();
@@ -2283,7 +2283,7 @@ namespace EEdit2
                 P = new Point(2 * Bld.padding, 2 * Bld.padding);
                 w = Util.MeasureDisplayStringWidth(CreateGraphics(), "8888888888888", Font);
                 tb = Util.GTB(P, w, TAG_SN, GTextBox.StringBase.STR_NONE, 0, 0, HorizontalAlignment.Left);
-                tb.MaxValue = 13.0;
+                tb.MaxLength = 13;
                 Controls.Add(tb);
 
                 postBuild();
