@@ -246,7 +246,8 @@ namespace EEdit2
             // This must run as a separate pass before loading. Loading one box can change radio
             // buttons and fire handlers that reach the other boxes.
             foreach (Control c in list) ((baseGroupBox)c).dirty = true;
-            foreach (Control c in list) ((baseGroupBox)c).updateValues(b);
+            // An editor replaced while its descriptor box loads is disposed but still listed.
+            foreach (Control c in list) if (!c.IsDisposed) ((baseGroupBox)c).updateValues(b);
         }
 
         /// <summary>
@@ -311,9 +312,10 @@ namespace EEdit2
                 b = setBit(b, 2, findCB(TAG_SG).Checked);
                 b = setBit(b, 1, findCB(TAG_SV).Checked);
 
-                // While the analog part is disabled (digital input selected), the mask is 0 and
-                // these bits are not claimed. When enabled, the mask 0x0F claims bits 3..0.
-                if (findCB(TAG_SS).Enabled)
+                // While this box is disabled (digital input selected), the mask is 0 and these
+                // bits are not claimed. When enabled, the mask 0x0F claims bits 3..0. The check
+                // boxes' own Enabled follows edit mode, so it says nothing about the input type.
+                if (Enabled)
                     ret.mask[OFFSET] = 0x0f;
                 else
                     ret.mask[OFFSET] = 0x0;
@@ -575,8 +577,8 @@ namespace EEdit2
                 postBuild();
             }
             /// <summary>
-            /// Writes bit 7 from the Digital button. The mask grows to 0x81 only when the DFP check
-            /// box is enabled, so bit 0 is not claimed in other cases.
+            /// Writes bit 7 from the Digital button. The mask grows to 0x81 only for digital input,
+            /// so bit 0 is not claimed in other cases.
             /// </summary>
             public override Buffer updateData()
             {
@@ -589,11 +591,8 @@ namespace EEdit2
                 // analog boxes supply bits 6..0 through their own updateData.
                 if (findRB(TAG_DIG).Checked)
                 {
-                    if (findCB(TAG_DFP).Enabled)
-                    {
-                        b = setBit(b, 0x1, findCB(TAG_DFP).Checked);
-                        ret.mask[OFFSET] = 0x81;
-                    }
+                    b = setBit(b, 0x1, findCB(TAG_DFP).Checked);
+                    ret.mask[OFFSET] = 0x81;
                 }
                 else
                 {
@@ -1600,6 +1599,16 @@ namespace EEdit2
                 dirty = false;
 
                 updateDisplay(b);
+                loadGroupBox(b);
+            }
+            /// <summary>
+            /// Loads the editor from the descriptor's slot in b. An editor built while the buttons
+            /// were set starts clean, so it and its inner boxes are marked dirty first, or their
+            /// updateValues would return at once.
+            /// </summary>
+            private void loadGroupBox(Buffer b)
+            {
+                foreach (Control c in Util.findControlsOfType(Controls, new GroupBox(), false)) ((baseGroupBox)c).dirty = true;
 
                 foreach (Control c in Controls)
                 {
@@ -1729,16 +1738,23 @@ namespace EEdit2
                     gb.Location = P;
                     Controls.Add(gb);
 
-                    postBuild();
+                    // Sized as postBuild does; postBuild itself would hook the buttons' handlers
+                    // once more on every new editor.
+                    Size = Util.getControlSize(this) + new Size(Bld.padding, Bld.padding);
                 }
             }
             /// <summary>
             /// A radio click passes null, so the buttons are not reset from the bytes and only the
-            /// editor is swapped.
+            /// editor is swapped. The editor then shows this slot's bytes as last read or saved
+            /// (block 0 of Form1.data), so its boxes are never left empty.
             /// </summary>
             public override void rb_CheckedChanged(Object sender, EventArgs e)
             {
+                Buffer b = new Buffer();
+
                 updateDisplay(null);
+                Array.Copy(Form1.data, b.data, 128);
+                loadGroupBox(b);
             }
         }
 
@@ -2182,7 +2198,7 @@ namespace EEdit2
                 P = new Point(2 * Bld.padding, 2 * Bld.padding);
                 w = Util.MeasureDisplayStringWidth(CreateGraphics(), "8888888888888", Font);
                 tb = Util.GTB(P, w, TAG_SN, GTextBox.StringBase.STR_NONE, 0, 0, HorizontalAlignment.Left);
-                tb.MaxValue = 13.0;
+                tb.MaxLength = 13;
                 Controls.Add(tb);
 
                 postBuild();
@@ -2267,7 +2283,7 @@ namespace EEdit2
                 P = new Point(2 * Bld.padding, 2 * Bld.padding);
                 w = Util.MeasureDisplayStringWidth(CreateGraphics(), "8888888888888", Font);
                 tb = Util.GTB(P, w, TAG_SN, GTextBox.StringBase.STR_NONE, 0, 0, HorizontalAlignment.Left);
-                tb.MaxValue = 13.0;
+                tb.MaxLength = 13;
                 Controls.Add(tb);
 
                 postBuild();
