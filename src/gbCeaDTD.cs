@@ -552,9 +552,9 @@ private void refreshDataBlockEntry(GTextBox gtb)
 	switch (key)
 	{
 	case TAG_PC:
-		// The clock is truncated toward zero when scaled back to 10 kHz units. Anything above
+		// The clock is rounded to the nearest 10 kHz unit when scaled back. Anything above
 		// 655.35 MHz loses its bits beyond the 16 stored.
-		uint pc = (uint)(100 * gtb.ValueAsDecimalFraction);
+		uint pc = (uint)Math.Round(100 * gtb.ValueAsDecimalFraction);
 		dbs[i].data[0] = (byte)(pc & 0x00FF);
 		dbs[i].data[1] = (byte)((pc >> 8) & 0x00FF);
 		break;

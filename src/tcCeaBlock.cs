@@ -142,10 +142,10 @@ namespace EEdit2 {
                 }
             }
             // Detailed timings are 18 bytes each and are listed from byte 2 onward. Any start
-            // below 109 is recorded, so there is room for a full 18-byte entry before byte 127.
+            // up to 109 is recorded, so a full 18-byte entry ends by byte 126, before the checksum.
             // For example, a value of 4 gives up to 6 entries, at 4, 22, 40, 58, 76 and 94.
             if (b.data[2] >= 4) {
-                for (i = b.data[2]; i < 109; ) {
+                for (i = b.data[2]; i <= 109; ) {
                     listDTDOffset.Add(TAGCODE_DTD, i);
                     i += 0x12;
                 }
