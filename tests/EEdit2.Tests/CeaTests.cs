@@ -1,0 +1,242 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GLib;
+using Xunit;
+
+namespace EEdit2.Tests
+{
+    public class CeaTests
+    {
+        public CeaTests()
+        {
+            // The boxes take their font and spacing from the settings the main window loads.
+            Assert.NotNull(App.Form);
+        }
+
+        static readonly byte[] Video = { 0x44, 0x90, 0x04, 0x03, 0x1F };      // VIC 16 native, 4, 3, 31
+        static readonly byte[] Audio = { 0x26, 0x09, 0x07, 0x07, 0x15, 0x07, 0x50 };
+        static readonly byte[] Speaker = { 0x83, 0x01, 0x00, 0x00 };
+        static readonly byte[] Vendor = { 0x65, 0x03, 0x0C, 0x00, 0x10, 0x00 };
+        static readonly byte[] Vcdb = { 0xE2, 0x00, 0x4A };
+        static readonly byte[] Colorimetry = { 0xE3, 0x05, 0x03, 0x01 };
+        static readonly byte[] Dtd1080 = { 0x02, 0x3A, 0x80, 0x18, 0x71, 0x38, 0x2D, 0x40, 0x58, 0x2C, 0x45, 0x00, 0x0F, 0x48, 0x42, 0x00, 0x00, 0x1E };
+        static readonly byte[] Dtd720 = { 0x01, 0x1D, 0x00, 0x72, 0x51, 0xD0, 0x1E, 0x20, 0x6E, 0x28, 0x55, 0x00, 0x0F, 0x48, 0x42, 0x00, 0x00, 0x1E };
+        // 32.80 MHz: 100 * 32.8 is 3279.99.. as a double, so only a rounded write gives D0 0C back.
+        static readonly byte[] Dtd3280 = { 0xD0, 0x0C, 0x20, 0xA0, 0x30, 0x58, 0x12, 0x20, 0x30, 0x20, 0x34, 0x00, 0xF0, 0x87, 0x31, 0x00, 0x00, 0x18 };
+
+        /// <summary>A CEA block: header with byte 3, data blocks from 4, DTDs after them, checksum.</summary>
+        static byte[] Cea(byte flags, byte[][] blocks, params byte[][] dtds)
+        {
+            List<byte> b = new List<byte> { 0x02, 0x03, (byte)(4 + blocks.Sum(x => x.Length)), flags };
+            b.AddRange(blocks.SelectMany(x => x));
+            b.AddRange(dtds.SelectMany(x => x));
+            b.AddRange(new byte[128 - b.Count]);
+            return App.Checksummed(b.ToArray());
+        }
+
+        static byte[] Block1()
+        {
+            return Cea(0xF1, new[] { Video, Audio, Speaker, Vendor, Vcdb, Colorimetry }, Dtd1080, Dtd720, Dtd3280);
+        }
+
+        static byte[] Block2()
+        {
+            return Cea(0x01, new[] { new byte[] { 0x42, 0x81, 0x02 } }, Dtd720);
+        }
+
+        static byte[] Edid()
+        {
+            byte[] b = new byte[128];
+            new byte[] { 0x00, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x00, 0x10, 0xAC, 0x34, 0x12 }.CopyTo(b, 0);
+            b[18] = 1;
+            b[19] = 3;
+            b[126] = 2;
+            return App.Checksummed(b).Concat(Block1()).Concat(Block2()).ToArray();
+        }
+
+        static tcCeaBlock CeaTab(int n)
+        {
+            return (tcCeaBlock)App.Tabs.TabPages[n].Controls[0];
+        }
+
+        static T Box<T>(int tab) where T : Control
+        {
+            return (T)CeaTab(tab).TabPages.Cast<TabPage>()
+                .Select(p => p.Controls[0].Controls[0]).First(c => c is T);
+        }
+
+        /// <summary>Rows of a box, counted by their delete buttons.</summary>
+        static int Rows(Control box)
+        {
+            return box.Controls.OfType<Button>().Count(b => (((Tag)b.Tag).id & baseCeaGroupBox.GKEYMASK) == baseCeaGroupBox.GTAG_DEL);
+        }
+
+        static Button Btn(Control box, int id)
+        {
+            return box.Controls.OfType<Button>().First(b => ((Tag)b.Tag).id == id);
+        }
+
+        static object Invoke(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
+                .Invoke(target, args);
+        }
+
+        static void AssertChecksums(byte[] saved)
+        {
+            for (int b = 0; b < saved.Length / 128; b++)
+                Assert.Equal(0, saved.Skip(128 * b).Take(128).Sum(x => x) & 0xFF);
+        }
+
+        // The base block goes through the VESA tab, so only the CEA blocks are compared here.
+        [Fact]
+        public void OpenShowsEachCeaBlockInItsTabAndSavesTheSameBytes()
+        {
+            byte[] edid = Edid();
+            string path = App.Write(edid);
+            App.Open(path);
+
+            Assert.Equal(new[] { "CEA Block 1", "CEA Block 2" }, App.Tabs.TabPages.Cast<TabPage>().Skip(1).Select(p => p.Text));
+            gbCeaShortVideo video = Box<gbCeaShortVideo>(1);
+            Assert.Equal(new[] { "16", "4", "3", "31" }, video.Controls.OfType<GTextBox>().Select(t => t.Text));
+            Assert.Equal(1, video.nativeCount());
+            Assert.Contains(video.Controls.OfType<Label>(), l => l.Text == Form1.resource.GetString("VIC16").Trim());
+            Assert.Equal(2, Rows(Box<gbCeaAudio>(1)));
+            Assert.Equal(1, Rows(Box<gbCeaVendor>(1)));
+            Assert.Equal(2, Box<gbCeaSpeakers>(1).Controls.OfType<ECB>().Count(c => c.Checked));  // FL and FR
+            Assert.Equal(2, Rows(Box<gbCeaExtended>(1)));
+            // Every 18-byte slot up to byte 109 gets a row; the slots after the three DTDs are zero.
+            gbCeaDTD dtd = Box<gbCeaDTD>(1);
+            Assert.Equal(new[] { Dtd1080, Dtd720, Dtd3280 }, dtd.dbs.Take(3).Select(d => d.data.Take(18).ToArray()));
+            Assert.Contains(dtd.Controls.OfType<GTextBox>(), t => t.Text == "32.80");
+            Assert.Equal(2, Box<gbCeaShortVideo>(2).Controls.OfType<GTextBox>().Count());
+
+            byte[] saved = App.Save(path);
+
+            Assert.Equal(edid.Skip(128), saved.Skip(128));
+            Assert.Equal(2, saved[126]);
+            AssertChecksums(saved);
+        }
+
+        [Fact]
+        public void EditsSaveExactlyTheAddedSvdTheColorimetryBitAndTheDeletedDtd()
+        {
+            string path = App.Write(Edid());
+            App.Open(path);
+            App.Edit(true);
+
+            gbCeaShortVideo video = Box<gbCeaShortVideo>(1);
+            video.btn_Click(Btn(video, baseCeaGroupBox.GTAG_ADD), EventArgs.Empty);
+            video.Controls.OfType<GTextBox>().Last().Text = "5";
+            video.Controls.OfType<ECB>().Last().Checked = true;
+
+            // What Expand does for code 0x05, with the dialog's OK in place of ShowDialog.
+            gbCeaExtended ext = Box<gbCeaExtended>(1);
+            dataBlock db = ((List<dataBlock>)typeof(gbCeaExtended).GetField("dbs", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ext))[1];
+            FormColorimetryDBX form = new FormColorimetryDBX(ref db);
+            Util.getAllControls(form.Controls).OfType<CheckBox>().First(c => c.Text.EndsWith("sYCC601")).Checked = true;
+            Invoke(form, "btnOK_Click", null, EventArgs.Empty);
+            Invoke(ext, "createDisplay");
+
+            gbCeaDTD dtd = Box<gbCeaDTD>(1);
+            dtd.btn_Click(Btn(dtd, baseCeaGroupBox.GTAG_DEL + 1), EventArgs.Empty);
+
+            byte[] saved = App.Save(path);
+
+            byte[] expected = Cea(0xF2, new[] { new byte[] { 0x45, 0x90, 0x04, 0x03, 0x1F, 0x85 }, Audio, Speaker, Vendor, Vcdb,
+                new byte[] { 0xE3, 0x05, 0x07, 0x01 } }, Dtd1080, Dtd3280);
+            Assert.Equal(expected, saved.Skip(128).Take(128));
+            Assert.Equal(Block2(), saved.Skip(256));
+            AssertChecksums(saved);
+        }
+
+        [Fact]
+        public void AddBlockAndDeleteBlockAddAndRemoveATabAndFixByte126()
+        {
+            string path = App.Write(Edid());
+            App.Open(path);
+
+            App.Menu("addBlock");
+
+            Assert.Equal("CEA Block 3", App.Tabs.TabPages[3].Text);
+            byte[] saved = App.Save(path);
+            Assert.Equal(3, saved[126]);
+            Assert.Equal(App.Checksummed(new byte[] { 0x02, 0x03, 0x04, 0x00 }.Concat(new byte[124]).ToArray()), saved.Skip(384));
+            AssertChecksums(saved);
+
+            App.Tabs.SelectedIndex = 1;
+            App.Menu("deleteBlock");
+
+            Assert.Equal(3, App.Tabs.TabCount);
+            saved = App.Save(path);
+            Assert.Equal(2, saved[126]);
+            Assert.Equal(Block2(), saved.Skip(128).Take(128));
+            AssertChecksums(saved);
+        }
+
+        [Fact]
+        public void ShortVideoRowsAddMoveAndDeleteAndAnEmptyBoxWritesNothing()
+        {
+            gbCeaShortVideo video = new gbCeaShortVideo();
+            Assert.Equal(0, video.updateData().len);
+            Assert.Equal(0, video.nativeCount());
+
+            video.btn_Click(Btn(video, baseCeaGroupBox.GTAG_ADD), EventArgs.Empty);
+            Buffer b = video.updateData();
+            Assert.Equal(new byte[] { 0x41, 0x00 }, b.data.Take(b.len));
+
+            video.updateValues(new byte[] { 0, 0x44, 0x90, 0x04, 0x03, 0x1F }, 1);
+            video.btn_Click(Btn(video, baseCeaGroupBox.GTAG_DOWN + 0), EventArgs.Empty);
+            video.btn_Click(Btn(video, baseCeaGroupBox.GTAG_DEL + 1), EventArgs.Empty);
+            b = video.updateData();
+            Assert.Equal(new byte[] { 0x43, 0x04, 0x03, 0x1F }, b.data.Take(b.len));
+            Assert.Equal(0, video.nativeCount());
+        }
+
+        [Fact]
+        public void DialogsWriteTheirBitsAndLengthOnOkAndLeaveTheBlockOnCancel()
+        {
+            dataBlock vcdb = new dataBlock(new byte[] { 0xE1, 0x00 }, 0, 2);
+            FormVCDB form = new FormVCDB(ref vcdb);
+            List<Control> c = Util.getAllControls(form.Controls);
+            c.OfType<CheckBox>().First(x => x.Text.StartsWith("QS")).Checked = true;
+            c.OfType<ComboBox>().ToList().ForEach(x => x.SelectedIndex = 3);
+            Invoke(form, "btnCancel_Click", null, EventArgs.Empty);
+            Assert.Equal(new byte[] { 0xE1, 0x00, 0x00 }, vcdb.data.Take(3));
+
+            form = new FormVCDB(ref vcdb);
+            c = Util.getAllControls(form.Controls);
+            c.OfType<CheckBox>().First(x => x.Text.StartsWith("QS")).Checked = true;
+            c.OfType<ComboBox>().ToList().ForEach(x => x.SelectedIndex = 2);
+            Invoke(form, "btnOK_Click", null, EventArgs.Empty);
+            Assert.Equal(new byte[] { 0xE2, 0x00, 0x6A }, vcdb.data.Take(3));
+
+            dataBlock cdb = new dataBlock(new byte[] { 0xE1, 0x05, 0x00, 0x80 }, 0, 4);
+            FormColorimetryDBX form2 = new FormColorimetryDBX(ref cdb);
+            c = Util.getAllControls(form2.Controls);
+            c.OfType<CheckBox>().First(x => x.Text.EndsWith("BT2020RGB")).Checked = true;
+            c.OfType<CheckBox>().First(x => x.Text.EndsWith("MD3")).Checked = true;
+            Invoke(form2, "btnOK_Click", null, EventArgs.Empty);
+            Assert.Equal(new byte[] { 0xE3, 0x05, 0x80, 0x88 }, cdb.data.Take(4));
+        }
+
+        [Fact]
+        public void BlockEdgesSurviveARoundTrip()
+        {
+            // Nine SADs fill the audio block, and a DTD starting at 109 ends at byte 126.
+            byte[] audio = new byte[] { 0x3B }.Concat(Enumerable.Range(0, 9).SelectMany(i => new byte[] { 0x09, 0x07, (byte)(1 + i % 7) })).ToArray();
+            byte[] block = Cea(0x01, new[] { Video, audio }, Enumerable.Repeat(Dtd1080, 4).Concat(new[] { Dtd720 }).ToArray());
+            Assert.Equal(109, block[2] + 4 * 18);
+
+            tcCeaBlock tc = new tcCeaBlock(block, 0);
+            Buffer b = new Buffer();
+            block.CopyTo(b.data, 0);
+            tc.updateValues(b);
+
+            Assert.Equal(block.Take(127), tc.updateData().data.Take(127));
+        }
+    }
+}
