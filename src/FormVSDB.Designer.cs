@@ -144,7 +144,7 @@ namespace EEdit2
 		private void updateHDMIVIC()
 		{
 			//tb_hdmi_vic1 etc...
-			for(int i = 1; i < 7; i++)
+			for(int i = 1; i <= 7; i++)
 			{
 				Control tb = findControl(gbHDMIVIC.Controls, "tb_hdmi_vic" + i.ToString());
 				Control lbl = findControl(gbHDMIVIC.Controls, "lbl_hdmi_vic" + i.ToString());
