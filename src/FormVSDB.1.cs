@@ -69,7 +69,8 @@ namespace EEdit2
 		private void loadData()
 		{
 			int len = _db.data[0] & 0x1F;
-			byte[] d = new byte[_db.data.Length];
+			// Twice the size, so a block whose fields claim more bytes than it holds still reads.
+			byte[] d = new byte[2 * _db.data.Length];
 			Array.Copy(_db.data, d, len + 1);
 			int id = _extended ? 2 : 1;
 

@@ -148,5 +148,19 @@ namespace EEdit2.Tests
             Assert.Equal(!over, Get<Button>(f, "btnSave").Enabled);
             Click(f, "btnCancel_Click");
         }
+
+        [Fact]
+        public void BlockClaimingMoreBytesThanItHoldsStillOpens()
+        {
+            // 6 VICs, structure and mask, then 3D entries of structure 15 up to byte 31: the last
+            // one's 3D_Detail byte lies past the block.
+            byte[] block = new byte[] { 0x7F, 0x03, 0x0C, 0x00, 0x10, 0x00, 0x00, 0x00, 0x20, 0x40, 0xDF }
+                .Concat(Enumerable.Repeat((byte)0x0F, 21)).ToArray();
+            dataBlock db;
+            FormVSDB f = Show(block, false, out db);
+
+            Assert.Equal(32u, Get<GTextBox>(f, "tb_length").ValueAsHexadecimal);
+            Click(f, "btnCancel_Click");
+        }
     }
 }
