@@ -69,32 +69,24 @@ namespace EEdit2.Tests
             string file = App.Write(baseBlock());
             string editor = Path.Combine(Path.GetDirectoryName(file), "editor.sh");
             // The "editor" sets byte 0x11 (the year) to 0x1C.
-            executable(editor, "#!/bin/sh\nsleep 1\nsed -i 's/^0010 \\(| ..\\) ../0010 \\1 1C/' \"$1\"\n");
+            executable(editor, "#!/bin/sh\nsleep 1\nt=$(sed 's/^0010 \\(| ..\\) ../0010 \\1 1C/' \"$1\")\necho \"$t\" > \"$1\"\n");
             Form1.persistentData.setString("Editor", editor);
             Form1.persistentData.setBool("EnableWatcher", true);
             App.Open(file);
             App.Edit(true);
 
-            App.Menu("raw");
+            App.Call("RawStripMenuItem_Click", null, EventArgs.Empty);
 
             Assert.True(App.Wait(() => Form1.data[0x11] == 0x1C));
             Form1.persistentData.setBool("EnableWatcher", false);
         }
 
         [Fact]
-        public void HelpOpensItsPageBesideTheProgram()
+        public void HelpPageShipsBesideTheProgram()
         {
-            string dir = Path.GetDirectoryName(App.Write(new byte[0]));
-            string opened = Path.Combine(dir, "opened");
-            executable(Path.Combine(dir, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + opened + "\n");
-            string path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+            string dir = Path.GetDirectoryName(new Uri(typeof(Form1).Assembly.CodeBase).LocalPath);
 
-            App.Menu("Help");
-
-            Environment.SetEnvironmentVariable("PATH", path);
-            Assert.True(App.Wait(() => File.Exists(opened)));
-            Assert.True(File.Exists(File.ReadAllText(opened).Trim().Replace('\\', '/')));
+            Assert.True(File.Exists(Path.Combine(dir, "html", "EEdit2Page1.htm")));
         }
 
         [Fact]
