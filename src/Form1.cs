@@ -540,6 +540,9 @@ namespace EEdit2
             {
                 TabPage tp;
                 List<Control> tpTop = Util.findControlsOfType(tcTop.Controls, new TabPage(), true);
+                // No page is selected while they go: under Mono, a focused control disposed with
+                // its page sends focus to tcTop, which throws when its selected page is gone.
+                tcTop.SelectedIndex = -1;
                 foreach (TabPage c in tpTop)
                     c.Dispose();
             }

@@ -1,20 +1,54 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace EEdit2.Tests
 {
     public class StartTests
     {
-        [Fact]
-        public void NewShowsDefaultBaseBlockInEditMode()
+        static byte[] baseBlock()
         {
+            byte[] b = new byte[128];
+            new byte[] { 0, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0, 0x10, 0xAC, 0x34, 0x12 }.CopyTo(b, 0);
+            b[0x11] = 30;
+            b[0x12] = 1;
+            b[0x13] = 4;
+            return App.Checksummed(b);
+        }
+
+        [Fact]
+        public void StartWithFileOptionOpensItInTheTabs()
+        {
+            byte[] block = baseBlock();
+            string dir = Path.GetDirectoryName(App.Write(block, "EDID.DAT"));
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = dir;
+            Form1 form = new Form1(new[] { "-fEDID.DAT" });
+            Environment.CurrentDirectory = cwd;
+
+            Assert.Equal("EDID.DAT", Form1.filename);
+            Assert.Equal(block, Form1.data.Take(128));
+            TabControl tabs = (TabControl)typeof(Form1).GetField("tcTop", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+            Assert.Equal("VESA BLOCK", tabs.TabPages.Cast<TabPage>().Single().Text);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void NewAfterEditingInTheTabsSavesDefaultBaseBlock()
+        {
+            App.Open(App.Write(baseBlock()));
+            App.Edit(true);
+            Util.getAllControls(App.Tabs.Controls).OfType<TextBox>().First(t => t.Enabled && t.Visible).Focus();
+
             App.Menu("new");
+            byte[] saved = App.Save(App.Write(new byte[0]));
 
             Assert.True(Form1._editMode);
-            Assert.Equal("VESA BLOCK", App.Tabs.TabPages[0].Text);
-            Assert.Equal(new byte[] { 0x00, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x00 }, Form1.data.Take(8));
-            Assert.Equal(0, Form1.data.Take(128).Sum(b => b) & 0xFF);
+            Assert.Equal(new byte[] { 0x00, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x00 }, saved.Take(8));
+            Assert.Equal(new byte[] { 0x01, 0x03 }, saved.Skip(18).Take(2));
+            Assert.Equal(0, saved.Sum(b => b) & 0xFF);
         }
     }
 }

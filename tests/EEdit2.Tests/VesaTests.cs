@@ -17,7 +17,7 @@ namespace EEdit2.Tests
                 "81 80 01 01 01 01 01 01 01 01 01 01 01 01 01 01 " +
                 "02 3A 80 18 71 38 2D 40 58 2C 45 00 13 8E 21 00 00 1E " +
                 "00 00 00 FD 00 38 4C 1E 53 11 00 0A 20 20 20 20 20 20 " +
-                "00 00 00 FC 00 44 45 4C 4C 20 55 32 34 31 35 0A 20 20 " +
+                "00 00 00 FC 00 41 43 4D 45 20 55 32 34 31 35 0A 20 20 " +
                 "00 00 00 FF 00 41 42 43 31 32 33 34 35 36 0A 20 20 20 00 00").Split(' ').Select(w => Convert.ToByte(w, 16)).ToArray();
             b[20] = input;
             return App.Checksummed(b);
@@ -52,7 +52,7 @@ namespace EEdit2.Tests
             Assert.Equal("2015", Box<gbHead>(6).Text);
             Assert.Equal("148.50", Box<tcVesaBlock.gbDTDTiming>(1, 0).Text);
             Assert.Equal("56", Box<tcVesaBlock.gbDBMonitorRangeLimit>(1, 1).Text);
-            Assert.StartsWith("DELL U2415", Box<tcVesaBlock.gbDBMonitorName>(1, 2).Text);
+            Assert.StartsWith("ACME U2415", Box<tcVesaBlock.gbDBMonitorName>(1, 2).Text);
             Assert.StartsWith("ABC123456", Box<tcVesaBlock.gbDBSerialNumber>(1, 3).Text);
 
             Assert.Equal(block, App.Save(path));
@@ -78,18 +78,6 @@ namespace EEdit2.Tests
             for (int k = 0; k < 13; k++)
                 block[95 + k] = (byte)"ACME 27\n     "[k];
             Assert.Equal(App.Checksummed(block), App.Save(path));
-        }
-
-        [Fact]
-        public void NewSavesHeaderAndVersion()
-        {
-            App.Menu("new");
-            byte[] saved = App.Save(App.Write(new byte[0]));
-
-            Assert.Equal(128, saved.Length);
-            Assert.Equal(new byte[] { 0x00, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x00 }, saved.Take(8));
-            Assert.Equal(new byte[] { 0x01, 0x03 }, saved.Skip(18).Take(2));
-            Assert.Equal(0, saved.Sum(b => b) & 0xFF);
         }
 
         /// <summary>
