@@ -60,24 +60,39 @@ namespace EEdit2.Tests
             Assert.Equal(block, App.Save(path));
         }
 
+        /// <summary>
+        /// A hex, a decimal, a fraction and a free-text box each give back what was typed, and
+        /// show it again when the saved file is opened.
+        /// </summary>
         [Fact]
-        public void EditsSaveOnlyTheirBytes()
+        public void EditsSaveOnlyTheirBytesAndShowOnReopen()
         {
             byte[] block = Block();
             string path = App.Write(block);
             App.Open(path);
             App.Edit(true);
 
+            Box<gbHead>(3).Text = "ABCD";
             Box<gbHead>(6).Text = "2020";
+            Box<tcVesaBlock.gbStandardTimingLine>(2).Text = "1920";
             Box<tcVesaBlock.gbDTDTiming>(1, 0).Text = "74.25";
             Box<tcVesaBlock.gbDBMonitorName>(1, 2).Text = "ACME 27";
 
+            block[10] = 0xCD;
+            block[11] = 0xAB;
             block[17] = 30;
+            block[38] = 1920 / 8 - 31;
             block[54] = 0x01;
             block[55] = 0x1D;
             for (int k = 0; k < 13; k++)
                 block[95 + k] = (byte)"ACME 27\n     "[k];
             Assert.Equal(App.Checksummed(block), App.Save(path));
+
+            App.Open(path);
+            Assert.Equal("ABCD", Box<gbHead>(3).Text);
+            Assert.Equal("1920", Box<tcVesaBlock.gbStandardTimingLine>(2).Text);
+            Assert.Equal("74.25", Box<tcVesaBlock.gbDTDTiming>(1, 0).Text);
+            Assert.StartsWith("ACME 27", Box<tcVesaBlock.gbDBMonitorName>(1, 2).Text);
         }
 
         /// <summary>
