@@ -91,7 +91,6 @@ namespace EEdit2.Tests
                 Assert.Equal(0, saved.Skip(128 * b).Take(128).Sum(x => x) & 0xFF);
         }
 
-        // The base block goes through the VESA tab, so only the CEA blocks are compared here.
         [Fact]
         public void OpenShowsEachCeaBlockInItsTabAndSavesTheSameBytes()
         {
@@ -114,11 +113,7 @@ namespace EEdit2.Tests
             Assert.Contains(dtd.Controls.OfType<GTextBox>(), t => t.Text == "32.80");
             Assert.Equal(2, Box<gbCeaShortVideo>(2).Controls.OfType<GTextBox>().Count());
 
-            byte[] saved = App.Save(path);
-
-            Assert.Equal(edid.Skip(128), saved.Skip(128));
-            Assert.Equal(2, saved[126]);
-            AssertChecksums(saved);
+            Assert.Equal(edid, App.Save(path));
         }
 
         [Fact]
@@ -148,6 +143,7 @@ namespace EEdit2.Tests
 
             byte[] expected = Cea(0xF2, new[] { new byte[] { 0x45, 0x90, 0x04, 0x03, 0x1F, 0x85 }, Audio, Speaker, Vendor, Vcdb,
                 new byte[] { 0xE3, 0x05, 0x07, 0x01 } }, Dtd1080, Dtd3280);
+            Assert.Equal(Edid().Take(128), saved.Take(128));
             Assert.Equal(expected, saved.Skip(128).Take(128));
             Assert.Equal(Block2(), saved.Skip(256));
             AssertChecksums(saved);

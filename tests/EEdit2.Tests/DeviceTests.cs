@@ -50,9 +50,7 @@ namespace EEdit2.Tests
 
         static GTextBox ImageWidth()
         {
-            Func<Control, IEnumerable<Control>> all = null;
-            all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
-            return all(App.Tabs).OfType<tcVesaBlock.gbImageSize>().First().Controls.OfType<GTextBox>().First();
+            return Util.getAllControls(App.Tabs.Controls).OfType<tcVesaBlock.gbImageSize>().First().Controls.OfType<GTextBox>().First();
         }
 
         /// <summary>Stops the server Form1 started, a child of this process.</summary>
