@@ -144,6 +144,17 @@ namespace EEdit2.Tests
             return path;
         }
 
+        /// <summary>A plain base block: header, maker and product, year 2020, EDID 1.3.</summary>
+        public static byte[] BaseBlock(int size = 128)
+        {
+            byte[] b = new byte[size];
+            new byte[] { 0, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0, 0x10, 0xAC, 0x34, 0x12 }.CopyTo(b, 0);
+            b[0x11] = 30;
+            b[0x12] = 1;
+            b[0x13] = 3;
+            return Checksummed(b);
+        }
+
         /// <summary>Sets byte 127 of each block so that the block sums to 0.</summary>
         public static byte[] Checksummed(byte[] bytes)
         {

@@ -49,10 +49,7 @@ namespace EEdit2.Tests
 
         static byte[] Edid()
         {
-            byte[] b = new byte[128];
-            new byte[] { 0x00, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x00, 0x10, 0xAC, 0x34, 0x12 }.CopyTo(b, 0);
-            b[18] = 1;
-            b[19] = 3;
+            byte[] b = App.BaseBlock();
             b[126] = 2;
             return App.Checksummed(b).Concat(Block1()).Concat(Block2()).ToArray();
         }

@@ -33,10 +33,7 @@ namespace EEdit2.Tests
         /// <summary>A base block with the given image width (byte 21) and one CEA extension.</summary>
         static byte[] Edid(byte width)
         {
-            byte[] b = new byte[256];
-            new byte[] { 0x00, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x00 }.CopyTo(b, 0);
-            b[0x12] = 1;
-            b[0x13] = 3;
+            byte[] b = App.BaseBlock(256);
             b[21] = width;
             b[126] = 1;
             new byte[] { 0x02, 0x03, 0x04 }.CopyTo(b, 128);

@@ -8,15 +8,6 @@ namespace EEdit2.Tests
 {
     public class MenuTests
     {
-        static byte[] baseBlock(int size = 128)
-        {
-            byte[] b = new byte[size];
-            new byte[] { 0, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0, 0x10, 0xAC }.CopyTo(b, 0);
-            b[0x12] = 1;
-            b[0x13] = 3;
-            return App.Checksummed(b);
-        }
-
         static void executable(string path, string text)
         {
             File.WriteAllText(path, text);
@@ -27,7 +18,7 @@ namespace EEdit2.Tests
         public void PreferencesOkStoresPrintWidthForNextSaveAndCancelLeavesIt()
         {
             Form1.persistentData.setInt32("PrintWidth", 16);
-            App.Open(App.Write(baseBlock()));
+            App.Open(App.Write(App.BaseBlock()));
             App.Menu("preferences");
             Form prefs = Application.OpenForms.OfType<Settings>().Single();
             ((GLib.GTextBox)prefs.Controls["PrintWidth"]).Text = "8";
@@ -50,7 +41,7 @@ namespace EEdit2.Tests
         [Fact]
         public void SpaLocationShowsPositionPastVendorBlockHeader()
         {
-            byte[] b = baseBlock(256);
+            byte[] b = App.BaseBlock(256);
             b[126] = 1;
             // CEA block whose HDMI vendor block starts at byte 132.
             new byte[] { 0x02, 0x03, 0x0A, 0x00, 0x65, 0x03, 0x0C, 0x00, 0x10, 0x00 }.CopyTo(b, 128);
@@ -66,7 +57,7 @@ namespace EEdit2.Tests
         [Fact]
         public void RawReloadsTheFileTheEditorChanged()
         {
-            string file = App.Write(baseBlock());
+            string file = App.Write(App.BaseBlock());
             string editor = Path.Combine(Path.GetDirectoryName(file), "editor.sh");
             // The "editor" sets byte 0x11 (the year) to 0x1C.
             executable(editor, "#!/bin/sh\nsleep 1\nt=$(sed 's/^0010 \\(| ..\\) ../0010 \\1 1C/' \"$1\")\necho \"$t\" > \"$1\"\n");
@@ -92,7 +83,7 @@ namespace EEdit2.Tests
         [Fact]
         public void ScriptWritesAddressLineAnd128LinesPerBlock()
         {
-            byte[] b = baseBlock();
+            byte[] b = App.BaseBlock();
             string file = App.Write(b);
             File.WriteAllText(file, File.ReadAllText(file).Replace("EDID BYTES:", "EDID edidSlaveAddress=A0"));
             string script = Path.Combine(Path.GetDirectoryName(file), "edid.txt");

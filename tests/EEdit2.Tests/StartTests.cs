@@ -8,20 +8,10 @@ namespace EEdit2.Tests
 {
     public class StartTests
     {
-        static byte[] baseBlock()
-        {
-            byte[] b = new byte[128];
-            new byte[] { 0, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0, 0x10, 0xAC, 0x34, 0x12 }.CopyTo(b, 0);
-            b[0x11] = 30;
-            b[0x12] = 1;
-            b[0x13] = 4;
-            return App.Checksummed(b);
-        }
-
         [Fact]
         public void StartWithFileOptionOpensItInTheTabs()
         {
-            byte[] block = baseBlock();
+            byte[] block = App.BaseBlock();
             string dir = Path.GetDirectoryName(App.Write(block, "EDID.DAT"));
             string cwd = Environment.CurrentDirectory;
             Environment.CurrentDirectory = dir;
@@ -38,7 +28,7 @@ namespace EEdit2.Tests
         [Fact]
         public void NewAfterEditingInTheTabsSavesDefaultBaseBlock()
         {
-            App.Open(App.Write(baseBlock()));
+            App.Open(App.Write(App.BaseBlock()));
             App.Edit(true);
             Util.getAllControls(App.Tabs.Controls).OfType<TextBox>().First(t => t.Enabled && t.Visible).Focus();
 
