@@ -425,6 +425,21 @@ private void createDisplay()
 
 } // createDisplay
 
+protected override void OnCreateControl()
+{
+	base.OnCreateControl();
+	// Mono stacks child windows in the order it makes them: once they are shown, put the panel behind the rows
+	BeginInvoke((MethodInvoker)delegate
+	{
+		Control pnl = Util.findControl(Controls, new Tag(TAG_PNL));
+		if (pnl != null)
+		{
+			Controls.Remove(pnl);
+			Controls.Add(pnl);
+		}
+	});
+}
+
 
 private void refreshDisplayLine(int index)
 {

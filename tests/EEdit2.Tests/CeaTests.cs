@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -111,6 +112,28 @@ namespace EEdit2.Tests
             Assert.Equal(2, Box<gbCeaShortVideo>(2).Controls.OfType<GTextBox>().Count());
 
             Assert.Equal(edid, App.Save(path));
+        }
+
+        [Fact]
+        public void DtdRowsShowOverTheShadedColumnsWhenThePageIsFirstShown()
+        {
+            App.Open(App.Write(Edid()));
+            App.Tabs.SelectedIndex = 1;
+            gbCeaDTD dtd = Box<gbCeaDTD>(1);
+            CeaTab(1).SelectedTab = (TabPage)dtd.Parent.Parent;
+
+            // Row #1's active pixels box lies on a column that the panel behind the rows shades.
+            GTextBox hap = dtd.Controls.OfType<GTextBox>().First(t => ((Tag)t.Tag).id == 0x200);
+            Func<int, bool> shaded = y =>
+            {
+                using (Bitmap bmp = new Bitmap(1, 1))
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    g.CopyFromScreen(hap.PointToScreen(new Point(3, y)), Point.Empty, bmp.Size);
+                    return bmp.GetPixel(0, 0).ToArgb() == Form1.clrCol1.ToArgb();
+                }
+            };
+            Assert.True(App.Wait(() => shaded(-6) && !shaded(hap.Height / 2), 3000));
         }
 
         [Fact]
