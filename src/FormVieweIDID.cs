@@ -104,10 +104,11 @@ namespace EEdit2 {
 
 		/// <summary>
 		/// Children are disposed before their parent. Disposing a control removes it from its
-		/// parent's collection, so this enumeration can skip entries.
+		/// parent's collection, so the collection is walked from its end.
 		/// </summary>
 		public static void disposeControls(Control.ControlCollection cntrls) {
-			foreach (Control c in cntrls) {
+			for (int i = cntrls.Count - 1; i >= 0; i--) {
+				Control c = cntrls[i];
 				if (c.Controls.Count > 0) disposeControls(c.Controls);
 				c.Dispose();
 			}
