@@ -397,12 +397,19 @@ namespace EEdit2
                 sr.Close();
                 try
                 {
-                    readData(filename);
-                    sr.Close();
-                    buildDisplay();
-                    updateValues();
-                    updateReadOnly(_editMode);
-                    _dataReal = true;
+                    // A file that fails the format check may have overwritten part of data, so
+                    // the bytes shown before are put back.
+                    byte[] kept = (byte[])data.Clone();
+                    if (readData(filename))
+                    {
+                        sr.Close();
+                        buildDisplay();
+                        updateValues();
+                        updateReadOnly(_editMode);
+                        _dataReal = true;
+                    }
+                    else
+                        kept.CopyTo(data, 0);
                 }
                 catch (Exception ex)
                 {

@@ -40,5 +40,25 @@ namespace EEdit2.Tests
             Assert.Equal(new byte[] { 0x01, 0x03 }, saved.Skip(18).Take(2));
             Assert.Equal(0, saved.Sum(b => b) & 0xFF);
         }
+
+        [Fact]
+        public void OpenOfFileFailingTheFormatKeepsTheDataShown()
+        {
+            byte[] good = App.BaseBlock();
+            App.Open(App.Write(good));
+            byte[] bad = App.BaseBlock(256);
+            bad[0x11] = 10;
+            bad[126] = 1;
+            string path = App.Write(App.Checksummed(bad));
+            // The last byte is no hex number.
+            string text = File.ReadAllText(path).TrimEnd();
+            File.WriteAllText(path, text.Remove(text.Length - 2) + "ZZ");
+
+            App.Open(path);
+
+            Assert.StartsWith("Invalid file format", App.Field<ToolStripStatusLabel>("tssError").Text.Trim());
+            Assert.Equal(1, App.Tabs.TabCount);
+            Assert.Equal(good, Form1.data.Take(128));
+        }
     }
 }
