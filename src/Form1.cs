@@ -390,6 +390,7 @@ namespace EEdit2
             }
             catch (Exception ex)
             {
+                setStatusError("Error: Could not read file");
             }
 
             if (sr != null)
