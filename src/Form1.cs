@@ -203,6 +203,7 @@ namespace EEdit2
                 }
                 catch (Exception ex)
                 {
+                    sr.Close();
                     setStatusError("Invalid ATV file format");
                     filename = "";
                     return false;
@@ -229,9 +230,8 @@ namespace EEdit2
 
             StreamReader sr = new StreamReader(name);
 
-            // ReadLine returns null for an empty file, and the chained Trim then throws before the
-            // null test below.
-            r = sr.ReadLine().Trim().ToUpper();
+            // ReadLine returns null for an empty file, which is then retried as ATV.
+            r = sr.ReadLine()?.Trim().ToUpper();
 
 
             if (r == null || !r.StartsWith("EDID"))
@@ -260,6 +260,7 @@ namespace EEdit2
             // emits.
             if (sr.ReadLine() == null || sr.ReadLine() == null)
             {
+                sr.Close();
                 setStatusError("Invalid file format, line 2 or 3");
                 filename = "";
 
@@ -290,6 +291,7 @@ namespace EEdit2
             }
             catch (Exception ex)
             {
+                sr.Close();
                 setStatusError("Invalid file format, line " + lnNumber.ToString());
                 filename = "";
 
