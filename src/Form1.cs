@@ -785,6 +785,7 @@ namespace EEdit2
 
             key = Registry.CurrentUser.CreateSubKey(@"Software\DortaTor\AVES");
             appPath = (string)Registry.GetValue(key.Name, "AVES2StartupPath", "");
+            key.Close();
 
             Process p = new Process();
             try
