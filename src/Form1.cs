@@ -1072,6 +1072,8 @@ namespace EEdit2
                     // first adapter reported is always the one used.
                     numDevices = AardvarkApi.aa_find_devices_ext(num_elts, ports, num_elts, ids);
                     aaHandle = AardvarkApi.aa_open(ports[0]);
+                    if (aaHandle < 0)
+                        return false;
 
                     AardvarkApi.aa_configure(aaHandle, AardvarkConfig.AA_CONFIG_SPI_I2C);
                     AardvarkApi.aa_i2c_pullup(aaHandle, persistentData.getBool("AardvarkPullup") ? AardvarkApi.AA_I2C_PULLUP_BOTH : AardvarkApi.AA_I2C_PULLUP_NONE);
@@ -1567,10 +1569,9 @@ namespace EEdit2
                         if (r == AardvarkI2cStatus.AA_I2C_STATUS_OK)
                             break;
                     }
-                    // On failure the method returns without calling closeAardvark, so the handle
-                    // stays open.
                     if (r != AardvarkI2cStatus.AA_I2C_STATUS_OK)
                     {
+                        closeAardvark();
                         setStatusError("Error writing data");
                         setStatusIdle();
                         return;
@@ -1605,6 +1606,7 @@ namespace EEdit2
 
                 if (result != AardvarkI2cStatus.AA_I2C_STATUS_OK)
                 {
+                    closeAardvark();
                     setStatusError("Unable to read EDID");
                     setStatusIdle();
                     return;
@@ -1615,6 +1617,7 @@ namespace EEdit2
 
                 if (result != AardvarkI2cStatus.AA_I2C_STATUS_OK)
                 {
+                    closeAardvark();
                     setStatusError("Unable to read EDID");
                     setStatusIdle();
                     return;
