@@ -1446,7 +1446,7 @@ namespace EEdit2
             {
                 ProcessStartInfo info = new ProcessStartInfo(s);
                 info.WindowStyle = ProcessWindowStyle.Normal;
-                info.Arguments = filename;
+                info.Arguments = "\"" + filename + "\"";
                 Process.Start(info);
             }
             catch (Exception ex)
