@@ -334,7 +334,7 @@ namespace EEdit2
 		void tb_b7_Leave(object sender, EventArgs e)
 		{
 			GTextBox temp = (GTextBox) sender;
-			Double dSampleQuanta = Convert.ToInt64(temp.Text, 10);
+			Double dSampleQuanta = temp.ValueAsDecimal;
 			dSampleQuanta = 5.0 * Math.Round(dSampleQuanta / 5.0);
 			temp.ValueAsDecimal = (int)dSampleQuanta;
 		}
@@ -342,7 +342,7 @@ namespace EEdit2
 		void tb_videoLatency_Leave(object sender, EventArgs e)
 		{
 			GTextBox temp = (GTextBox) sender;
-			Double dSampleQuanta = Convert.ToInt64(temp.Text, 10);
+			Double dSampleQuanta = temp.ValueAsDecimal;
 			dSampleQuanta = 2.0 * Math.Round(dSampleQuanta / 2.0);
 			temp.ValueAsDecimal = (int)dSampleQuanta;
 		}

@@ -108,6 +108,22 @@ namespace EEdit2.Tests
             Click(f, "btnCancel_Click");
         }
 
+        [Theory]
+        [InlineData("tb_tmds", "tb_b7_Leave")]
+        [InlineData("tb_audioLatency", "tb_videoLatency_Leave")]
+        public void LeavingAnEmptyBoxShowsZero(string box, string handler)
+        {
+            dataBlock db;
+            FormVSDB f = Show(Rich, false, out db);
+            GTextBox tb = Get<GTextBox>(f, box);
+            tb.Text = "";
+
+            typeof(FormVSDB).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { tb, EventArgs.Empty });
+
+            Assert.Equal("0", tb.Text);
+            Click(f, "btnCancel_Click");
+        }
+
         [Fact]
         public void CancelLeavesTheBlockAlone()
         {
