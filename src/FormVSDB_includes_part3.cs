@@ -588,7 +588,7 @@ namespace EEdit2
 			tb_3dstructure_10.Notation=	(GLib.GTextBox.StringNotation)(0);
 			tb_3dstructure_10.RangeCheck=	true;
 			tb_3dstructure_10.Size=	new System.Drawing.Size(25,22);
-			tb_3dstructure_10.TabIndex=	182;
+			tb_3dstructure_10.TabIndex=	192;
 			tb_3dstructure_10.Text=	"00";
 			tb_3dstructure_10.TextAlign=	System.Windows.Forms.HorizontalAlignment.Center;
 			tb_3dstructure_10.ValueAsByte=	(byte)(0x0);
@@ -622,7 +622,7 @@ namespace EEdit2
 			tb_vicorder_10.Notation=	(GLib.GTextBox.StringNotation)(0);
 			tb_vicorder_10.RangeCheck=	true;
 			tb_vicorder_10.Size=	new System.Drawing.Size(25,22);
-			tb_vicorder_10.TabIndex=	181;
+			tb_vicorder_10.TabIndex=	191;
 			tb_vicorder_10.Text=	"00";
 			tb_vicorder_10.TextAlign=	System.Windows.Forms.HorizontalAlignment.Center;
 			tb_vicorder_10.ValueAsByte=	(byte)(0x0);
