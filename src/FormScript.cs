@@ -256,6 +256,7 @@ namespace EEdit2
 				// The chosen path is remembered so the next export opens at the same file.
 				Form1.persistentData.setString("WorkingScriptFile", result);
 			}
+			saveFileDialog.Dispose();
 			return result;
 		}
 
