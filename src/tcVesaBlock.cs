@@ -1094,6 +1094,8 @@ namespace EEdit2
             private const int TAG_ET20 = 20;
             private const int TAG_ET37 = 37;
             private const int OFFSET = 35;
+            // Byte 37's manufacturer timing bits 6..0 as loaded; they have no check box.
+            private Byte manufacturerTimings = 0;
 
             public gbTiming()
             {
@@ -1183,7 +1185,7 @@ namespace EEdit2
 
             /// <summary>
             /// Each byte is cleared and rebuilt from its check boxes, so an unchecked box clears
-            /// its bit. Byte 37 only ever gets bit 7. Its other bits come out as 0.
+            /// its bit. Byte 37 gets bit 7 from its box and bits 6..0 as they were loaded.
             /// </summary>
             public override Buffer updateData()
             {
@@ -1209,7 +1211,7 @@ namespace EEdit2
                 ret.data[OFFSET+1] = setBit(ret.data[OFFSET+1], 0x02, findCB(TAG_ET21).Checked);
                 ret.data[OFFSET+1] = setBit(ret.data[OFFSET+1], 0x01, findCB(TAG_ET20).Checked);
 
-                ret.data[OFFSET+2] = 0;
+                ret.data[OFFSET+2] = manufacturerTimings;
                 ret.data[OFFSET + 2] = setBit(ret.data[OFFSET + 2], 0x80, findCB(TAG_ET37).Checked);
 
                 ret.offset = OFFSET;
@@ -1251,6 +1253,7 @@ namespace EEdit2
                 ax = b.data[OFFSET + 2];
 
                 findCB(TAG_ET37).Checked = isSet(ax, 0x80);
+                manufacturerTimings = (Byte)(ax & 0x7f);
             }
         }
         /// <summary>
