@@ -2237,6 +2237,9 @@ namespace EEdit2
                     }
                     catch (Exception)
                     {
+                        // Past the text's end is the plain stop; else a character is not one byte.
+                        if (j < tbText.Length)
+                            Form1.setStatusError(Text + ": '" + tbText[j] + "' is not a one-byte character");
                     }
 
                     //pad with 0x00
@@ -2310,7 +2313,8 @@ namespace EEdit2
                     tb = findGTB(TAG_SN);
 
                     // The text length ends the copy through the exception, as in the serial number
-                    // box. The remaining bytes are zeroed.
+                    // box, and a character that is not one byte is reported. The remaining bytes are
+                    // zeroed.
                     try
                     {
                         for (j = 0; j < 13; j++)
@@ -2320,6 +2324,8 @@ namespace EEdit2
                     }
                     catch (Exception)
                     {
+                        if (j < tb.Text.Length)
+                            Form1.setStatusError(Text + ": '" + tb.Text[j] + "' is not a one-byte character");
                     }
 
                     for (; j < 13; j++)
