@@ -468,7 +468,7 @@ namespace EEdit2
             location.Offset(0, LINE_HEIGHT);
 
             timing_box = Util.GTB(location, max_hbox_string_wid, vsize.id
-                , GLib.GTextBox.StringBase.DECIMAL, 0, 1023);
+                , GLib.GTextBox.StringBase.DECIMAL, 0, 4095);
             controls.Add(timing_box);
             location.Offset(0, LINE_HEIGHT);
 
