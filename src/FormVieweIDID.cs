@@ -78,8 +78,9 @@ namespace EEdit2 {
 
 		/// <summary>
 		/// Matches by family against the sample control, not by exact type. Because a subclass
-		/// passes the "is" test, a GTextBox counts as a TextBox. With shallow left true, only the
-		/// direct children are searched.
+		/// passes the "is" test, a GTextBox counts as a TextBox. Tab pages and panels are kept
+		/// apart, though a TabPage is a Panel. With shallow left true, only the direct children are
+		/// searched.
 		/// </summary>
 		public static List<Control> findControlsOfType(Control.ControlCollection cntrls, Control type, bool shallow = true) {
 			List<Control> controls = new List<Control>();
@@ -91,7 +92,7 @@ namespace EEdit2 {
 					|| (type is Label && c is Label)
 					|| (type is ComboBox && c is ComboBox)
 					|| (type is GroupBox && c is GroupBox)
-					|| (type is Panel && c is Panel)
+					|| (type is Panel && !(type is TabPage) && c is Panel && !(c is TabPage))
 					|| (type is RadioButton && c is RadioButton)
 					|| (type is baseGroupBox && c is baseGroupBox)
 				) {
