@@ -133,6 +133,14 @@ namespace EEdit2 {
 		}
 
 		/// <summary>
+		/// The same measure on a Graphics made from the control and disposed at once.
+		/// </summary>
+		public static int MeasureDisplayStringWidth(Control control, String text, Font font) {
+			using (Graphics graphics = control.CreateGraphics())
+				return MeasureDisplayStringWidth(graphics, text, font);
+		}
+
+		/// <summary>
 		/// The returned size is the bottom-right extent of the child controls measured from the
 		/// origin. With no children it is 0x0.
 		/// </summary>
@@ -279,7 +287,7 @@ namespace EEdit2 {
 			this.Text = text;
 			this.Font = new System.Drawing.Font(Bld.font_family, (float)Bld.font_size);
 			// When width is 0 or less, the label is auto-sized to its text.
-			this.Width = width > 0 ? width : Util.MeasureDisplayStringWidth(this.CreateGraphics(), text, this.Font);
+			this.Width = width > 0 ? width : Util.MeasureDisplayStringWidth(this, text, this.Font);
 			this.Height = this.FontHeight;
 			//position
 			_loc_x = loc_x;
@@ -327,7 +335,7 @@ namespace EEdit2 {
 			this.AutoSize = true;
 			this.Height = this.FontHeight;
 			// The fixed 50 pixels make room for the check glyph beside the measured text.
-			this.Width = 50 + Util.MeasureDisplayStringWidth(this.CreateGraphics(), text, this.Font);
+			this.Width = 50 + Util.MeasureDisplayStringWidth(this, text, this.Font);
 			this.Tag = tag != null ? (Tag)tag.Clone() : null;
 		}
 

@@ -58,12 +58,12 @@ namespace EEdit2 {
         public void calcCenterLine() {
             int i, j;
             for (i = 0;i < 8;i++) {
-                standardTimingWidth[i] = Util.MeasureDisplayStringWidth(CreateGraphics(), standardTimingLabels[i], Font);
+                standardTimingWidth[i] = Util.MeasureDisplayStringWidth(this, standardTimingLabels[i], Font);
             }
             // The first column is measured from the left padding instead of a previous column.
-            standardTimingCenterLine[0] = Bld.padding+Util.MeasureDisplayStringWidth(CreateGraphics(), standardTimingLabels[0], Font) / 2;
+            standardTimingCenterLine[0] = Bld.padding+Util.MeasureDisplayStringWidth(this, standardTimingLabels[0], Font) / 2;
             for (i = 1;i < 8;i++) {
-                j = Util.MeasureDisplayStringWidth(CreateGraphics(), standardTimingLabels[i], Font);
+                j = Util.MeasureDisplayStringWidth(this, standardTimingLabels[i], Font);
                 standardTimingCenterLine[i] = standardTimingCenterLine[i - 1] + standardTimingWidth[i - 1] / 2 + standardTimingWidth[i] / 2+Bld.padding;
             }
         }
@@ -134,7 +134,7 @@ namespace EEdit2 {
             s.Height+=Bld.padding;
             s.Height=Math.Max(40,s.Height);
             s.Width += Bld.padding;
-            s.Width = Math.Max(s.Width, Util.MeasureDisplayStringWidth(CreateGraphics(), Text, Font) + Bld.padding);
+            s.Width = Math.Max(s.Width, Util.MeasureDisplayStringWidth(this, Text, Font) + Bld.padding);
             Size = s;
         }
 
@@ -171,7 +171,7 @@ namespace EEdit2 {
             newEcb.Location = p;
             clist.Add(newEcb);
 
-            w = Util.MeasureDisplayStringWidth(CreateGraphics(), "8888", Font);
+            w = Util.MeasureDisplayStringWidth(graphics, "8888", Font);
             p = new Point(centerLine[2] - w / 2, h);
             // Active pixels accept 8 to 2288; gtb_Leave_Active then snaps the entry further on
             // leaving.
@@ -179,7 +179,7 @@ namespace EEdit2 {
             newGtb.Leave += new EventHandler(gtb_Leave_Active);
             Controls.Add(newGtb);
 
-            w = Util.MeasureDisplayStringWidth(CreateGraphics(), "8888", Font);
+            w = Util.MeasureDisplayStringWidth(graphics, "8888", Font);
             p = new Point(centerLine[3] - w / 2, h);
             // Refresh rate accepts 1 to 123; gtb_Leave_Ref then snaps the entry further on
             // leaving.

@@ -24,7 +24,7 @@ namespace EEdit2
             ELBL ctrl = new ELBL(null, "Index:", 0, location, ContentAlignment.TopLeft);
             this.Controls.Add(ctrl);
             location.Offset(ctrl.Width, 0);
-            int num2 = Util.MeasureDisplayStringWidth(base.CreateGraphics(), "888", this.Font);
+            int num2 = Util.MeasureDisplayStringWidth(this, "888", this.Font);
             // The index is limited to 0 to 15, matching the title's 0x0F-0x00 tag range.
             GTextBox gtextBox = Util.GTB(location, num2, TAG_INDEX, GTextBox.StringBase.HEX, 0, 15, HorizontalAlignment.Center);
             gtextBox.Format = "X2";
@@ -36,7 +36,7 @@ namespace EEdit2
             ctrl = new ELBL(null, "Hex:", 0, location, ContentAlignment.TopLeft);
             this.Controls.Add(ctrl);
             location.Offset(ctrl.Width, 0);
-            num2 = Util.MeasureDisplayStringWidth(base.CreateGraphics(), "88", this.Font);
+            num2 = Util.MeasureDisplayStringWidth(this, "88", this.Font);
             // Thirteen byte boxes fill descriptor bytes 5 to 17, giving 18 bytes with the 5-byte
             // header.
             for (int i = 0; i < 13; i++)

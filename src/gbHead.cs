@@ -30,7 +30,7 @@ namespace EEdit2 {
             Point p1, p;
             // Labels are right-aligned to the width of the longest one; the value column starts
             // just right of it.
-            p1 = new Point(Util.MeasureDisplayStringWidth(CreateGraphics(), "Serial Number (0x)", Font), FontHeight + Bld.spacing_dy);
+            p1 = new Point(Util.MeasureDisplayStringWidth(this, "Serial Number (0x)", Font), FontHeight + Bld.spacing_dy);
             p = p1;
             int h = 0;
             foreach (string s in new string[] { "Header", "Manufacturer ID", "Product Code (0x)", "Serial Number (0x)", "Week", "Year", "Version", "Revision" }) {
@@ -42,49 +42,49 @@ namespace EEdit2 {
 
             p = p1;
             p.Offset(2, 0);
-            gtb = Util.GTB(p, Util.MeasureDisplayStringWidth(CreateGraphics(), "00 FF FF FF FF FF FF 00", Font), TAG_HEADER, GTextBox.StringBase.STR_NONE, 0, 0, HorizontalAlignment.Left);
+            gtb = Util.GTB(p, Util.MeasureDisplayStringWidth(this, "00 FF FF FF FF FF FF 00", Font), TAG_HEADER, GTextBox.StringBase.STR_NONE, 0, 0, HorizontalAlignment.Left);
             // The header is shown as read but always written as 00 FF FF FF FF FF FF 00.
             gtb.ReadOnly = true;
             gtb.Text = BitConverter.ToString(HEADER).Replace('-', ' ');
             Controls.Add(gtb);
 
             p.Offset(0, h);
-            gtb = Util.GTB(p, Util.MeasureDisplayStringWidth(CreateGraphics(), "WWW", Font), TAG_MANUFACTURER, GTextBox.StringBase.STR_NONE, 0, 0, HorizontalAlignment.Left);
+            gtb = Util.GTB(p, Util.MeasureDisplayStringWidth(this, "WWW", Font), TAG_MANUFACTURER, GTextBox.StringBase.STR_NONE, 0, 0, HorizontalAlignment.Left);
             gtb.MaxLength = 3;
             Controls.Add(gtb);
 
             p.Offset(0, h);
-            gtb = Util.GTB(p, Util.MeasureDisplayStringWidth(CreateGraphics(), "0000", Font), TAG_PRODUCT, GTextBox.StringBase.HEX, 0, 0xFFFF, HorizontalAlignment.Left);
+            gtb = Util.GTB(p, Util.MeasureDisplayStringWidth(this, "0000", Font), TAG_PRODUCT, GTextBox.StringBase.HEX, 0, 0xFFFF, HorizontalAlignment.Left);
             gtb.Format = "X4";
             gtb.MaxLength = 4;
             gtb.ValueAsHexadecimal = 0;
             Controls.Add(gtb);
 
             p.Offset(0, h);
-            gtb = Util.GTB(p, Util.MeasureDisplayStringWidth(CreateGraphics(), "00000000", Font), TAG_SERIAL, GTextBox.StringBase.HEX, 0.0, 4294967295.0, HorizontalAlignment.Left);
+            gtb = Util.GTB(p, Util.MeasureDisplayStringWidth(this, "00000000", Font), TAG_SERIAL, GTextBox.StringBase.HEX, 0.0, 4294967295.0, HorizontalAlignment.Left);
             gtb.Format = "X8";
             gtb.MaxLength = 8;
             gtb.ValueAsHexadecimal = 0;
             Controls.Add(gtb);
 
             p.Offset(0, h);
-            gtb = Util.GTB(p, Util.MeasureDisplayStringWidth(CreateGraphics(), "000", Font), TAG_WEEK, GTextBox.StringBase.DECIMAL, 0, 255, HorizontalAlignment.Left);
+            gtb = Util.GTB(p, Util.MeasureDisplayStringWidth(this, "000", Font), TAG_WEEK, GTextBox.StringBase.DECIMAL, 0, 255, HorizontalAlignment.Left);
             gtb.ValueAsDecimal = 0;
             Controls.Add(gtb);
 
             p.Offset(0, h);
             // Byte 17 counts years from 1990.
-            gtb = Util.GTB(p, Util.MeasureDisplayStringWidth(CreateGraphics(), "0000", Font), TAG_YEAR, GTextBox.StringBase.DECIMAL, 1990, 1990 + 255, HorizontalAlignment.Left);
+            gtb = Util.GTB(p, Util.MeasureDisplayStringWidth(this, "0000", Font), TAG_YEAR, GTextBox.StringBase.DECIMAL, 1990, 1990 + 255, HorizontalAlignment.Left);
             gtb.ValueAsDecimal = 1990;
             Controls.Add(gtb);
 
             p.Offset(0, h);
-            gtb = Util.GTB(p, Util.MeasureDisplayStringWidth(CreateGraphics(), "000", Font), TAG_VERSION, GTextBox.StringBase.DECIMAL, 0, 255, HorizontalAlignment.Left);
+            gtb = Util.GTB(p, Util.MeasureDisplayStringWidth(this, "000", Font), TAG_VERSION, GTextBox.StringBase.DECIMAL, 0, 255, HorizontalAlignment.Left);
             gtb.ValueAsDecimal = 1;
             Controls.Add(gtb);
 
             p.Offset(0, h);
-            gtb = Util.GTB(p, Util.MeasureDisplayStringWidth(CreateGraphics(), "000", Font), TAG_REVISION, GTextBox.StringBase.DECIMAL, 0, 255, HorizontalAlignment.Left);
+            gtb = Util.GTB(p, Util.MeasureDisplayStringWidth(this, "000", Font), TAG_REVISION, GTextBox.StringBase.DECIMAL, 0, 255, HorizontalAlignment.Left);
             gtb.ValueAsDecimal = 3;
             Controls.Add(gtb);
 

@@ -289,7 +289,7 @@ namespace EEdit2
 
                 // The long label is wrapped into a box a third of its measured width and four
                 // lines high. AutoSize must be off first, or the size set next would be ignored.
-                int w = Bld.padding + Util.MeasureDisplayStringWidth(CreateGraphics(), chk.Text, Font) / 3;
+                int w = Bld.padding + Util.MeasureDisplayStringWidth(this, chk.Text, Font) / 3;
                 int h = Bld.padding + FontHeight * 4;
                 chk.AutoSize = false;
                 chk.Size = new Size(w, h);
@@ -769,12 +769,12 @@ namespace EEdit2
                 P = lbl.Location;
                 P2 = new Point(P.X + lbl.Width + Bld.padding / 2, 2 * Bld.padding);
                 // The text box width is measured for two digits.
-                w = Util.MeasureDisplayStringWidth(CreateGraphics(), "00", Font);
+                w = Util.MeasureDisplayStringWidth(this, "00", Font);
                 tb = Util.GTB(P2, w, TAG_HSIZE, GTextBox.StringBase.STR_INT, 0, 255, HorizontalAlignment.Center);
                 Controls.Add(tb);
 
                 P2.Offset(0, Bld.padding + lbl.Height);
-                w = Util.MeasureDisplayStringWidth(CreateGraphics(), "00", Font);
+                w = Util.MeasureDisplayStringWidth(this, "00", Font);
                 tb = Util.GTB(P2, w, TAG_VSIZE, GTextBox.StringBase.STR_INT, 0, 255, HorizontalAlignment.Center);
                 Controls.Add(tb);
 
@@ -843,7 +843,7 @@ namespace EEdit2
 
                 P = lbl.Location;
                 P2 = new Point(P.X + lbl.Width + Bld.padding / 2, 2 * Bld.padding);
-                w = Util.MeasureDisplayStringWidth(CreateGraphics(), "3.99", Font);
+                w = Util.MeasureDisplayStringWidth(this, "3.99", Font);
                 tb = Util.GTB(P2, w, TAG_GAMMA, GTextBox.StringBase.STR_FLOAT, 1.0, 3.54, HorizontalAlignment.Center);
                 tb.Format = "F2";
                 Controls.Add(tb);
@@ -908,7 +908,7 @@ namespace EEdit2
 
                 // Labels are right-aligned to the width of "Green x", the widest label, so their
                 // text boxes line up in one column.
-                P = new Point(Util.MeasureDisplayStringWidth(CreateGraphics(), "Green x", Font) + Bld.padding, 2 * Bld.padding);
+                P = new Point(Util.MeasureDisplayStringWidth(this, "Green x", Font) + Bld.padding, 2 * Bld.padding);
 
                 P2 = P;
 
@@ -945,7 +945,7 @@ namespace EEdit2
 
                 P = P2;
                 P.Offset(Bld.padding / 2, 0);
-                w = Util.MeasureDisplayStringWidth(CreateGraphics(), "0.0000", Font);
+                w = Util.MeasureDisplayStringWidth(this, "0.0000", Font);
                 // The literal ids 1..8 match TAG_REDX..TAG_WHITEY in order. The GTB calls use
                 // numbers rather than the constants, so the two must be kept in step.
                 tb = Util.GTB(P, w, 1, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left);
@@ -1292,8 +1292,9 @@ namespace EEdit2
                 Tag TAG_43 = new Tag(6);
                 Tag TAG_54 = new Tag(7);
 
-                foreach (Control c in createStandardTimingLine(CreateGraphics(), Font, index, centerLine, TAG_EN, TAG_ACT, TAG_REF, TAG_1610, TAG_169, TAG_43, TAG_54))
-                    this.Controls.Add(c);
+                using (Graphics g = CreateGraphics())
+                    foreach (Control c in createStandardTimingLine(g, Font, index, centerLine, TAG_EN, TAG_ACT, TAG_REF, TAG_1610, TAG_169, TAG_43, TAG_54))
+                        this.Controls.Add(c);
 
                 postBuild();
             }
@@ -1784,8 +1785,9 @@ namespace EEdit2
                 Tag TAG_VPOL = new Tag(5);
                 Tag TAG_HPOL = new Tag(6);
 
-                foreach (Control c in Bld.createDTDSyncScheme(CreateGraphics(), Font, TAG_ANA, TAG_ANAB, TAG_DIG, TAG_DIGSEP, TAG_VPOL, TAG_HPOL))
-                    this.Controls.Add(c);
+                using (Graphics g = CreateGraphics())
+                    foreach (Control c in Bld.createDTDSyncScheme(g, Font, TAG_ANA, TAG_ANAB, TAG_DIG, TAG_DIGSEP, TAG_VPOL, TAG_HPOL))
+                        this.Controls.Add(c);
 
                 postBuild();
             }
@@ -1917,8 +1919,9 @@ namespace EEdit2
                 Tag TAG_4WAY = new Tag(6);
                 Tag TAG_SBS = new Tag(7);
 
-                foreach (Control c in Bld.createDTDStereoDisplay(CreateGraphics(), Font, TAG_NONE, TAG_FSR, TAG_FSL, TAG_2WAYR, TAG_2WAYL, TAG_4WAY, TAG_SBS))
-                    this.Controls.Add(c);
+                using (Graphics g = CreateGraphics())
+                    foreach (Control c in Bld.createDTDStereoDisplay(g, Font, TAG_NONE, TAG_FSR, TAG_FSL, TAG_2WAYR, TAG_2WAYL, TAG_4WAY, TAG_SBS))
+                        this.Controls.Add(c);
 
                 postBuild();
             }
@@ -2011,8 +2014,9 @@ namespace EEdit2
                 Tag TAG_VSIZE = new Tag(13);
                 Tag TAG_VBORDER = new Tag(14);
 
-                foreach (Control c in Bld.createDTDTiming(CreateGraphics(), Font, TAG_PC, TAG_HAP, TAG_HBLANK, TAG_HOFFSET, TAG_HWIDTH, TAG_HSIZE, TAG_HBORDER, TAG_INTER, TAG_VAL, TAG_VBLANK, TAG_VOFFSET, TAG_VWIDTH, TAG_VSIZE, TAG_VBORDER))
-                    this.Controls.Add(c);
+                using (Graphics g = CreateGraphics())
+                    foreach (Control c in Bld.createDTDTiming(g, Font, TAG_PC, TAG_HAP, TAG_HBLANK, TAG_HOFFSET, TAG_HWIDTH, TAG_HSIZE, TAG_HBORDER, TAG_INTER, TAG_VAL, TAG_VBLANK, TAG_VOFFSET, TAG_VWIDTH, TAG_VSIZE, TAG_VBORDER))
+                        this.Controls.Add(c);
 
                 postBuild();
             }
@@ -2199,7 +2203,7 @@ namespace EEdit2
                 Point P;
 
                 P = new Point(2 * Bld.padding, 2 * Bld.padding);
-                w = Util.MeasureDisplayStringWidth(CreateGraphics(), "8888888888888", Font);
+                w = Util.MeasureDisplayStringWidth(this, "8888888888888", Font);
                 tb = Util.GTB(P, w, TAG_SN, GTextBox.StringBase.STR_NONE, 0, 0, HorizontalAlignment.Left);
                 tb.MaxLength = 13;
                 Controls.Add(tb);
@@ -2287,7 +2291,7 @@ namespace EEdit2
                 Point P;
 
                 P = new Point(2 * Bld.padding, 2 * Bld.padding);
-                w = Util.MeasureDisplayStringWidth(CreateGraphics(), "8888888888888", Font);
+                w = Util.MeasureDisplayStringWidth(this, "8888888888888", Font);
                 tb = Util.GTB(P, w, TAG_SN, GTextBox.StringBase.STR_NONE, 0, 0, HorizontalAlignment.Left);
                 tb.MaxLength = 13;
                 Controls.Add(tb);
@@ -2388,8 +2392,9 @@ namespace EEdit2
                 Tag TAG_K = new Tag(10);
                 Tag TAG_J2 = new Tag(11);
 
-                foreach (Control c in Bld.createMonitorRangeLimit(CreateGraphics(), Font, TAG_MINVR, TAG_MAXVR, TAG_MINHR, TAG_MAXHR, TAG_MAXPC, TAG_STS, TAG_SF, TAG_C2, TAG_M, TAG_K, TAG_J2))
-                    this.Controls.Add(c);
+                using (Graphics g = CreateGraphics())
+                    foreach (Control c in Bld.createMonitorRangeLimit(g, Font, TAG_MINVR, TAG_MAXVR, TAG_MINHR, TAG_MAXHR, TAG_MAXPC, TAG_STS, TAG_SF, TAG_C2, TAG_M, TAG_K, TAG_J2))
+                        this.Controls.Add(c);
 
                 postBuild();
             }
@@ -2490,7 +2495,7 @@ namespace EEdit2
                 Point P;
 
                 P = new Point(2 * Bld.padding, 2 * Bld.padding);
-                w = Util.MeasureDisplayStringWidth(CreateGraphics(), "8888888888888", Font);
+                w = Util.MeasureDisplayStringWidth(this, "8888888888888", Font);
                 tb = Util.GTB(P, w, TAG_MN, GTextBox.StringBase.STR_NONE, 0, 0, HorizontalAlignment.Left);
                 tb.MaxLength = 13;
                 Controls.Add(tb);
@@ -2590,7 +2595,7 @@ namespace EEdit2
                 Tag TAG_Y2 = new Tag(0xce);
                 Tag TAG_G2 = new Tag(0xd9);
 
-                P = new Point(Bld.padding + Util.MeasureDisplayStringWidth(CreateGraphics(), "Gamma1 (1.00-3.54)", Font), a);
+                P = new Point(Bld.padding + Util.MeasureDisplayStringWidth(this, "Gamma1 (1.00-3.54)", Font), a);
                 PP = P;
                 Controls.Add(new ELBL(null, "Index1 (0..255)", 0, P, ContentAlignment.TopRight));
                 P.Offset(0, a);
@@ -2608,7 +2613,7 @@ namespace EEdit2
                 P.Offset(0, a);
                 Controls.Add(new ELBL(null, "Gamma2 (1.00...3.54)", 0, P, ContentAlignment.TopRight));
 
-                w = Util.MeasureDisplayStringWidth(CreateGraphics(), "8888", Font);
+                w = Util.MeasureDisplayStringWidth(this, "8888", Font);
                 P = PP;
                 P.Offset(Bld.padding, 0);
                 tb = Util.GTB(P, w, (int)TAG_IDX1.id, GTextBox.StringBase.STR_INT, 0, 255, HorizontalAlignment.Left);
@@ -2820,7 +2825,7 @@ namespace EEdit2
                 int w;
                 Point P = new Point(2 * Bld.padding, 2 * Bld.padding);
 
-                w = Util.MeasureDisplayStringWidth(CreateGraphics(), "888", Font);
+                w = Util.MeasureDisplayStringWidth(this, "888", Font);
                 tb = Util.GTB(P, w, TAG_UND, GTextBox.StringBase.STR_HEX, 0x11, 0xf9, HorizontalAlignment.Center);
                 tb.Format = "X2";
                 tb.MaxLength = 2;
