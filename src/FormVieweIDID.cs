@@ -78,8 +78,9 @@ namespace EEdit2 {
 
 		/// <summary>
 		/// Matches by family against the sample control, not by exact type. Because a subclass
-		/// passes the "is" test, a GTextBox counts as a TextBox. With shallow left true, only the
-		/// direct children are searched.
+		/// passes the "is" test, a GTextBox counts as a TextBox. Tab pages and panels are kept
+		/// apart, though a TabPage is a Panel. With shallow left true, only the direct children are
+		/// searched.
 		/// </summary>
 		public static List<Control> findControlsOfType(Control.ControlCollection cntrls, Control type, bool shallow = true) {
 			List<Control> controls = new List<Control>();
@@ -91,7 +92,7 @@ namespace EEdit2 {
 					|| (type is Label && c is Label)
 					|| (type is ComboBox && c is ComboBox)
 					|| (type is GroupBox && c is GroupBox)
-					|| (type is Panel && c is Panel)
+					|| (type is Panel && !(type is TabPage) && c is Panel && !(c is TabPage))
 					|| (type is RadioButton && c is RadioButton)
 					|| (type is baseGroupBox && c is baseGroupBox)
 				) {
@@ -129,6 +130,14 @@ namespace EEdit2 {
 		/// </summary>
 		public static int MeasureDisplayStringWidth(Graphics graphics, String text, Font font) {
 			return (int)graphics.MeasureString(text + "...", font).Width;
+		}
+
+		/// <summary>
+		/// The same measure on a Graphics made from the control and disposed at once.
+		/// </summary>
+		public static int MeasureDisplayStringWidth(Control control, String text, Font font) {
+			using (Graphics graphics = control.CreateGraphics())
+				return MeasureDisplayStringWidth(graphics, text, font);
 		}
 
 		/// <summary>
@@ -278,7 +287,7 @@ namespace EEdit2 {
 			this.Text = text;
 			this.Font = new System.Drawing.Font(Bld.font_family, (float)Bld.font_size);
 			// When width is 0 or less, the label is auto-sized to its text.
-			this.Width = width > 0 ? width : Util.MeasureDisplayStringWidth(this.CreateGraphics(), text, this.Font);
+			this.Width = width > 0 ? width : Util.MeasureDisplayStringWidth(this, text, this.Font);
 			this.Height = this.FontHeight;
 			//position
 			_loc_x = loc_x;
@@ -326,7 +335,7 @@ namespace EEdit2 {
 			this.AutoSize = true;
 			this.Height = this.FontHeight;
 			// The fixed 50 pixels make room for the check glyph beside the measured text.
-			this.Width = 50 + Util.MeasureDisplayStringWidth(this.CreateGraphics(), text, this.Font);
+			this.Width = 50 + Util.MeasureDisplayStringWidth(this, text, this.Font);
 			this.Tag = tag != null ? (Tag)tag.Clone() : null;
 		}
 
