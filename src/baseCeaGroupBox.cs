@@ -101,6 +101,8 @@ namespace EEdit2
             {
                 ToolTip toolTip = new ToolTip();
                 toolTip.SetToolTip(btn, tip);
+                // Each tip has a window of its own, so it goes with its button.
+                btn.Disposed += (sender, e) => toolTip.Dispose();
             }
 
             btn.Click += new System.EventHandler(btn_Click);

@@ -175,9 +175,9 @@ private void createDisplay()
 	ptStart.Y = Util.MeasureDisplayStringWidth(CreateGraphics(),
 				"8888888888888888888888", pnl.Font);
 
-	// Clearing and rebuilding every control keeps the tag indices equal to the list positions
+	// Disposing and rebuilding every control keeps the tag indices equal to the list positions
 	// after a delete or a move.
-	Controls.Clear();
+	Util.disposeControls(Controls);
 	addAddButton(true);
 
 	int x, w;

@@ -120,9 +120,9 @@ namespace EEdit2 {
             ECB cb;
             Point pt;
 
-            // Every control is discarded, and the add and delete buttons are created again. This
+            // Every control is disposed, and the add and delete buttons are created again. This
             // is why all lookups go by tag instead of keeping references across rebuilds.
-            Controls.Clear();
+            Util.disposeControls(Controls);
             addButtons();
 
             // The checkbox grid starts one more button width to the right, leaving room for the

@@ -137,6 +137,29 @@ namespace EEdit2.Tests
         }
 
         [Fact]
+        public void DtdRowsRebuiltByAddAndDeleteDisposeTheOldOnesAndSaveTheSameBytes()
+        {
+            byte[] edid = Edid();
+            string path = App.Write(edid);
+            App.Open(path);
+            App.Tabs.SelectedIndex = 1;
+            gbCeaDTD dtd = Box<gbCeaDTD>(1);
+            CeaTab(1).SelectedTab = (TabPage)dtd.Parent.Parent;
+            int rows = Rows(dtd);
+
+            List<Control> old = Util.getAllControls(dtd.Controls);
+            dtd.btn_Click(Btn(dtd, baseCeaGroupBox.GTAG_ADD), EventArgs.Empty);
+            Assert.All(old, c => Assert.True(c.IsDisposed));
+            Assert.Equal(rows + 1, Rows(dtd));
+
+            old = Util.getAllControls(dtd.Controls);
+            dtd.btn_Click(Btn(dtd, baseCeaGroupBox.GTAG_DEL + rows), EventArgs.Empty);
+            Assert.All(old, c => Assert.True(c.IsDisposed));
+            Application.DoEvents();
+            Assert.Equal(edid, App.Save(path));
+        }
+
+        [Fact]
         public void EditsSaveExactlyTheAddedSvdTheColorimetryBitAndTheDeletedDtd()
         {
             string path = App.Write(Edid());
