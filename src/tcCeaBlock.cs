@@ -461,12 +461,14 @@ namespace EEdit2 {
             tp = findTabPage(TAGCODE_DTD);
             gbCeaDTD gb = ((gbCeaDTD)findBaseGBofType(tp, new gbCeaDTD()));
             int j = 0;
-            // The entry at index 0 is always passed, even when no timing offset was found and
-            // offset3 is 0.
+            // Like the data blocks, the timings are passed only when an offset was found, so a
+            // block with no timings (offset byte below 4 or no room) keeps the box as it is.
             int offset3 = listDTDOffset.findBlockOffset(TAGCODE_DTD);
-            // Clears the previous entries so that reloading does not append to stale ones.
-            gb.dbs.Clear();
-            gb.updateValues(j, data, offset3); ;
+            if (offset3 != 0) {  // always a minimum of 4 bytes
+                // Clears the previous entries so that reloading does not append to stale ones.
+                gb.dbs.Clear();
+                gb.updateValues(j, data, offset3); ;
+            }
             while ((offset3 = listDTDOffset.nextBlockOffset(TAGCODE_DTD)) != 0) {
                 j++;
                 gb = ((gbCeaDTD)findBaseGBofType(tp, new gbCeaDTD()));
