@@ -85,7 +85,8 @@ namespace EEdit2
             if (text != null)
             {
                 // The extra "8" widens the button by about one character beyond the text.
-                btn.Width = Util.MeasureDisplayStringWidth(this.CreateGraphics(), text + "8", this.Font);
+                using (Graphics g = this.CreateGraphics())
+                    btn.Width = Util.MeasureDisplayStringWidth(g, text + "8", this.Font);
                 btn.Text = text;
             }
             else if (picture != null)
@@ -147,6 +148,7 @@ namespace EEdit2
             // Rotating by -90 degrees draws the string reading bottom to top, starting at (x, y).
             g.RotateTransform(-90);
             g.DrawString(text, f, Form1.brBlack, 0, 0);
+            f.Dispose();
             g.RotateTransform(90);
             // Undoes the rotation before the translation, the reverse of the order applied, so the
             // Graphics transform returns to its state before the call.

@@ -168,11 +168,12 @@ private void createDisplay()
 	Button b;
 
 	// determine label height based on label strings
+	Graphics g = CreateGraphics();
 	Panel pnl = new Panel();
 	pnl.Font = new Font(Bld.font_family, (float)Bld.font_size);
 	// The header height is set to the width of a long digit string, which leaves room for the
 	// column labels drawn above the rows.
-	ptStart.Y = Util.MeasureDisplayStringWidth(CreateGraphics(),
+	ptStart.Y = Util.MeasureDisplayStringWidth(g,
 				"8888888888888888888888", pnl.Font);
 
 	// Disposing and rebuilding every control keeps the tag indices equal to the list positions
@@ -210,7 +211,7 @@ private void createDisplay()
 
 
 		pt.Offset(elblDTD.Width + Bld.padding / 2, 0);
-		w = Util.MeasureDisplayStringWidth(CreateGraphics(), "88888", Font);
+		w = Util.MeasureDisplayStringWidth(g, "88888", Font);
 		gtbPC = Util.GTB(pt, w, TAG_PC + i, GTextBox.StringBase.Fraction,
 					0, 999.999, HorizontalAlignment.Center);
 		gtbPC.Format = "F2";
@@ -218,84 +219,84 @@ private void createDisplay()
 
 		pt.Offset(gtbPC.Width + Bld.padding, 0);
 
-		w = Util.MeasureDisplayStringWidth(CreateGraphics(), "888", Font);
+		w = Util.MeasureDisplayStringWidth(g, "888", Font);
 		gtbHAP = Util.GTB(pt, w, TAG_HAP + i, GTextBox.StringBase.Hexadecimal,
 					0, 4095, HorizontalAlignment.Center);
 		Controls.Add(gtbHAP);
 
 		pt.Offset(gtbHAP.Width + Bld.padding / 2, 0);
 
-		w = Util.MeasureDisplayStringWidth(CreateGraphics(), "888", Font);
+		w = Util.MeasureDisplayStringWidth(g, "888", Font);
 		gtbHBlank = Util.GTB(pt, w, TAG_HBLANK + i, GTextBox.StringBase.Hexadecimal,
 					0, 4095, HorizontalAlignment.Center);
 		Controls.Add(gtbHBlank);
 
 		pt.Offset(gtbHBlank.Width + Bld.padding / 2, 0);
 
-		w = Util.MeasureDisplayStringWidth(CreateGraphics(), "888", Font);
+		w = Util.MeasureDisplayStringWidth(g, "888", Font);
 		gtbHOffset = Util.GTB(pt, w, TAG_HOFFSET + i, GTextBox.StringBase.Hexadecimal,
 				      0, 1023, HorizontalAlignment.Center);
 		Controls.Add(gtbHOffset);
 
 		pt.Offset(gtbHOffset.Width + Bld.padding / 2, 0);
 
-		w = Util.MeasureDisplayStringWidth(CreateGraphics(), "88", Font);
+		w = Util.MeasureDisplayStringWidth(g, "88", Font);
 		gtbHWidth = Util.GTB(pt, w, TAG_HWIDTH + i, GTextBox.StringBase.Hexadecimal,
 					0, 255, HorizontalAlignment.Center);
 		Controls.Add(gtbHWidth);
 
 		pt.Offset(gtbHWidth.Width + Bld.padding / 2, 0);
 
-		w = Util.MeasureDisplayStringWidth(CreateGraphics(), "888", Font);
+		w = Util.MeasureDisplayStringWidth(g, "888", Font);
 		gtbHSize = Util.GTB(pt, w, TAG_HSIZE + i, GTextBox.StringBase.Hexadecimal,
 				    0, 4095, HorizontalAlignment.Center);
 		Controls.Add(gtbHSize);
 
 		pt.Offset(gtbHSize.Width + Bld.padding / 2, 0);
 
-		w = Util.MeasureDisplayStringWidth(CreateGraphics(), "88", Font);
+		w = Util.MeasureDisplayStringWidth(g, "88", Font);
 		gtbHBorder = Util.GTB(pt, w, TAG_HBORDER + i, GTextBox.StringBase.Hexadecimal,
 					0, 255, HorizontalAlignment.Center);
 		Controls.Add(gtbHBorder);
 
 		pt.Offset(gtbHBorder.Width + Bld.padding, 0);
 
-		w = Util.MeasureDisplayStringWidth(CreateGraphics(), "888", Font);
+		w = Util.MeasureDisplayStringWidth(g, "888", Font);
 		gtbVAL = Util.GTB(pt, w, TAG_VAL + i, GTextBox.StringBase.Hexadecimal,
 				  0, 4095, HorizontalAlignment.Center);
 		Controls.Add(gtbVAL);
 
 		pt.Offset(gtbVAL.Width + Bld.padding / 2, 0);
 
-		w = Util.MeasureDisplayStringWidth(CreateGraphics(), "888", Font);
+		w = Util.MeasureDisplayStringWidth(g, "888", Font);
 		gtbVBlank = Util.GTB(pt, w, TAG_VBLANK + i, GTextBox.StringBase.Hexadecimal,
 					0, 4095, HorizontalAlignment.Center);
 		Controls.Add(gtbVBlank);
 
 		pt.Offset(gtbVBlank.Width + Bld.padding / 2, 0);
 
-		w = Util.MeasureDisplayStringWidth(CreateGraphics(), "888", Font);
+		w = Util.MeasureDisplayStringWidth(g, "888", Font);
 		gtbVOffset = Util.GTB(pt, w, TAG_VOFFSET + i, GTextBox.StringBase.Hexadecimal,
 				      0, 1023, HorizontalAlignment.Center);
 		Controls.Add(gtbVOffset);
 
 		pt.Offset(gtbVOffset.Width + Bld.padding / 2, 0);
 
-		w = Util.MeasureDisplayStringWidth(CreateGraphics(), "88", Font);
+		w = Util.MeasureDisplayStringWidth(g, "88", Font);
 		gtbVWidth = Util.GTB(pt, w, TAG_VWIDTH + i, GTextBox.StringBase.Hexadecimal,
 					0, 255, HorizontalAlignment.Center);
 		Controls.Add(gtbVWidth);
 
 		pt.Offset(gtbVWidth.Width + Bld.padding / 2, 0);
 
-		w = Util.MeasureDisplayStringWidth(CreateGraphics(), "888", Font);
+		w = Util.MeasureDisplayStringWidth(g, "888", Font);
 		gtbVSize = Util.GTB(pt, w, TAG_VSIZE + i, GTextBox.StringBase.Hexadecimal,
 				    0, 4095, HorizontalAlignment.Center);
 		Controls.Add(gtbVSize);
 
 		pt.Offset(gtbVSize.Width + Bld.padding / 2, 0);
 
-		w = Util.MeasureDisplayStringWidth(CreateGraphics(), "88", Font);
+		w = Util.MeasureDisplayStringWidth(g, "88", Font);
 		gtbVBorder = Util.GTB(pt, w, TAG_VBORDER + i, GTextBox.StringBase.Hexadecimal,
 					0, 255, HorizontalAlignment.Center);
 		Controls.Add(gtbVBorder);
@@ -406,6 +407,7 @@ private void createDisplay()
 		pt.Offset(0, b.Height + Bld.padding);
 
 	} // i
+	g.Dispose();
 
 	// panel behind grid for column shading and labels
 	pt = new Point(gtbPC.Location.X,
@@ -908,6 +910,7 @@ private void pnl_Paint(object sender, PaintEventArgs e)
 
 	x = gbSS.Location.X + cb5.Location.X + cb5.Width / 2 - offsetX;
 	drawText(g, "H Polarity (+)", x, y);
+	font.Dispose();
 } // pnl_Paint
 
 private void rbSS_Click(object sender, EventArgs e)

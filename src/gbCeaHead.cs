@@ -29,9 +29,10 @@ namespace EEdit2 {
             ELBL elbl;
             GTextBox gtb;
             Point p1, p;
+            Graphics g = CreateGraphics();
             // Labels are right-aligned to a point one ten-digit width in; the value column starts
             // just right of it.
-            p1 = new Point(Util.MeasureDisplayStringWidth(CreateGraphics(), "8888888888", Font), FontHeight+Bld.spacing_dy);
+            p1 = new Point(Util.MeasureDisplayStringWidth(g, "8888888888", Font), FontHeight+Bld.spacing_dy);
             p = p1;
 
             elbl = new ELBL(null, "Tag", 0, p, ContentAlignment.TopRight);
@@ -58,7 +59,7 @@ namespace EEdit2 {
             p = p1;
             p.Offset(2, 0);
             int ww;
-            ww = Util.MeasureDisplayStringWidth(CreateGraphics(), "00", Font);
+            ww = Util.MeasureDisplayStringWidth(g, "00", Font);
             gtb = Util.GTB(p, ww, 1, GTextBox.StringBase.HEX, 2, 2, HorizontalAlignment.Center);
             // Tag and revision are read-only and fixed at 2 and 3.
             gtb.ReadOnly = true;
@@ -67,7 +68,7 @@ namespace EEdit2 {
             Controls.Add(gtb);
 
             p.Offset(0,h);
-            ww = Util.MeasureDisplayStringWidth(CreateGraphics(), "00", Font);
+            ww = Util.MeasureDisplayStringWidth(g, "00", Font);
             gtb = Util.GTB(p, ww, 2, GTextBox.StringBase.HEX, 3, 3, HorizontalAlignment.Center);
             gtb.ReadOnly = true;
             gtb.ValueAsHexadecimal = 3;
@@ -75,14 +76,15 @@ namespace EEdit2 {
             Controls.Add(gtb);
 
             p.Offset(0,h);
-            ww = Util.MeasureDisplayStringWidth(CreateGraphics(), "00", Font);
+            ww = Util.MeasureDisplayStringWidth(g, "00", Font);
             gtb = Util.GTB(p, ww, 3, GTextBox.StringBase.HEX, 0, 255, HorizontalAlignment.Center);
             gtb.Format = "X";
             gtb.ReadOnly = true;
             Controls.Add(gtb);
 
             p.Offset(0,h);
-            ww = Util.MeasureDisplayStringWidth(CreateGraphics(), "00", Font);
+            ww = Util.MeasureDisplayStringWidth(g, "00", Font);
+            g.Dispose();
             gtb = Util.GTB(p, ww, 4, GTextBox.StringBase.HEX, 0, 15, HorizontalAlignment.Center);
             gtb.Format = "X";
             gtb.ReadOnly = true;

@@ -36,6 +36,7 @@ namespace EEdit2 {
 
         ECB cb_fl, cb_fc, cb_fr, cb_flc, cb_frc, cb_rl, cb_rc, cb_rr, cb_rlc, cb_rrc;
         ECB cb_lfe, cb_flw, cb_frw, cb_flh, cb_fch, cb_frh, cb_tc;
+        Font bf, rf;
 
         public gbCeaSpeakers() : base() {
             Text = "CEA Data Block Tag Code 4";
@@ -132,7 +133,8 @@ namespace EEdit2 {
 
             // The width of seven digit characters is one grid column, so every speaker label fits
             // in one cell.
-            unitWidth = Util.MeasureDisplayStringWidth(CreateGraphics(), "8888888", Font);
+            using (Graphics g = CreateGraphics())
+                unitWidth = Util.MeasureDisplayStringWidth(g, "8888888", Font);
             unitHeight = 2 * Font.Height;
             pt.Offset(unitWidth, 0);
             cb = new ECB(new Tag(TAG_FLH, false), "FLH", pt);
@@ -281,10 +283,10 @@ namespace EEdit2 {
         }
 
         private void updateFontStyle() {
-            // Both fonts are derived from FL's font. This needs createDisplay to have run first;
-            // otherwise cb_fl is null.
-            Font bf = new Font(cb_fl.Font, FontStyle.Bold);
-            Font rf = new Font( cb_fl.Font, FontStyle.Regular);
+            // Both fonts are derived from FL's font on the first call and then reused. This needs
+            // createDisplay to have run first; otherwise cb_fl is null.
+            bf = bf ?? new Font(cb_fl.Font, FontStyle.Bold);
+            rf = rf ?? new Font( cb_fl.Font, FontStyle.Regular);
 
             cb_fl.Font  = cb_fl.Checked ? bf : rf;
             cb_fc.Font  = cb_fc.Checked ? bf : rf;

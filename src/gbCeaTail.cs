@@ -18,7 +18,8 @@ namespace EEdit2 {
             ELBL elbl;
             GTextBox gtb;
             Point p1, p;
-            p1 = new Point(Util.MeasureDisplayStringWidth(CreateGraphics(), "888888888888", Font), FontHeight+Bld.spacing_dy);
+            Graphics g = CreateGraphics();
+            p1 = new Point(Util.MeasureDisplayStringWidth(g, "888888888888", Font), FontHeight+Bld.spacing_dy);
             p = p1;
             elbl = new ELBL(null, "Checksum (0x)", 0, p, ContentAlignment.TopRight);
             elbl.Height += 2;
@@ -27,7 +28,8 @@ namespace EEdit2 {
             p = p1;
             p.Offset(2, 0);
             int ww;
-            ww = Util.MeasureDisplayStringWidth(CreateGraphics(), "00", Font);
+            ww = Util.MeasureDisplayStringWidth(g, "00", Font);
+            g.Dispose();
             // The checksum box is read-only and always shown as two hex digits.
             gtb = Util.GTB(p, ww, 1, GTextBox.StringBase.HEX, 0, 0, HorizontalAlignment.Center);
             gtb.ReadOnly = true;
