@@ -570,6 +570,9 @@ namespace EEdit2
             int id = (int)gtag.id & (int)KEYMASK;
             int n = (int)gtag.id & 0xff;
 
+            // Edits still in the row controls are copied into blockData first, because
+            // createDisplay rebuilds every row from blockData.
+            updateData();
             if (id == GTAG_DEL)
             {
                 if (blockCount > 0)

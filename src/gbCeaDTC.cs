@@ -261,6 +261,7 @@ namespace EEdit2
 
             if (id == GTAG_DEL)
             {
+                updateList();
                 dbs.RemoveAt(id3);
                 createDisplay();
                 if (dbs.Count < 1)

@@ -397,7 +397,9 @@ namespace EEdit2
             // user clicked delete
             if (btnType == GTAG_DEL)
             {
-                // A deleted block needs no save of its edits, since its row is discarded.
+                // Edits still in the text boxes are copied into the blocks first, because
+                // createDisplay clears and rebuilds every control.
+                updateList();
                 dbs.RemoveAt(btnBlock);
                 createDisplay();
                 // With no blocks there is nothing to refresh, so the timer stops.

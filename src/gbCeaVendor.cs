@@ -285,6 +285,7 @@ namespace EEdit2 {
 			int si = i >> 8;
 			switch (btnType) {
 				case GTAG_DEL:
+					this.updateList();
 					dbs.RemoveAt(si);
 					createDisplay();
 					if (dbs.Count < 1) _frameTimer.Enabled = false;

@@ -169,6 +169,58 @@ namespace EEdit2.Tests
             AssertChecksums(saved);
         }
 
+        /// <summary>Opens a file whose one CEA block holds these data blocks, in edit mode.</summary>
+        static string OpenEditable(params byte[][] blocks)
+        {
+            byte[] b = App.BaseBlock();
+            b[126] = 1;
+            string path = App.Write(App.Checksummed(b).Concat(Cea(0x00, blocks)).ToArray());
+            App.Open(path);
+            App.Edit(true);
+            return path;
+        }
+
+        /// <summary>Types into byte box 0 of block 1, deletes block 2 with its button, saves.</summary>
+        static byte[] EditFirstDeleteSecond<T>(byte[] first, byte[] second, string text) where T : baseCeaGroupBox
+        {
+            string path = OpenEditable(first, second);
+            T box = Box<T>(1);
+            box.findGTB(0xC000).Text = text;
+            box.btn_Click(Btn(box, baseCeaGroupBox.GTAG_DEL + 0x100), EventArgs.Empty);
+            return App.Save(path).Skip(128).ToArray();
+        }
+
+        [Fact]
+        public void DtcEditSurvivesDeletingAnotherBlock()
+        {
+            byte[] saved = EditFirstDeleteSecond<gbCeaDTC>(new byte[] { 0xA3, 0x11, 0x22, 0x33 }, new byte[] { 0xA2, 0x44, 0x55 }, "AA");
+            Assert.Equal(Cea(0x00, new[] { new byte[] { 0xA3, 0xAA, 0x22, 0x33 } }), saved);
+        }
+
+        [Fact]
+        public void VendorEditSurvivesDeletingAnotherBlock()
+        {
+            byte[] saved = EditFirstDeleteSecond<gbCeaVendor>(Vendor, new byte[] { 0x65, 0x03, 0x0C, 0x00, 0x20, 0x00 }, "AB");
+            Assert.Equal(Cea(0x00, new[] { new byte[] { 0x65, 0x03, 0x0C, 0x00, 0xAB, 0x00 } }), saved);
+        }
+
+        [Fact]
+        public void ExtendedEditSurvivesDeletingAnotherBlock()
+        {
+            byte[] saved = EditFirstDeleteSecond<gbCeaExtended>(Vcdb, Colorimetry, "6A");
+            Assert.Equal(Cea(0x00, new[] { new byte[] { 0xE2, 0x00, 0x6A } }), saved);
+        }
+
+        [Fact]
+        public void AudioRateEditSurvivesDeletingAnotherRow()
+        {
+            string path = OpenEditable(Audio);
+            gbCeaAudio audio = Box<gbCeaAudio>(1);
+            audio.findCB(0x30000).Checked = true;   // 192 kHz of row 1
+            audio.btn_Click(Btn(audio, baseCeaGroupBox.GTAG_DEL + 1), EventArgs.Empty);
+            Assert.Equal(Cea(0x00, new[] { new byte[] { 0x23, 0x09, 0x47, 0x07 } }), App.Save(path).Skip(128));
+        }
+
         [Fact]
         public void AddBlockAndDeleteBlockAddAndRemoveATabAndFixByte126()
         {
