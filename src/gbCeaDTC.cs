@@ -13,10 +13,9 @@ namespace EEdit2
 
         const int FRAME_RATE_MS = 200;
         /// <summary>
-        /// The timer is static, so all instances share it, and each constructor adds another
-        /// Elapsed handler to it.
+        /// Each box has its own timer, which the shared list disposes when the tabs are rebuilt.
         /// </summary>
-        private static System.Timers.Timer _frameTimer = new System.Timers.Timer();
+        private System.Timers.Timer _frameTimer = new System.Timers.Timer();
         public delegate void updateControls();
         public updateControls delegateUpdateControls;
 
@@ -31,6 +30,7 @@ namespace EEdit2
             _frameTimer.Interval = FRAME_RATE_MS;
             _frameTimer.Elapsed += new System.Timers.ElapsedEventHandler(_frameTimer_Elapsed);
             _frameTimer.Enabled = false;
+            Form1.timers.Add(_frameTimer);
         }
 
         public override Buffer updateData()

@@ -222,6 +222,19 @@ namespace EEdit2.Tests
         }
 
         [Fact]
+        public void DtcByteBoxesFollowTheSizeAfterAnotherTabDeletesItsLastDtcBlock()
+        {
+            App.Open(App.Write(Edid()));
+            App.Edit(true);
+            gbCeaDTC a = Box<gbCeaDTC>(1), b = Box<gbCeaDTC>(2);
+            a.btn_Click(Btn(a, baseCeaGroupBox.GTAG_ADD), EventArgs.Empty);
+            b.btn_Click(Btn(b, baseCeaGroupBox.GTAG_ADD), EventArgs.Empty);
+            b.btn_Click(Btn(b, baseCeaGroupBox.GTAG_DEL), EventArgs.Empty);
+            a.findGTB(0x8000).Text = "3";
+            Assert.True(App.Wait(() => a.findGTB(0xC002).Enabled && !a.findGTB(0xC003).Enabled, 2000));
+        }
+
+        [Fact]
         public void AddBlockAndDeleteBlockAddAndRemoveATabAndFixByte126()
         {
             string path = App.Write(Edid());
