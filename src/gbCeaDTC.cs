@@ -49,10 +49,10 @@ namespace EEdit2
                 uint numBytes = (uint)(dbs[i].data[0] & 0x1F) + 1;  // Add header byte.
                 for (int j = 0; j < numBytes; ++j)
                 {
-                    // The limit is checked before every byte is written. Once offset passes 123,
+                    // The limit is checked before every byte is written. Once offset reaches 123,
                     // the whole buffer is dropped and an empty one (len 0) is returned rather than
                     // a truncated one.
-                    if (tempBuffer.offset > 123)
+                    if (tempBuffer.offset >= 123)
                     {
                         string path = this.Parent.Parent.Parent.Parent.Text + ":" + this.Parent.Parent.Text;
                         Form1.setStatusError(path + ": exceeds max size of 123 bytes");

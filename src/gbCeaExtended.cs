@@ -76,7 +76,7 @@ namespace EEdit2
                 {
                     // The check runs before each write, so a block that would pass the limit
                     // aborts the whole buffer instead of being cut short.
-                    if (buf.offset > 123)
+                    if (buf.offset >= 123)
                     {
                         String errMsg = Parent.Parent.Parent.Parent.Text + ":" + Parent.Parent.Text;
                         Form1.setStatusError(errMsg + ": " + "exceeds max size of 123 bytes");

@@ -89,9 +89,9 @@ namespace EEdit2 {
 				gtb = (GTextBox)Util.findControl(this.Controls, new Tag(TAG_SIZE + 256 * x));
 				i2 = (uint)gtb.ValueAsDecimal;
 				for (int y = 0; y < (4 + i2); y++) {
-					// The check runs before each write, so at most 124 bytes (offsets 0-123) are
+					// The check runs before each write, so at most 123 bytes (offsets 0-122) are
 					// written.
-					if (buffer.offset > 123) {
+					if (buffer.offset >= 123) {
 						string s = this.Parent.Parent.Parent.Parent.Text + ":" + this.Parent.Parent.Text;
 						Form1.setStatusError(s + ": exceeds max size of 123 bytes");
 						buffer.offset = 0;

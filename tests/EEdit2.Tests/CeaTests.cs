@@ -319,5 +319,20 @@ namespace EEdit2.Tests
 
             Assert.Equal(block.Take(127), tc.updateData().data.Take(127));
         }
+
+        [Fact]
+        public void ExtendedBlocksOf124BytesAreRefused()
+        {
+            string path = OpenEditable(Video);
+            gbCeaExtended ext = Box<gbCeaExtended>(1);
+            for (int i = 0; i < 4; i++)
+                ext.btn_Click(Btn(ext, baseCeaGroupBox.GTAG_ADD), EventArgs.Empty);
+            // Four blocks of header, code and 29 bytes make 124 bytes.
+            for (int i = 0; i < 4; i++)
+                ext.findGTB(0x8000 + 256 * i).Text = "29";
+            // Save reports the refused blocks and asks whether to save anyway.
+            App.WhenShown(f => App.Button(f, "Yes") != null, f => App.Button(f, "Yes").PerformClick());
+            Assert.Equal(Cea(0x01, new[] { Video }), App.Save(path).Skip(128));
+        }
     }
 }
