@@ -235,7 +235,7 @@ namespace EEdit2
             for (int i = 0; i < dbs.Count; ++i)
             {
                 gtb = findGTB(TAG_SIZE + 0x100 * i);
-                uint size = gtb.ValueAsHexadecimal;
+                uint size = (uint)gtb.ValueAsDecimal;
                 size = Math.Min(30, size);
 
                 bool upEnable = gtb.Enabled;

@@ -365,7 +365,7 @@ namespace EEdit2
                                gtb.ValueAsHexadecimal == 5);
 
                 gtb = findGTB(TAG_SIZE + (i * 256));
-                len = gtb.ValueAsHexadecimal;
+                len = (uint)gtb.ValueAsDecimal;
                 len = (uint)Math.Min(30, len);
                 enabled = gtb.Enabled;
 
