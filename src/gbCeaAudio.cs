@@ -200,7 +200,9 @@ namespace EEdit2
 
             Panel pnl = new Panel();
             pnl.Font = new Font(Bld.font_family, Bld.font_size);
-            ptBase.Y = Util.MeasureDisplayStringWidth(this.CreateGraphics(), "8888888888", pnl.Font);
+            Graphics g = this.CreateGraphics();
+            ptBase.Y = Util.MeasureDisplayStringWidth(g, "8888888888", pnl.Font);
+            Util.disposeControls(Controls);
             Controls.Clear();
 
             // The add button is disabled once BLOCK_MAX entries exist.
@@ -232,11 +234,11 @@ namespace EEdit2
                 ptLoop.Offset(btn.Width + Bld.padding/2, 0);
                 ELBL lbl = new ELBL(null, s, 0, ptLoop);
                 Controls.Add(lbl);
-                ptLoop.Offset(Util.MeasureDisplayStringWidth(this.CreateGraphics(), "888", lbl.Font) + Bld.padding / 2, 0);
+                ptLoop.Offset(Util.MeasureDisplayStringWidth(g, "888", lbl.Font) + Bld.padding / 2, 0);
 
                 // Audio Formats
                 cbb1 = new ComboBox();
-                cbb1.Width = Util.MeasureDisplayStringWidth(this.CreateGraphics(), "8888888888", cbb1.Font);
+                cbb1.Width = Util.MeasureDisplayStringWidth(g, "8888888888", cbb1.Font);
                 // Every control tag is a type constant plus the entry index in the low byte.
                 // findControl and the event handlers rely on this to locate a row's controls.
                 cbb1.Tag = (object)new Tag((int)(TAG_AFC + i));
@@ -247,7 +249,7 @@ namespace EEdit2
                 ptLoop.Offset(cbb1.Width + Bld.padding, 0);
 
                 // Channels
-                int w = Util.MeasureDisplayStringWidth(this.CreateGraphics(), "88",  this.Font);
+                int w = Util.MeasureDisplayStringWidth(g, "88",  this.Font);
                 gtb1 = Util.GTB(ptLoop, w,
                     (int)(TAG_CH + i), GTextBox.StringBase.DEC, 1, 8, HorizontalAlignment.Center);
                 Controls.Add(gtb1);
@@ -307,21 +309,21 @@ namespace EEdit2
 
                 ptLoop.Y = ptTmp.Y;
                 // Max Bit Rate
-                w = Util.MeasureDisplayStringWidth(this.CreateGraphics(), "888", this.Font);
+                w = Util.MeasureDisplayStringWidth(g, "888", this.Font);
                 gtb2 = Util.GTB(ptLoop, w,
                     (int)(TAG_MBR + i), GTextBox.StringBase.DEC, 0, 2040, HorizontalAlignment.Center);
                 Controls.Add(gtb2);
                 ptLoop.Offset(gtb2.Width + Bld.padding, 0);
 
                 // AFC dv
-                w = Util.MeasureDisplayStringWidth(this.CreateGraphics(), "88", this.Font);
+                w = Util.MeasureDisplayStringWidth(g, "88", this.Font);
                 gtb3 = Util.GTB(ptLoop, w,
                     (int)(TAG_AFCDV + i), GTextBox.StringBase.DEC, 0, 255, HorizontalAlignment.Center);
                 Controls.Add(gtb3);
                 ptLoop.Offset(gtb3.Width + Bld.padding, 0);
 
                 // Profile
-                w = Util.MeasureDisplayStringWidth(this.CreateGraphics(), "88", this.Font);
+                w = Util.MeasureDisplayStringWidth(g, "88", this.Font);
                 gtb4 = Util.GTB(ptLoop, w,
                     (int)(TAG_PROFILE + i), GTextBox.StringBase.DEC, 0, 7, HorizontalAlignment.Center);
                 Controls.Add(gtb4);
@@ -329,7 +331,7 @@ namespace EEdit2
 
                 // Audio Codec Extension Types
                 cbb2 = new ComboBox();
-                cbb2.Width = Util.MeasureDisplayStringWidth(this.CreateGraphics(), "88888888888888", cbb1.Font);
+                cbb2.Width = Util.MeasureDisplayStringWidth(g, "88888888888888", cbb1.Font);
                 cbb2.Tag = (object)new Tag((int)(TAG_EXT + i));
                 cbb2.Location = ptLoop;
                 cbb2.Items.AddRange(arrayAudio_CTX);
@@ -359,6 +361,7 @@ namespace EEdit2
                 pnl.Paint += new PaintEventHandler(pnl_Paint);
                 Controls.Add(pnl);
             }            
+            g.Dispose();
 
             postCreate();
             refreshDisplay();
@@ -561,6 +564,7 @@ namespace EEdit2
             drawText(g, "Code", x, y);
             x += f.Height;
             drawText(g, "Extension", x, y);
+            f.Dispose();
         }
 
         public override void btn_Click(object sender, System.EventArgs e)

@@ -104,8 +104,10 @@ namespace EEdit2
 
             // Every control is rebuilt so each tag's block index matches its position in dbs after
             // an add, delete or move.
+            Util.disposeControls(Controls);
             Controls.Clear();
             addAddButton(true);
+            Graphics g = CreateGraphics();
 
             for (int i = 0; i < dbs.Count(); ++i)
             {
@@ -140,11 +142,11 @@ namespace EEdit2
 
                 // Data size text box.
                 pp.Offset(lbl.Width + Bld.padding / 2, 0);
-                maxSpacerWidth = Util.MeasureDisplayStringWidth(CreateGraphics(), "88", Font);
+                maxSpacerWidth = Util.MeasureDisplayStringWidth(g, "88", Font);
                 gtb = Util.GTB(pp, maxSpacerWidth, TAG_SIZE + (0x100 * i), GLib.GTextBox.StringBase.DEC, 0, 30);
                 Controls.Add(gtb);
                 // Update horizontal offset.
-                maxSpacerWidth = Util.MeasureDisplayStringWidth(CreateGraphics(), "8", Font);
+                maxSpacerWidth = Util.MeasureDisplayStringWidth(g, "8", Font);
                 pp.Offset(gtb.Width + Bld.padding, 0);
 
                 // Loop over 16 columns.
@@ -177,6 +179,7 @@ namespace EEdit2
 
                 eplus = new Point(eplus.X, pp.Y + gtb.Height + (2 * Bld.padding));
             }
+            g.Dispose();
 
             postCreate();
             refreshDisplay();

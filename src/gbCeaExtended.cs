@@ -144,8 +144,10 @@ namespace EEdit2
 
             // Every control is rebuilt, so any value still only in a text box is lost unless
             // updateList ran first.
+            Util.disposeControls(this.Controls);
             this.Controls.Clear();
             addAddButton(true);
+            System.Drawing.Graphics g = this.CreateGraphics();
 
             for (int i = 0; i < dbs.Count(); i++)
             {
@@ -189,7 +191,7 @@ namespace EEdit2
                 pt.Offset(elbl.Width + Bld.padding/2, 0);
 
 
-                textWidth = Util.MeasureDisplayStringWidth(this.CreateGraphics(),
+                textWidth = Util.MeasureDisplayStringWidth(g,
                                                            "888", this.Font);
 
                 gtb = Util.GTB(pt, textWidth, TAG_CODE + (i * 256), 
@@ -207,7 +209,7 @@ namespace EEdit2
                 this.Controls.Add(elbl);
                 pt.Offset(elbl.Width + Bld.padding/2, 0);
                 
-                textWidth = Util.MeasureDisplayStringWidth(this.CreateGraphics(),
+                textWidth = Util.MeasureDisplayStringWidth(g,
                                                            "88", this.Font);
                 // Size is limited to 0-30 to match the 30 byte boxes and the 30 payload bytes of a
                 // 32-byte block.
@@ -216,7 +218,7 @@ namespace EEdit2
                                HorizontalAlignment.Center);
                 this.Controls.Add(gtb);
 
-                textWidth = Util.MeasureDisplayStringWidth(this.CreateGraphics(),
+                textWidth = Util.MeasureDisplayStringWidth(g,
                                                            "8", this.Font);
                 pt.Offset(gtb.Width + Bld.padding, 0);
                 pt2 = pt;
@@ -254,6 +256,7 @@ namespace EEdit2
                 ptRow = new System.Drawing.Point(ptRow.X,
                                                  pt.Y + gtb.Height + (2*Bld.padding));
             }
+            g.Dispose();
 
             postCreate();
             // Values can only be shown once the text boxes exist, so this has to follow
@@ -456,7 +459,7 @@ namespace EEdit2
                 updateList();
 
                 dataBlock db = dbs[btnBlock];
-                Form form;
+                Form form = null;
 
                 Int64 offset = (tag.id & 0xfff) + 0x8000;
                 GTextBox gtb = findGTB((int)offset);
@@ -490,6 +493,7 @@ namespace EEdit2
                     dbs.RemoveAt(btnBlock);
                     dbs.Insert(btnBlock, db);
                 }
+                if (form != null) form.Dispose();
                 createDisplay();
                 // The rebuilt controls are editable by default, so they are set to match the
                 // current edit mode.

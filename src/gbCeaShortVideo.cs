@@ -123,8 +123,9 @@ namespace EEdit2
             btn = addAddButton(blockCount < BLOCK_MAX);
 
             int wText = 0;
+            Graphics g = this.CreateGraphics();
             foreach (string s in arrayVIC)
-                wText = Math.Max(wText, Util.MeasureDisplayStringWidth(this.CreateGraphics(), s, this.Font));
+                wText = Math.Max(wText, Util.MeasureDisplayStringWidth(g, s, this.Font));
 
             // Rows start right of the add button, one button height lower.
             ptLoop = new Point(ptAddButton.X + szAddButton.Width + Bld.padding / 2, ptAddButton.Y);
@@ -154,10 +155,10 @@ namespace EEdit2
                 lbl = new ELBL(null, "#" + (i + 1).ToString(), 0, ptLoop);
                 lbl.Location = new Point(ptLoop.X, ptLoop.Y + (btn.Height - lbl.Height) / 2);
                 Controls.Add(lbl);
-                ptLoop.Offset(Util.MeasureDisplayStringWidth(this.CreateGraphics(), "888", lbl.Font) + Bld.padding / 2, 0);
+                ptLoop.Offset(Util.MeasureDisplayStringWidth(g, "888", lbl.Font) + Bld.padding / 2, 0);
 
                 // VIC
-                int w = Util.MeasureDisplayStringWidth(this.CreateGraphics(), "888", this.Font);
+                int w = Util.MeasureDisplayStringWidth(g, "888", this.Font);
                 GTextBox gtb = Util.GTB(ptLoop, w, TAG_VIC + i, GTextBox.StringBase.DEC, 0, 127, HorizontalAlignment.Center);
                 gtb.MaxLength = 3;
                 gtb.TextChanged += new EventHandler(gtb_TextChanged);
@@ -178,6 +179,7 @@ namespace EEdit2
                 // Each row starts again at the left edge, one button height plus padding lower.
                 ptLoop = new Point(ptRow.X, ptRow.Y + btn.Height + Bld.padding);
             }
+            g.Dispose();
 
             postCreate();
             refreshDisplay();

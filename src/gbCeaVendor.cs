@@ -140,8 +140,10 @@ namespace EEdit2 {
 			ELBL elbl;
 			Point pt = new Point(ptAddButton.X + szAddButton.Width + Bld.padding, ptAddButton.Y);
 			// Clearing removes the old controls, so the add button is added again first.
+			Util.disposeControls(this.Controls);
 			this.Controls.Clear();
 			this.addAddButton(true);
+			Graphics g = this.CreateGraphics();
 
 			Point ppt;
 			int width;
@@ -182,7 +184,7 @@ namespace EEdit2 {
 				elbl.Location = new Point(ppt.X, ppt.Y);
 				this.Controls.Add(elbl);
 				ppt.Offset(elbl.Width + Bld.padding / 2, 0);
-				width = Util.MeasureDisplayStringWidth(this.CreateGraphics(), "88888888", this.Font);
+				width = Util.MeasureDisplayStringWidth(g, "88888888", this.Font);
 				gtb = Util.GTB(ppt, width, TAG_OUI + 256 * i, GTextBox.StringBase.HexBytes, 0, 0,HorizontalAlignment.Center);
 				gtb.Format = "X3";
 				gtb.BackColor = System.Drawing.Color.AliceBlue;
@@ -193,10 +195,10 @@ namespace EEdit2 {
 				elbl.Location = new Point(ppt.X, ppt.Y);
 				this.Controls.Add(elbl);
 				ppt.Offset(elbl.Width + Bld.padding / 2, 0);
-				width = Util.MeasureDisplayStringWidth(this.CreateGraphics(), "88", this.Font);
+				width = Util.MeasureDisplayStringWidth(g, "88", this.Font);
 				gtb = Util.GTB(ppt, width, TAG_SIZE + 256 * i, GTextBox.StringBase.Decimal, 0, 28, HorizontalAlignment.Center);
 				this.Controls.Add(gtb);
-				width = Util.MeasureDisplayStringWidth(this.CreateGraphics(), "88", this.Font);
+				width = Util.MeasureDisplayStringWidth(g, "88", this.Font);
 				ppt.Offset(gtb.Width + Bld.padding, 0);
 				pt2 = ppt;
 				count = 0;
@@ -222,6 +224,7 @@ namespace EEdit2 {
 				}
 				pt = new Point(pt.X, ppt.Y + gtb.Height + Bld.padding * 2);
 			}
+			g.Dispose();
 			this.postCreate();
 			this.refreshDisplay();
 		}
@@ -327,6 +330,7 @@ namespace EEdit2 {
 					object o = this;
 					Form f = new FormVSDB(ref db, false, o);
 					f.ShowDialog();
+					f.Dispose();
 					// The dialog takes the block by ref, so whatever it returns is put back at the
 					// same index.
 					dbs.RemoveAt(si);

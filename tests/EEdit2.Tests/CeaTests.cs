@@ -222,6 +222,16 @@ namespace EEdit2.Tests
         }
 
         [Fact]
+        public void AudioRebuildDisposesTheControlsItRemoves()
+        {
+            OpenEditable(Audio);
+            gbCeaAudio audio = Box<gbCeaAudio>(1);
+            Control[] old = audio.Controls.Cast<Control>().ToArray();
+            audio.btn_Click(Btn(audio, baseCeaGroupBox.GTAG_ADD), EventArgs.Empty);
+            Assert.True(old.All(c => c.IsDisposed));
+        }
+
+        [Fact]
         public void DtcByteBoxesFollowTheSizeAfterAnotherTabDeletesItsLastDtcBlock()
         {
             App.Open(App.Write(Edid()));
