@@ -374,9 +374,9 @@ namespace EEdit2
             // takes three of them. For example, a header of 0x29 gives a length of 9, which is 3
             // entries.
             blockCount = (b[offset] & 0x1f) / BLOCK_SIZE;
-            // Copies the header byte plus nine 3-byte entries, 28 bytes in all. The buffer always
-            // keeps the header at index 0 and entry i at indexes 3i+1 to 3i+3.
-            for (int i = 0; i < BLOCK_SIZE * BLOCK_MAX + 1; i++)
+            // Copies the header byte and the bytes it counts, up to nine 3-byte entries. The buffer
+            // always keeps the header at index 0 and entry i at indexes 3i+1 to 3i+3.
+            for (int i = 0; i <= (b[offset] & 0x1f); i++)
             {
                 blockData[i] = b[offset + i];
             }

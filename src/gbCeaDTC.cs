@@ -77,12 +77,12 @@ namespace EEdit2
             if (index > (dbs.Count() - 1))
             {
                 // New dataBlock.
-                dataBlock db = new dataBlock(b, offset, 32);
+                dataBlock db = new dataBlock(b, offset, (b[offset] & 0x1F) + 1);
                 dbs.Add(db);
             }
             else
             {
-                bool temp = dbs[index].update(b, offset, 32);
+                bool temp = dbs[index].update(b, offset, (b[offset] & 0x1F) + 1);
                 if (!temp)
                 {
                     string path = this.Parent.Parent.Parent.Parent.Text + ":" + this.Parent.Parent.Text;

@@ -103,12 +103,12 @@ namespace EEdit2
             // An index past the end appends a new block, so blocks must be supplied in order.
             if (index > dbs.Count() - 1)
             {
-                dataBlock db = new dataBlock(b, offset, 32);
+                dataBlock db = new dataBlock(b, offset, (b[offset] & 0x1f) + 1);
                 dbs.Add(db);
             }
             else
             {
-                if (!dbs[index].update(b, offset, 32))
+                if (!dbs[index].update(b, offset, (b[offset] & 0x1f) + 1))
                 {
                     String errMsg = Parent.Parent.Parent.Parent.Text + ":" + Parent.Parent.Text;
                     Form1.setStatusError(errMsg + " exceeding 128 bytes per block");

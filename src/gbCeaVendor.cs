@@ -118,10 +118,10 @@ namespace EEdit2 {
 			dataBlock db;
 			string s;
 			if (index > dbs.Count() - 1) {
-				db = new dataBlock(b, offset, 32);
+				db = new dataBlock(b, offset, (b[offset] & 0x1f) + 1);
 				this.dbs.Add(db);
 			} else {
-				success = dbs[index].update(b, offset, 32);
+				success = dbs[index].update(b, offset, (b[offset] & 0x1f) + 1);
 				if (!success) {
 					s = this.Parent.Parent.Parent.Parent.Text + ":" + this.Parent.Parent.Text;
 					Form1.setStatusError(s + " exceeding 128 bytes per block");

@@ -331,6 +331,20 @@ namespace EEdit2.Tests
         }
 
         [Fact]
+        public void DataBlocksStartingPastByte96OpenAndSaveBack()
+        {
+            // The last four blocks start at bytes 97 to 106, so no box may copy past its own block.
+            byte[] video = new byte[] { 0x5D }.Concat(Enumerable.Range(1, 29).Select(i => (byte)i)).ToArray();
+            byte[] vsdb = new byte[] { 0x7F, 0x03, 0x0C, 0x00, 0x10 }.Concat(new byte[27]).ToArray();
+            byte[] vsdb2 = new byte[] { 0x7E, 0x03, 0x0C, 0x00, 0x20 }.Concat(new byte[26]).ToArray();
+            byte[] vsdb3 = { 0x63, 0x03, 0x0C, 0x00 };
+            byte[] audio = { 0x23, 0x09, 0x07, 0x07 };
+            byte[] dtc = { 0xA0 };
+            string path = OpenEditable(video, vsdb, vsdb2, vsdb3, audio, dtc, Vcdb);
+            Assert.Equal(Cea(0x00, new[] { video, audio, vsdb, vsdb2, vsdb3, dtc, Vcdb }), App.Save(path).Skip(128));
+        }
+
+        [Fact]
         public void ExtendedBlocksOf124BytesAreRefused()
         {
             string path = OpenEditable(Video);
