@@ -13,10 +13,9 @@ namespace EEdit2
 
         const int FRAME_RATE_MS = 200;
         /// <summary>
-        /// The timer is static, so all instances share it, and each constructor adds another
-        /// Elapsed handler to it.
+        /// Each box has its own timer, which the shared list disposes when the tabs are rebuilt.
         /// </summary>
-        private static System.Timers.Timer _frameTimer = new System.Timers.Timer();
+        private System.Timers.Timer _frameTimer = new System.Timers.Timer();
         public delegate void updateControls();
         public updateControls delegateUpdateControls;
 
@@ -31,6 +30,7 @@ namespace EEdit2
             _frameTimer.Interval = FRAME_RATE_MS;
             _frameTimer.Elapsed += new System.Timers.ElapsedEventHandler(_frameTimer_Elapsed);
             _frameTimer.Enabled = false;
+            Form1.timers.Add(_frameTimer);
         }
 
         public override Buffer updateData()
@@ -49,10 +49,10 @@ namespace EEdit2
                 uint numBytes = (uint)(dbs[i].data[0] & 0x1F) + 1;  // Add header byte.
                 for (int j = 0; j < numBytes; ++j)
                 {
-                    // The limit is checked before every byte is written. Once offset passes 123,
+                    // The limit is checked before every byte is written. Once offset reaches 123,
                     // the whole buffer is dropped and an empty one (len 0) is returned rather than
                     // a truncated one.
-                    if (tempBuffer.offset > 123)
+                    if (tempBuffer.offset >= 123)
                     {
                         string path = this.Parent.Parent.Parent.Parent.Text + ":" + this.Parent.Parent.Text;
                         Form1.setStatusError(path + ": exceeds max size of 123 bytes");
@@ -77,12 +77,12 @@ namespace EEdit2
             if (index > (dbs.Count() - 1))
             {
                 // New dataBlock.
-                dataBlock db = new dataBlock(b, offset, 32);
+                dataBlock db = new dataBlock(b, offset, (b[offset] & 0x1F) + 1);
                 dbs.Add(db);
             }
             else
             {
-                bool temp = dbs[index].update(b, offset, 32);
+                bool temp = dbs[index].update(b, offset, (b[offset] & 0x1F) + 1);
                 if (!temp)
                 {
                     string path = this.Parent.Parent.Parent.Parent.Text + ":" + this.Parent.Parent.Text;
@@ -104,8 +104,10 @@ namespace EEdit2
 
             // Every control is rebuilt so each tag's block index matches its position in dbs after
             // an add, delete or move.
+            Util.disposeControls(Controls);
             Controls.Clear();
             addAddButton(true);
+            Graphics g = CreateGraphics();
 
             for (int i = 0; i < dbs.Count(); ++i)
             {
@@ -140,11 +142,11 @@ namespace EEdit2
 
                 // Data size text box.
                 pp.Offset(lbl.Width + Bld.padding / 2, 0);
-                maxSpacerWidth = Util.MeasureDisplayStringWidth(CreateGraphics(), "88", Font);
+                maxSpacerWidth = Util.MeasureDisplayStringWidth(g, "88", Font);
                 gtb = Util.GTB(pp, maxSpacerWidth, TAG_SIZE + (0x100 * i), GLib.GTextBox.StringBase.DEC, 0, 30);
                 Controls.Add(gtb);
                 // Update horizontal offset.
-                maxSpacerWidth = Util.MeasureDisplayStringWidth(CreateGraphics(), "8", Font);
+                maxSpacerWidth = Util.MeasureDisplayStringWidth(g, "8", Font);
                 pp.Offset(gtb.Width + Bld.padding, 0);
 
                 // Loop over 16 columns.
@@ -177,6 +179,7 @@ namespace EEdit2
 
                 eplus = new Point(eplus.X, pp.Y + gtb.Height + (2 * Bld.padding));
             }
+            g.Dispose();
 
             postCreate();
             refreshDisplay();
@@ -235,7 +238,7 @@ namespace EEdit2
             for (int i = 0; i < dbs.Count; ++i)
             {
                 gtb = findGTB(TAG_SIZE + 0x100 * i);
-                uint size = gtb.ValueAsHexadecimal;
+                uint size = (uint)gtb.ValueAsDecimal;
                 size = Math.Min(30, size);
 
                 bool upEnable = gtb.Enabled;
@@ -261,6 +264,7 @@ namespace EEdit2
 
             if (id == GTAG_DEL)
             {
+                updateList();
                 dbs.RemoveAt(id3);
                 createDisplay();
                 if (dbs.Count < 1)

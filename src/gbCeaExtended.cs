@@ -76,7 +76,7 @@ namespace EEdit2
                 {
                     // The check runs before each write, so a block that would pass the limit
                     // aborts the whole buffer instead of being cut short.
-                    if (buf.offset > 123)
+                    if (buf.offset >= 123)
                     {
                         String errMsg = Parent.Parent.Parent.Parent.Text + ":" + Parent.Parent.Text;
                         Form1.setStatusError(errMsg + ": " + "exceeds max size of 123 bytes");
@@ -103,12 +103,12 @@ namespace EEdit2
             // An index past the end appends a new block, so blocks must be supplied in order.
             if (index > dbs.Count() - 1)
             {
-                dataBlock db = new dataBlock(b, offset, 32);
+                dataBlock db = new dataBlock(b, offset, (b[offset] & 0x1f) + 1);
                 dbs.Add(db);
             }
             else
             {
-                if (!dbs[index].update(b, offset, 32))
+                if (!dbs[index].update(b, offset, (b[offset] & 0x1f) + 1))
                 {
                     String errMsg = Parent.Parent.Parent.Parent.Text + ":" + Parent.Parent.Text;
                     Form1.setStatusError(errMsg + " exceeding 128 bytes per block");
@@ -144,8 +144,10 @@ namespace EEdit2
 
             // Every control is rebuilt, so any value still only in a text box is lost unless
             // updateList ran first.
+            Util.disposeControls(this.Controls);
             this.Controls.Clear();
             addAddButton(true);
+            System.Drawing.Graphics g = this.CreateGraphics();
 
             for (int i = 0; i < dbs.Count(); i++)
             {
@@ -189,7 +191,7 @@ namespace EEdit2
                 pt.Offset(elbl.Width + Bld.padding/2, 0);
 
 
-                textWidth = Util.MeasureDisplayStringWidth(this.CreateGraphics(),
+                textWidth = Util.MeasureDisplayStringWidth(g,
                                                            "888", this.Font);
 
                 gtb = Util.GTB(pt, textWidth, TAG_CODE + (i * 256), 
@@ -207,7 +209,7 @@ namespace EEdit2
                 this.Controls.Add(elbl);
                 pt.Offset(elbl.Width + Bld.padding/2, 0);
                 
-                textWidth = Util.MeasureDisplayStringWidth(this.CreateGraphics(),
+                textWidth = Util.MeasureDisplayStringWidth(g,
                                                            "88", this.Font);
                 // Size is limited to 0-30 to match the 30 byte boxes and the 30 payload bytes of a
                 // 32-byte block.
@@ -216,7 +218,7 @@ namespace EEdit2
                                HorizontalAlignment.Center);
                 this.Controls.Add(gtb);
 
-                textWidth = Util.MeasureDisplayStringWidth(this.CreateGraphics(),
+                textWidth = Util.MeasureDisplayStringWidth(g,
                                                            "8", this.Font);
                 pt.Offset(gtb.Width + Bld.padding, 0);
                 pt2 = pt;
@@ -254,6 +256,7 @@ namespace EEdit2
                 ptRow = new System.Drawing.Point(ptRow.X,
                                                  pt.Y + gtb.Height + (2*Bld.padding));
             }
+            g.Dispose();
 
             postCreate();
             // Values can only be shown once the text boxes exist, so this has to follow
@@ -365,7 +368,7 @@ namespace EEdit2
                                gtb.ValueAsHexadecimal == 5);
 
                 gtb = findGTB(TAG_SIZE + (i * 256));
-                len = gtb.ValueAsHexadecimal;
+                len = (uint)gtb.ValueAsDecimal;
                 len = (uint)Math.Min(30, len);
                 enabled = gtb.Enabled;
 
@@ -397,7 +400,9 @@ namespace EEdit2
             // user clicked delete
             if (btnType == GTAG_DEL)
             {
-                // A deleted block needs no save of its edits, since its row is discarded.
+                // Edits still in the text boxes are copied into the blocks first, because
+                // createDisplay clears and rebuilds every control.
+                updateList();
                 dbs.RemoveAt(btnBlock);
                 createDisplay();
                 // With no blocks there is nothing to refresh, so the timer stops.
@@ -454,7 +459,7 @@ namespace EEdit2
                 updateList();
 
                 dataBlock db = dbs[btnBlock];
-                Form form;
+                Form form = null;
 
                 Int64 offset = (tag.id & 0xfff) + 0x8000;
                 GTextBox gtb = findGTB((int)offset);
@@ -488,6 +493,7 @@ namespace EEdit2
                     dbs.RemoveAt(btnBlock);
                     dbs.Insert(btnBlock, db);
                 }
+                if (form != null) form.Dispose();
                 createDisplay();
                 // The rebuilt controls are editable by default, so they are set to match the
                 // current edit mode.

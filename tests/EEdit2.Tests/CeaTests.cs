@@ -192,6 +192,81 @@ namespace EEdit2.Tests
             AssertChecksums(saved);
         }
 
+        /// <summary>Opens a file whose one CEA block holds these data blocks, in edit mode.</summary>
+        static string OpenEditable(params byte[][] blocks)
+        {
+            byte[] b = App.BaseBlock();
+            b[126] = 1;
+            string path = App.Write(App.Checksummed(b).Concat(Cea(0x00, blocks)).ToArray());
+            App.Open(path);
+            App.Edit(true);
+            return path;
+        }
+
+        /// <summary>Types into byte box 0 of block 1, deletes block 2 with its button, saves.</summary>
+        static byte[] EditFirstDeleteSecond<T>(byte[] first, byte[] second, string text) where T : baseCeaGroupBox
+        {
+            string path = OpenEditable(first, second);
+            T box = Box<T>(1);
+            box.findGTB(0xC000).Text = text;
+            box.btn_Click(Btn(box, baseCeaGroupBox.GTAG_DEL + 0x100), EventArgs.Empty);
+            return App.Save(path).Skip(128).ToArray();
+        }
+
+        [Fact]
+        public void DtcEditSurvivesDeletingAnotherBlock()
+        {
+            byte[] saved = EditFirstDeleteSecond<gbCeaDTC>(new byte[] { 0xA3, 0x11, 0x22, 0x33 }, new byte[] { 0xA2, 0x44, 0x55 }, "AA");
+            Assert.Equal(Cea(0x00, new[] { new byte[] { 0xA3, 0xAA, 0x22, 0x33 } }), saved);
+        }
+
+        [Fact]
+        public void VendorEditSurvivesDeletingAnotherBlock()
+        {
+            byte[] saved = EditFirstDeleteSecond<gbCeaVendor>(Vendor, new byte[] { 0x65, 0x03, 0x0C, 0x00, 0x20, 0x00 }, "AB");
+            Assert.Equal(Cea(0x00, new[] { new byte[] { 0x65, 0x03, 0x0C, 0x00, 0xAB, 0x00 } }), saved);
+        }
+
+        [Fact]
+        public void ExtendedEditSurvivesDeletingAnotherBlock()
+        {
+            byte[] saved = EditFirstDeleteSecond<gbCeaExtended>(Vcdb, Colorimetry, "6A");
+            Assert.Equal(Cea(0x00, new[] { new byte[] { 0xE2, 0x00, 0x6A } }), saved);
+        }
+
+        [Fact]
+        public void AudioRateEditSurvivesDeletingAnotherRow()
+        {
+            string path = OpenEditable(Audio);
+            gbCeaAudio audio = Box<gbCeaAudio>(1);
+            audio.findCB(0x30000).Checked = true;   // 192 kHz of row 1
+            audio.btn_Click(Btn(audio, baseCeaGroupBox.GTAG_DEL + 1), EventArgs.Empty);
+            Assert.Equal(Cea(0x00, new[] { new byte[] { 0x23, 0x09, 0x47, 0x07 } }), App.Save(path).Skip(128));
+        }
+
+        [Fact]
+        public void AudioRebuildDisposesTheControlsItRemoves()
+        {
+            OpenEditable(Audio);
+            gbCeaAudio audio = Box<gbCeaAudio>(1);
+            Control[] old = audio.Controls.Cast<Control>().ToArray();
+            audio.btn_Click(Btn(audio, baseCeaGroupBox.GTAG_ADD), EventArgs.Empty);
+            Assert.True(old.All(c => c.IsDisposed));
+        }
+
+        [Fact]
+        public void DtcByteBoxesFollowTheSizeAfterAnotherTabDeletesItsLastDtcBlock()
+        {
+            App.Open(App.Write(Edid()));
+            App.Edit(true);
+            gbCeaDTC a = Box<gbCeaDTC>(1), b = Box<gbCeaDTC>(2);
+            a.btn_Click(Btn(a, baseCeaGroupBox.GTAG_ADD), EventArgs.Empty);
+            b.btn_Click(Btn(b, baseCeaGroupBox.GTAG_ADD), EventArgs.Empty);
+            b.btn_Click(Btn(b, baseCeaGroupBox.GTAG_DEL), EventArgs.Empty);
+            a.findGTB(0x8000).Text = "3";
+            Assert.True(App.Wait(() => a.findGTB(0xC002).Enabled && !a.findGTB(0xC003).Enabled, 2000));
+        }
+
         [Fact]
         public void AddBlockAndDeleteBlockAddAndRemoveATabAndFixByte126()
         {
@@ -276,6 +351,35 @@ namespace EEdit2.Tests
             tc.updateValues(b);
 
             Assert.Equal(block.Take(127), tc.updateData().data.Take(127));
+        }
+
+        [Fact]
+        public void DataBlocksStartingPastByte96OpenAndSaveBack()
+        {
+            // The last four blocks start at bytes 97 to 106, so no box may copy past its own block.
+            byte[] video = new byte[] { 0x5D }.Concat(Enumerable.Range(1, 29).Select(i => (byte)i)).ToArray();
+            byte[] vsdb = new byte[] { 0x7F, 0x03, 0x0C, 0x00, 0x10 }.Concat(new byte[27]).ToArray();
+            byte[] vsdb2 = new byte[] { 0x7E, 0x03, 0x0C, 0x00, 0x20 }.Concat(new byte[26]).ToArray();
+            byte[] vsdb3 = { 0x63, 0x03, 0x0C, 0x00 };
+            byte[] audio = { 0x23, 0x09, 0x07, 0x07 };
+            byte[] dtc = { 0xA0 };
+            string path = OpenEditable(video, vsdb, vsdb2, vsdb3, audio, dtc, Vcdb);
+            Assert.Equal(Cea(0x00, new[] { video, audio, vsdb, vsdb2, vsdb3, dtc, Vcdb }), App.Save(path).Skip(128));
+        }
+
+        [Fact]
+        public void ExtendedBlocksOf124BytesAreRefused()
+        {
+            string path = OpenEditable(Video);
+            gbCeaExtended ext = Box<gbCeaExtended>(1);
+            for (int i = 0; i < 4; i++)
+                ext.btn_Click(Btn(ext, baseCeaGroupBox.GTAG_ADD), EventArgs.Empty);
+            // Four blocks of header, code and 29 bytes make 124 bytes.
+            for (int i = 0; i < 4; i++)
+                ext.findGTB(0x8000 + 256 * i).Text = "29";
+            // Save reports the refused blocks and asks whether to save anyway.
+            App.WhenShown(f => App.Button(f, "Yes") != null, f => App.Button(f, "Yes").PerformClick());
+            Assert.Equal(Cea(0x01, new[] { Video }), App.Save(path).Skip(128));
         }
     }
 }
