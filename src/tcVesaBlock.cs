@@ -2520,12 +2520,19 @@ namespace EEdit2
                     ret.data[4] = 0x00;
 
                     tb = findGTB(TAG_MN);
-                    // The trimmed text is copied as is; MaxLength 13 caps it so it fits bytes
-                    // 5..17.
+                    // The trimmed text is copied as is, up to a character that is not one byte,
+                    // which is reported; MaxLength 13 caps it so it fits bytes 5..17.
                     s = tb.Text.Trim();
 
-                    for (j = 0; j < s.Length; j++)
-                        ret.data[j + 5] = Convert.ToByte(s[j]);
+                    try
+                    {
+                        for (j = 0; j < s.Length; j++)
+                            ret.data[j + 5] = Convert.ToByte(s[j]);
+                    }
+                    catch (Exception)
+                    {
+                        Form1.setStatusError(Text + ": '" + s[j] + "' is not a one-byte character");
+                    }
 
                     // A full 13-character name has no room for the 0x0A terminator, so none is
                     // written.

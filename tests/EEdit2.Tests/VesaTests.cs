@@ -95,6 +95,18 @@ namespace EEdit2.Tests
             Assert.StartsWith("ACME 27", Box<tcVesaBlock.gbDBMonitorName>(1, 2).Text);
         }
 
+        /// <summary>A monitor name with a character that is not one byte is reported on Save.</summary>
+        [Fact]
+        public void NameWithACharacterOfTwoBytesIsReportedOnSave()
+        {
+            App.Open(App.Write(Block()));
+            App.Edit(true);
+            Box<tcVesaBlock.gbDBMonitorName>(1, 2).Text = "ACME \u20AC";
+
+            Assert.False((bool)App.Call("check"));
+            Assert.Contains("not a one-byte character", App.Field<ToolStripStatusLabel>("tssError").Text);
+        }
+
         /// <summary>
         /// A type chosen by hand shows the slot's bytes as that type, and saves.
         /// </summary>
