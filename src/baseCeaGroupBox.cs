@@ -85,8 +85,7 @@ namespace EEdit2
             if (text != null)
             {
                 // The extra "8" widens the button by about one character beyond the text.
-                using (Graphics g = this.CreateGraphics())
-                    btn.Width = Util.MeasureDisplayStringWidth(g, text + "8", this.Font);
+                btn.Width = Util.MeasureDisplayStringWidth(this, text + "8", this.Font);
                 btn.Text = text;
             }
             else if (picture != null)

@@ -203,7 +203,6 @@ namespace EEdit2
             Graphics g = this.CreateGraphics();
             ptBase.Y = Util.MeasureDisplayStringWidth(g, "8888888888", pnl.Font);
             Util.disposeControls(Controls);
-            Controls.Clear();
 
             // The add button is disabled once BLOCK_MAX entries exist.
             btn = addAddButton(blockCount < BLOCK_MAX);

@@ -105,7 +105,6 @@ namespace EEdit2
             // Every control is rebuilt so each tag's block index matches its position in dbs after
             // an add, delete or move.
             Util.disposeControls(Controls);
-            Controls.Clear();
             addAddButton(true);
             Graphics g = CreateGraphics();
 

@@ -145,7 +145,6 @@ namespace EEdit2
             // Every control is rebuilt, so any value still only in a text box is lost unless
             // updateList ran first.
             Util.disposeControls(this.Controls);
-            this.Controls.Clear();
             addAddButton(true);
             System.Drawing.Graphics g = this.CreateGraphics();
 

@@ -117,7 +117,7 @@ namespace EEdit2
             ELBL lbl;
             Point ptLoop;
 
-            Controls.Clear();
+            Util.disposeControls(Controls);
 
             // The add button is disabled once BLOCK_MAX entries exist.
             btn = addAddButton(blockCount < BLOCK_MAX);

@@ -133,8 +133,7 @@ namespace EEdit2 {
 
             // The width of seven digit characters is one grid column, so every speaker label fits
             // in one cell.
-            using (Graphics g = CreateGraphics())
-                unitWidth = Util.MeasureDisplayStringWidth(g, "8888888", Font);
+            unitWidth = Util.MeasureDisplayStringWidth(this, "8888888", Font);
             unitHeight = 2 * Font.Height;
             pt.Offset(unitWidth, 0);
             cb = new ECB(new Tag(TAG_FLH, false), "FLH", pt);

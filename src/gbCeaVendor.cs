@@ -139,9 +139,8 @@ namespace EEdit2 {
 			Image img;
 			ELBL elbl;
 			Point pt = new Point(ptAddButton.X + szAddButton.Width + Bld.padding, ptAddButton.Y);
-			// Clearing removes the old controls, so the add button is added again first.
+			// Disposing removes the old controls, so the add button is added again first.
 			Util.disposeControls(this.Controls);
-			this.Controls.Clear();
 			this.addAddButton(true);
 			Graphics g = this.CreateGraphics();
 

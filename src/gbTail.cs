@@ -18,7 +18,7 @@ namespace EEdit2 {
             ELBL elbl;
             GTextBox gtb;
             Point p1, p;
-            p1 = new Point(Util.MeasureDisplayStringWidth(CreateGraphics(), "Extension Blocks", Font), FontHeight + Bld.spacing_dy);
+            p1 = new Point(Util.MeasureDisplayStringWidth(this, "Extension Blocks", Font), FontHeight + Bld.spacing_dy);
             p = p1;
             elbl = new ELBL(null, "Extension Blocks", 0, p, ContentAlignment.TopRight);
             Controls.Add(elbl);
@@ -28,7 +28,7 @@ namespace EEdit2 {
 
             p = p1;
             p.Offset(2, 0);
-            int ww = Util.MeasureDisplayStringWidth(CreateGraphics(), "000", Font);
+            int ww = Util.MeasureDisplayStringWidth(this, "000", Font);
             gtb = Util.GTB(p, ww, TAG_EXTENSIONS, GTextBox.StringBase.DECIMAL, 0, 255, HorizontalAlignment.Center);
             gtb.ReadOnly = true;
             gtb.ValueAsDecimal = 0;
