@@ -361,6 +361,8 @@ namespace EEdit2 {
 			this.Text = text;
 			this.Font = new System.Drawing.Font(Bld.font_family, (float)Bld.font_size);
 			this.AutoSize = true;
+			// Mono's RadioButton only grows when auto-sized; let it shrink to its glyph and text.
+			this.SetAutoSizeMode(AutoSizeMode.GrowAndShrink);
 			this.Location = new Point(loc_x, loc_y);
 			this.Height = this.FontHeight;
 			this.Tag = tag != null ? (Tag)tag.Clone() : null;

@@ -77,11 +77,17 @@ namespace EEdit2.Tests
             Box<tcVesaBlock.gbStandardTimingLine>(2).Text = "1920";
             Box<tcVesaBlock.gbDTDTiming>(1, 0).Text = "74.25";
             Box<tcVesaBlock.gbDBMonitorName>(1, 2).Text = "ACME 27";
+            // The 4:3 button is the control found at its own centre, not under another button.
+            var line = Util.getAllControls(App.Tabs.TabPages[0].Controls).OfType<tcVesaBlock.gbStandardTimingLine>().First();
+            ERB ratio43 = line.findRB(6);
+            Assert.Same(ratio43, line.GetChildAtPoint(new System.Drawing.Point(ratio43.Left + ratio43.Width / 2, ratio43.Top + ratio43.Height / 2)));
+            ratio43.PerformClick();
 
             block[10] = 0xCD;
             block[11] = 0xAB;
             block[17] = 30;
             block[38] = 1920 / 8 - 31;
+            block[39] = 0x40;
             block[54] = 0x01;
             block[55] = 0x1D;
             for (int k = 0; k < 13; k++)
