@@ -18,30 +18,30 @@ namespace EEdit2
 
         public gbDBManufacturer()
         {
-            int num = base.FontHeight + Bld.padding;
+            int lineHeight = base.FontHeight + Bld.padding;
             this.Text = "Manufacturer (0x0F-0x00)";
             Point location = new Point(2 * Bld.padding, 2 * Bld.padding);
             ELBL ctrl = new ELBL(null, "Index:", 0, location, ContentAlignment.TopLeft);
             this.Controls.Add(ctrl);
             location.Offset(ctrl.Width, 0);
-            int num2 = Util.MeasureDisplayStringWidth(this, "888", this.Font);
+            int boxWidth = Util.MeasureDisplayStringWidth(this, "888", this.Font);
             // The index is limited to 0 to 15, matching the title's 0x0F-0x00 tag range.
-            GTextBox gtextBox = Util.GTB(location, num2, TAG_INDEX, GTextBox.StringBase.HEX, 0, 15, HorizontalAlignment.Center);
+            GTextBox gtextBox = Util.GTB(location, boxWidth, TAG_INDEX, GTextBox.StringBase.HEX, 0, 15, HorizontalAlignment.Center);
             gtextBox.Format = "X2";
             gtextBox.MaxLength = 2;
             gtextBox.BackColor = Color.AliceBlue;
             this.Controls.Add(gtextBox);
             location = new Point(2 * Bld.padding, 2 * Bld.padding);
-            location.Offset(0, num + Bld.padding);
+            location.Offset(0, lineHeight + Bld.padding);
             ctrl = new ELBL(null, "Hex:", 0, location, ContentAlignment.TopLeft);
             this.Controls.Add(ctrl);
             location.Offset(ctrl.Width, 0);
-            num2 = Util.MeasureDisplayStringWidth(this, "88", this.Font);
+            boxWidth = Util.MeasureDisplayStringWidth(this, "88", this.Font);
             // Thirteen byte boxes fill descriptor bytes 5 to 17, giving 18 bytes with the 5-byte
             // header.
             for (int i = 0; i < 13; i++)
             {
-                gtextBox = Util.GTB(location, num2, i, GTextBox.StringBase.HEX, 0, 255, HorizontalAlignment.Center);
+                gtextBox = Util.GTB(location, boxWidth, i, GTextBox.StringBase.HEX, 0, 255, HorizontalAlignment.Center);
                 gtextBox.Format = "X2";
                 gtextBox.MaxLength = 2;
                 gtextBox.BackColor = Color.AliceBlue;
