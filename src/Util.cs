@@ -219,12 +219,12 @@ namespace EEdit2 {
 		/// <summary>
 		/// Stored byte b means 1 + b/100. For example, 120 becomes "2.20" and 0 becomes "1.00".
 		/// </summary>
-		public static string toGammayString(byte b) {
+		public static string toGammaString(byte b) {
 			return (1.0 + (b / 100.0)).ToString("N2");
 		}
 
 		/// <summary>
-		/// Inverse of toGammayString: "2.20" becomes 120. An empty string is read as 1.0, which
+		/// Inverse of toGammaString: "2.20" becomes 120. An empty string is read as 1.0, which
 		/// gives 0. Values below 1.0 or above 3.55 make Convert.ToByte throw.
 		/// </summary>
 		public static byte toGammaByte(string str) {

@@ -819,7 +819,7 @@ namespace EEdit2
         }
         /// <summary>
         /// Display gamma, byte 23. It is converted through Util.toGammaByte and
-        /// Util.toGammayString, and the text box allows 1.00 to 3.54.
+        /// Util.toGammaString, and the text box allows 1.00 to 3.54.
         /// </summary>
         public class gbGamma : baseGroupBox
         {
@@ -877,7 +877,7 @@ namespace EEdit2
 
                 dirty = false;
 
-                findGTB(TAG_GAMMA).Text = Util.toGammayString(b.data[OFFSET]);
+                findGTB(TAG_GAMMA).Text = Util.toGammaString(b.data[OFFSET]);
             }
         }
         /// <summary>
@@ -2707,11 +2707,11 @@ namespace EEdit2
                 // Rebuilds 10 bits as (high << 2) + pair, with x's pair in bits 3..2 of byte 6.
                 findGTB(TAG_X1).Text = Util.toColorStringFraction((b.data[7 + offset] << 2) + ((b.data[6 + offset] >> 2) & 0x3));
                 findGTB(TAG_Y1).Text = Util.toColorStringFraction((b.data[8 + offset] << 2) + (b.data[6 + offset] & 0x3));
-                findGTB(TAG_G1).Text = Util.toGammayString(b.data[9 + offset]);
+                findGTB(TAG_G1).Text = Util.toGammaString(b.data[9 + offset]);
                 findGTB(TAG_IDX2).Text = (b.data[10 + offset]).ToString();
                 findGTB(TAG_X2).Text = Util.toColorStringFraction((b.data[12 + offset] << 2) + ((b.data[11 + offset] >> 2) & 0x3));
                 findGTB(TAG_Y2).Text = Util.toColorStringFraction((b.data[13 + offset] << 2) + (b.data[11 + offset] & 0x3));
-                findGTB(TAG_G2).Text = Util.toGammayString(b.data[14 + offset]);
+                findGTB(TAG_G2).Text = Util.toGammaString(b.data[14 + offset]);
             }
         }
         /// <summary>
