@@ -946,39 +946,37 @@ namespace EEdit2
                 P = P2;
                 P.Offset(Bld.padding / 2, 0);
                 w = Util.MeasureDisplayStringWidth(this, "0.0000", Font);
-                // The literal ids 1..8 match TAG_REDX..TAG_WHITEY in order. The GTB calls use
-                // numbers rather than the constants, so the two must be kept in step.
-                tb = Util.GTB(P, w, 1, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left);
+                tb = Util.GTB(P, w, TAG_REDX, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left);
                 tb.Format = "F4";
                 Controls.Add(tb);
                 // Rows step by the last label's height plus padding, the same step used for the
                 // labels above, so each box lines up with its label.
                 P.Offset(0, lbl.Height + Bld.padding);
-                tb = Util.GTB(P, w, 2, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left); 
+                tb = Util.GTB(P, w, TAG_REDY, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left); 
                 tb.Format = "F4";
                 Controls.Add(tb);
                 P.Offset(0, lbl.Height + Bld.padding);
-                tb = Util.GTB(P, w, 3, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left);
+                tb = Util.GTB(P, w, TAG_GREENX, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left);
                 tb.Format = "F4";
                 Controls.Add(tb);
                 P.Offset(0, lbl.Height + Bld.padding);
-                tb = Util.GTB(P, w, 4, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left);
+                tb = Util.GTB(P, w, TAG_GREENY, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left);
                 tb.Format = "F4";
                 Controls.Add(tb);
                 P.Offset(0, lbl.Height + Bld.padding);
-                tb = Util.GTB(P, w, 5, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left);
+                tb = Util.GTB(P, w, TAG_BLUEX, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left);
                 tb.Format = "F4";
                 Controls.Add(tb);
                 P.Offset(0, lbl.Height + Bld.padding);
-                tb = Util.GTB(P, w, 6, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left);
+                tb = Util.GTB(P, w, TAG_BLUEY, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left);
                 tb.Format = "F4";
                 Controls.Add(tb);
                 P.Offset(0, lbl.Height + Bld.padding);
-                tb = Util.GTB(P, w, 7, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left);
+                tb = Util.GTB(P, w, TAG_WHITEX, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left);
                 tb.Format = "F4";
                 Controls.Add(tb);
                 P.Offset(0, lbl.Height + Bld.padding);
-                tb = Util.GTB(P, w, 8, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left);
+                tb = Util.GTB(P, w, TAG_WHITEY, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left);
                 tb.Format = "F4";
                 Controls.Add(tb);
 
