@@ -285,7 +285,7 @@ namespace EEdit2 {
 			// Stores a clone, so later changes to the caller's Tag do not reach this label.
 			this.Tag = tag != null ? (Tag)tag.Clone() : null;
 			this.Text = text;
-			this.Font = new System.Drawing.Font(Bld.font_family, (float)Bld.font_size);
+			this.Font = new System.Drawing.Font(Bld.font_family, Bld.font_size);
 			// When width is 0 or less, the label is auto-sized to its text.
 			this.Width = width > 0 ? width : Util.MeasureDisplayStringWidth(this, text, this.Font);
 			this.Height = this.FontHeight;
@@ -330,7 +330,7 @@ namespace EEdit2 {
 
 		public ECB(Tag tag = null, String text = "", int loc_x = 0, int loc_y = 0) : this() {
 			this.Text = text;
-			this.Font = new System.Drawing.Font(Bld.font_family, (float)Bld.font_size);
+			this.Font = new System.Drawing.Font(Bld.font_family, Bld.font_size);
 			this.Location = new Point(loc_x, loc_y);
 			this.AutoSize = true;
 			this.Height = this.FontHeight;
@@ -359,7 +359,7 @@ namespace EEdit2 {
 
 		public ERB(Tag tag = null, String text = "", int loc_x = 0, int loc_y = 0) : this() {
 			this.Text = text;
-			this.Font = new System.Drawing.Font(Bld.font_family, (float)Bld.font_size);
+			this.Font = new System.Drawing.Font(Bld.font_family, Bld.font_size);
 			this.AutoSize = true;
 			// Mono's RadioButton only grows when auto-sized; let it shrink to its glyph and text.
 			this.SetAutoSizeMode(AutoSizeMode.GrowAndShrink);

@@ -79,10 +79,10 @@ namespace EEdit2
         public override void updateValues(Buffer b)
         {
             // Reads relative to b.offset, so the buffer must hold at least offset + 18 bytes.
-            base.findGTB(TAG_INDEX).ValueAsHexadecimal = (uint)b.data[b.offset + 3];
+            base.findGTB(TAG_INDEX).ValueAsHexadecimal = b.data[b.offset + 3];
             for (int i = 0; i < 13; i++)
             {
-                base.findGTB(i).ValueAsHexadecimal = (uint)b.data[b.offset + 5 + i];
+                base.findGTB(i).ValueAsHexadecimal = b.data[b.offset + 5 + i];
             }
         }
     }

@@ -702,12 +702,12 @@ namespace EEdit2
                 Buffer ret = new Buffer();
                 Byte b = 0;
 
-                b |= (Byte)(findCB(TAG_STANDBY).Checked ? (Byte)0x80 : (Byte)0);
-                b |= (Byte)(findCB(TAG_SUSPEND).Checked ? (Byte)0x40 : (Byte)0);
-                b |= (Byte)(findCB(TAG_ACTIVE).Checked ? (Byte)0x20 : (Byte)0);
-                b |= (Byte)(findCB(TAG_SRGB).Checked ? (Byte)0x04 : (Byte)0);
-                b |= (Byte)(findCB(TAG_PREFERRED).Checked ? (Byte)0x02 : (Byte)0);
-                b |= (Byte)(findCB(TAG_GTF).Checked ? (Byte)0x01 : (Byte)0);
+                b |= findCB(TAG_STANDBY).Checked ? (Byte)0x80 : (Byte)0;
+                b |= findCB(TAG_SUSPEND).Checked ? (Byte)0x40 : (Byte)0;
+                b |= findCB(TAG_ACTIVE).Checked ? (Byte)0x20 : (Byte)0;
+                b |= findCB(TAG_SRGB).Checked ? (Byte)0x04 : (Byte)0;
+                b |= findCB(TAG_PREFERRED).Checked ? (Byte)0x02 : (Byte)0;
+                b |= findCB(TAG_GTF).Checked ? (Byte)0x01 : (Byte)0;
 
                 ret.data[OFFSET] = b;
                 // The mask is 0xE7. It leaves out bits 4..3 so the nested display type value is
@@ -2621,33 +2621,33 @@ namespace EEdit2
                 w = Util.MeasureDisplayStringWidth(this, "8888", Font);
                 P = PP;
                 P.Offset(Bld.padding, 0);
-                tb = Util.GTB(P, w, (int)TAG_IDX1.id, GTextBox.StringBase.STR_INT, 0, 255, HorizontalAlignment.Left);
+                tb = Util.GTB(P, w, TAG_IDX1.id, GTextBox.StringBase.STR_INT, 0, 255, HorizontalAlignment.Left);
                 Controls.Add(tb);
                 P.Offset(0, a);
-                tb = Util.GTB(P, w, (int)TAG_X1.id, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left);
+                tb = Util.GTB(P, w, TAG_X1.id, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left);
                 tb.Format = "F3";
                 Controls.Add(tb);
                 P.Offset(0, a);
-                tb = Util.GTB(P, w, (int)TAG_Y1.id, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left);
+                tb = Util.GTB(P, w, TAG_Y1.id, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left);
                 tb.Format = "F3";
                 Controls.Add(tb);
                 P.Offset(0, a);
-                tb = Util.GTB(P, w, (int)TAG_G1.id, GTextBox.StringBase.STR_FLOAT, 1.0, 3.54, HorizontalAlignment.Left);
+                tb = Util.GTB(P, w, TAG_G1.id, GTextBox.StringBase.STR_FLOAT, 1.0, 3.54, HorizontalAlignment.Left);
                 tb.Format = "F2";
                 Controls.Add(tb);
                 P.Offset(0, 2 * a);
-                tb = Util.GTB(P, w, (int)TAG_IDX2.id, GTextBox.StringBase.STR_INT, 0, 255, HorizontalAlignment.Left);
+                tb = Util.GTB(P, w, TAG_IDX2.id, GTextBox.StringBase.STR_INT, 0, 255, HorizontalAlignment.Left);
                 Controls.Add(tb);
                 P.Offset(0, a);
-                tb = Util.GTB(P, w, (int)TAG_X2.id, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left);
+                tb = Util.GTB(P, w, TAG_X2.id, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left);
                 tb.Format = "F3";
                 Controls.Add(tb);
                 P.Offset(0, a);
-                tb = Util.GTB(P, w, (int)TAG_Y2.id, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left);
+                tb = Util.GTB(P, w, TAG_Y2.id, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left);
                 tb.Format = "F3";
                 Controls.Add(tb);
                 P.Offset(0, a);
-                tb = Util.GTB(P, w, (int)TAG_G2.id, GTextBox.StringBase.STR_FLOAT, 1.0, 3.54, HorizontalAlignment.Left);
+                tb = Util.GTB(P, w, TAG_G2.id, GTextBox.StringBase.STR_FLOAT, 1.0, 3.54, HorizontalAlignment.Left);
                 tb.Format = "F2";
                 Controls.Add(tb);
 
