@@ -2279,7 +2279,7 @@ namespace EEdit2
         /// </summary>
         public class gbDBAsciiString : baseGroupBox
         {
-            private const int TAG_SN = 1;
+            private const int TAG_STRING = 1;
 
             public gbDBAsciiString()
             {
@@ -2290,7 +2290,7 @@ namespace EEdit2
 
                 P = new Point(2 * Bld.padding, 2 * Bld.padding);
                 w = Util.MeasureDisplayStringWidth(this, "8888888888888", Font);
-                tb = Util.GTB(P, w, TAG_SN, GTextBox.StringBase.STR_NONE, 0, 0, HorizontalAlignment.Left);
+                tb = Util.GTB(P, w, TAG_STRING, GTextBox.StringBase.STR_NONE, 0, 0, HorizontalAlignment.Left);
                 tb.MaxLength = 13;
                 Controls.Add(tb);
 
@@ -2312,7 +2312,7 @@ namespace EEdit2
                     ret.data[3] = 0xfe;
                     ret.data[4] = 0x00;
 
-                    tb = findGTB(TAG_SN);
+                    tb = findGTB(TAG_STRING);
 
                     // The text length ends the copy through the exception, as in the serial number
                     // box, and a character that is not one byte is reported. The remaining bytes are
@@ -2351,7 +2351,7 @@ namespace EEdit2
 
                 GTextBox tb;
 
-                tb = findGTB(TAG_SN);
+                tb = findGTB(TAG_STRING);
                 tb.Text = "";
                 for (int j = 0; j < 13; j++)
                     tb.Text = tb.Text + Convert.ToChar(b.data[b.offset + j + 5]);
