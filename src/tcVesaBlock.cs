@@ -1308,21 +1308,19 @@ namespace EEdit2
                 {
                     if (findCB(TAG_EN).Checked)
                     {
-                        GTextBox tb;
-                        tb = findGTB(TAG_ACT);
                         ret.data[0] = (Byte)(findGTB(TAG_ACT).ValueAsDecimal / 8 - 31);
 
                         ret.data[1] = (Byte)(findGTB(TAG_REF).ValueAsDecimal - 60);
 
-                        RadioButton x11610, x169, x43, x54;
+                        RadioButton x1610, x169, x43, x54;
                         int r;
-                        x11610 = findRB(TAG_1610);
+                        x1610 = findRB(TAG_1610);
                         x169 = findRB(TAG_169);
                         x43 = findRB(TAG_43);
                         x54 = findRB(TAG_54);
                         // Aspect codes: the first button (16:10) is 00, 16:9 is 11, 4:3 is 01 and
                         // 5:4 is 10. If no button is checked the code is 00.
-                        r = x11610.Checked ? 0x00 : x169.Checked ? 0xc0 : x43.Checked ? 0x40 : x54.Checked ? 0x80 : 0x00;
+                        r = x1610.Checked ? 0x00 : x169.Checked ? 0xc0 : x43.Checked ? 0x40 : x54.Checked ? 0x80 : 0x00;
                         // Keeps only the refresh field before adding the aspect bits, so the
                         // aspect value is not added twice.
                         ret.data[1] = (Byte)((ret.data[1] & 63) + r);
