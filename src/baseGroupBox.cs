@@ -56,14 +56,13 @@ namespace EEdit2 {
         /// and 20: first centre 4+5=9, second 9+5+10+4=28.
         /// </summary>
         public void calcCenterLine() {
-            int i, j;
+            int i;
             for (i = 0;i < 8;i++) {
                 standardTimingWidth[i] = Util.MeasureDisplayStringWidth(this, standardTimingLabels[i], Font);
             }
             // The first column is measured from the left padding instead of a previous column.
             standardTimingCenterLine[0] = Bld.padding+Util.MeasureDisplayStringWidth(this, standardTimingLabels[0], Font) / 2;
             for (i = 1;i < 8;i++) {
-                j = Util.MeasureDisplayStringWidth(this, standardTimingLabels[i], Font);
                 standardTimingCenterLine[i] = standardTimingCenterLine[i - 1] + standardTimingWidth[i - 1] / 2 + standardTimingWidth[i] / 2+Bld.padding;
             }
         }

@@ -62,7 +62,6 @@ namespace EEdit2 {
             foreach (Control c in lst) {
                 if (c is ECB) {
                     ECB ecb = (ECB)c;
-                    tag = ecb.tag;
                     ecb.updateReadOnly(editMode);
                 } else if (c is ERB) {
                     ERB erb = (ERB)c;

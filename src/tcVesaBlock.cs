@@ -2724,7 +2724,6 @@ namespace EEdit2
                 ELBL lbl = null;
                 baseGroupBox line;
 
-                int h = FontHeight + Bld.padding;
                 calcCenterLine();
 
                 Text = "Standard Timings (0xFA)";
