@@ -475,11 +475,10 @@ namespace EEdit2
             timing_box = Util.GTB(location, max_hbox_string_wid, vborder.id
                 , GLib.GTextBox.StringBase.DECIMAL, 0, 255);
             controls.Add(timing_box);
-            var tlocation = timing_box.Location;
 
             // The check box goes on the top row kept free above, at the last box's x minus that
             // box's width.
-            location = new Point(tlocation.X - timing_box.Width,
+            location = new Point(timing_box.Location.X - timing_box.Width,
                 LINE_HEIGHT);
             controls.Add(new ECB(inter, "Interlaced",
                 location));
