@@ -2584,7 +2584,7 @@ namespace EEdit2
                 int w;
                 Point P, PP;
 
-                int a = FontHeight + Bld.padding;
+                int lineHeight = FontHeight + Bld.padding;
                 Text = "Color Points  (0xFB)";
 
                 // The locals hide the int constants, so the GTB calls below take the id from each
@@ -2598,22 +2598,22 @@ namespace EEdit2
                 Tag TAG_Y2 = new Tag(0xce);
                 Tag TAG_G2 = new Tag(0xd9);
 
-                P = new Point(Bld.padding + Util.MeasureDisplayStringWidth(this, "Gamma1 (1.00-3.54)", Font), a);
+                P = new Point(Bld.padding + Util.MeasureDisplayStringWidth(this, "Gamma1 (1.00-3.54)", Font), lineHeight);
                 PP = P;
                 Controls.Add(new ELBL(null, "Index1 (0..255)", 0, P, ContentAlignment.TopRight));
-                P.Offset(0, a);
+                P.Offset(0, lineHeight);
                 Controls.Add(new ELBL(null, "White X1 (0...0.999)", 0, P, ContentAlignment.TopRight));
-                P.Offset(0, a);
+                P.Offset(0, lineHeight);
                 Controls.Add(new ELBL(null, "White Y1 (0...0.999)", 0, P, ContentAlignment.TopRight));
-                P.Offset(0, a);
+                P.Offset(0, lineHeight);
                 Controls.Add(new ELBL(null, "Gamma1 (1.00...3.54)", 0, P, ContentAlignment.TopRight));
-                P.Offset(0, 2 * a);
+                P.Offset(0, 2 * lineHeight);
                 Controls.Add(new ELBL(null, "Index2 (0..255)", 0, P, ContentAlignment.TopRight));
-                P.Offset(0, a);
+                P.Offset(0, lineHeight);
                 Controls.Add(new ELBL(null, "White X2 (0...0.999)", 0, P, ContentAlignment.TopRight));
-                P.Offset(0, a);
+                P.Offset(0, lineHeight);
                 Controls.Add(new ELBL(null, "White Y2 (0...0.999)", 0, P, ContentAlignment.TopRight));
-                P.Offset(0, a);
+                P.Offset(0, lineHeight);
                 Controls.Add(new ELBL(null, "Gamma2 (1.00...3.54)", 0, P, ContentAlignment.TopRight));
 
                 w = Util.MeasureDisplayStringWidth(this, "8888", Font);
@@ -2621,30 +2621,30 @@ namespace EEdit2
                 P.Offset(Bld.padding, 0);
                 tb = Util.GTB(P, w, TAG_IDX1.id, GTextBox.StringBase.STR_INT, 0, 255, HorizontalAlignment.Left);
                 Controls.Add(tb);
-                P.Offset(0, a);
+                P.Offset(0, lineHeight);
                 tb = Util.GTB(P, w, TAG_X1.id, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left);
                 tb.Format = "F3";
                 Controls.Add(tb);
-                P.Offset(0, a);
+                P.Offset(0, lineHeight);
                 tb = Util.GTB(P, w, TAG_Y1.id, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left);
                 tb.Format = "F3";
                 Controls.Add(tb);
-                P.Offset(0, a);
+                P.Offset(0, lineHeight);
                 tb = Util.GTB(P, w, TAG_G1.id, GTextBox.StringBase.STR_FLOAT, 1.0, 3.54, HorizontalAlignment.Left);
                 tb.Format = "F2";
                 Controls.Add(tb);
-                P.Offset(0, 2 * a);
+                P.Offset(0, 2 * lineHeight);
                 tb = Util.GTB(P, w, TAG_IDX2.id, GTextBox.StringBase.STR_INT, 0, 255, HorizontalAlignment.Left);
                 Controls.Add(tb);
-                P.Offset(0, a);
+                P.Offset(0, lineHeight);
                 tb = Util.GTB(P, w, TAG_X2.id, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left);
                 tb.Format = "F3";
                 Controls.Add(tb);
-                P.Offset(0, a);
+                P.Offset(0, lineHeight);
                 tb = Util.GTB(P, w, TAG_Y2.id, GTextBox.StringBase.STR_FLOAT, 0.0, 0.999, HorizontalAlignment.Left);
                 tb.Format = "F3";
                 Controls.Add(tb);
-                P.Offset(0, a);
+                P.Offset(0, lineHeight);
                 tb = Util.GTB(P, w, TAG_G2.id, GTextBox.StringBase.STR_FLOAT, 1.0, 3.54, HorizontalAlignment.Left);
                 tb.Format = "F2";
                 Controls.Add(tb);
