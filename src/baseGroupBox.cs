@@ -150,7 +150,6 @@ namespace EEdit2 {
             ERB newErb;
             ELBL newElbl;
             
-            int height = font.Height + Bld.padding;
             int lineh = font.Height;
             int h = lineh / 2 + Bld.padding;
             
