@@ -39,8 +39,8 @@ namespace EEdit2
 			//
 			tb_rsvd_13.AutoColor=	true;
 			tb_rsvd_13.BackColor=	System.Drawing.Color.AliceBlue;
-			tb_rsvd_13.Base=	(GLib.GTextBox.StringBase)(4);
-			tb_rsvd_13.Case=	(GLib.GTextBox.StringCase)(1);
+			tb_rsvd_13.Base=	GLib.GTextBox.StringBase.Hexadecimal;
+			tb_rsvd_13.Case=	GLib.GTextBox.StringCase.Lower;
 			tb_rsvd_13.ColorAplhanumeric=	System.Drawing.Color.Black;
 			tb_rsvd_13.ColorBinary=	System.Drawing.Color.DarkGreen;
 			tb_rsvd_13.ColorDecimal=	System.Drawing.Color.Black;
@@ -55,7 +55,7 @@ namespace EEdit2
 			tb_rsvd_13.MaxValue=	(double)(15);
 			tb_rsvd_13.MinValue=	(double)(0);
 			tb_rsvd_13.Name=	"tb_rsvd_13";
-			tb_rsvd_13.Notation=	(GLib.GTextBox.StringNotation)(0);
+			tb_rsvd_13.Notation=	GLib.GTextBox.StringNotation.Positional;
 			tb_rsvd_13.RangeCheck=	true;
 			tb_rsvd_13.Size=	new System.Drawing.Size(25,22);
 			tb_rsvd_13.TabIndex=	224;
@@ -72,8 +72,8 @@ namespace EEdit2
 			//
 			tb_3ddetail_13.AutoColor=	true;
 			tb_3ddetail_13.BackColor=	System.Drawing.Color.AliceBlue;
-			tb_3ddetail_13.Base=	(GLib.GTextBox.StringBase)(4);
-			tb_3ddetail_13.Case=	(GLib.GTextBox.StringCase)(1);
+			tb_3ddetail_13.Base=	GLib.GTextBox.StringBase.Hexadecimal;
+			tb_3ddetail_13.Case=	GLib.GTextBox.StringCase.Lower;
 			tb_3ddetail_13.ColorAplhanumeric=	System.Drawing.Color.Black;
 			tb_3ddetail_13.ColorBinary=	System.Drawing.Color.DarkGreen;
 			tb_3ddetail_13.ColorDecimal=	System.Drawing.Color.Black;
@@ -89,7 +89,7 @@ namespace EEdit2
 			tb_3ddetail_13.MaxValue=	(double)(15);
 			tb_3ddetail_13.MinValue=	(double)(0);
 			tb_3ddetail_13.Name=	"tb_3ddetail_13";
-			tb_3ddetail_13.Notation=	(GLib.GTextBox.StringNotation)(0);
+			tb_3ddetail_13.Notation=	GLib.GTextBox.StringNotation.Positional;
 			tb_3ddetail_13.RangeCheck=	true;
 			tb_3ddetail_13.Size=	new System.Drawing.Size(25,22);
 			tb_3ddetail_13.TabIndex=	223;
@@ -106,8 +106,8 @@ namespace EEdit2
 			//
 			tb_3dstructure_13.AutoColor=	true;
 			tb_3dstructure_13.BackColor=	System.Drawing.Color.AliceBlue;
-			tb_3dstructure_13.Base=	(GLib.GTextBox.StringBase)(4);
-			tb_3dstructure_13.Case=	(GLib.GTextBox.StringCase)(1);
+			tb_3dstructure_13.Base=	GLib.GTextBox.StringBase.Hexadecimal;
+			tb_3dstructure_13.Case=	GLib.GTextBox.StringCase.Lower;
 			tb_3dstructure_13.ColorAplhanumeric=	System.Drawing.Color.Black;
 			tb_3dstructure_13.ColorBinary=	System.Drawing.Color.DarkGreen;
 			tb_3dstructure_13.ColorDecimal=	System.Drawing.Color.Black;
@@ -123,7 +123,7 @@ namespace EEdit2
 			tb_3dstructure_13.MaxValue=	(double)(15);
 			tb_3dstructure_13.MinValue=	(double)(0);
 			tb_3dstructure_13.Name=	"tb_3dstructure_13";
-			tb_3dstructure_13.Notation=	(GLib.GTextBox.StringNotation)(0);
+			tb_3dstructure_13.Notation=	GLib.GTextBox.StringNotation.Positional;
 			tb_3dstructure_13.RangeCheck=	true;
 			tb_3dstructure_13.Size=	new System.Drawing.Size(25,22);
 			tb_3dstructure_13.TabIndex=	222;
@@ -140,8 +140,8 @@ namespace EEdit2
 			//
 			tb_vicorder_13.AutoColor=	true;
 			tb_vicorder_13.BackColor=	System.Drawing.Color.AliceBlue;
-			tb_vicorder_13.Base=	(GLib.GTextBox.StringBase)(4);
-			tb_vicorder_13.Case=	(GLib.GTextBox.StringCase)(1);
+			tb_vicorder_13.Base=	GLib.GTextBox.StringBase.Hexadecimal;
+			tb_vicorder_13.Case=	GLib.GTextBox.StringCase.Lower;
 			tb_vicorder_13.ColorAplhanumeric=	System.Drawing.Color.Black;
 			tb_vicorder_13.ColorBinary=	System.Drawing.Color.DarkGreen;
 			tb_vicorder_13.ColorDecimal=	System.Drawing.Color.Black;
@@ -157,7 +157,7 @@ namespace EEdit2
 			tb_vicorder_13.MaxValue=	(double)(15);
 			tb_vicorder_13.MinValue=	(double)(0);
 			tb_vicorder_13.Name=	"tb_vicorder_13";
-			tb_vicorder_13.Notation=	(GLib.GTextBox.StringNotation)(0);
+			tb_vicorder_13.Notation=	GLib.GTextBox.StringNotation.Positional;
 			tb_vicorder_13.RangeCheck=	true;
 			tb_vicorder_13.Size=	new System.Drawing.Size(25,22);
 			tb_vicorder_13.TabIndex=	221;
@@ -193,8 +193,8 @@ namespace EEdit2
 			//
 			tb_rsvd_12.AutoColor=	true;
 			tb_rsvd_12.BackColor=	System.Drawing.Color.AliceBlue;
-			tb_rsvd_12.Base=	(GLib.GTextBox.StringBase)(4);
-			tb_rsvd_12.Case=	(GLib.GTextBox.StringCase)(1);
+			tb_rsvd_12.Base=	GLib.GTextBox.StringBase.Hexadecimal;
+			tb_rsvd_12.Case=	GLib.GTextBox.StringCase.Lower;
 			tb_rsvd_12.ColorAplhanumeric=	System.Drawing.Color.Black;
 			tb_rsvd_12.ColorBinary=	System.Drawing.Color.DarkGreen;
 			tb_rsvd_12.ColorDecimal=	System.Drawing.Color.Black;
@@ -209,7 +209,7 @@ namespace EEdit2
 			tb_rsvd_12.MaxValue=	(double)(15);
 			tb_rsvd_12.MinValue=	(double)(0);
 			tb_rsvd_12.Name=	"tb_rsvd_12";
-			tb_rsvd_12.Notation=	(GLib.GTextBox.StringNotation)(0);
+			tb_rsvd_12.Notation=	GLib.GTextBox.StringNotation.Positional;
 			tb_rsvd_12.RangeCheck=	true;
 			tb_rsvd_12.Size=	new System.Drawing.Size(25,22);
 			tb_rsvd_12.TabIndex=	214;
@@ -226,8 +226,8 @@ namespace EEdit2
 			//
 			tb_3ddetail_12.AutoColor=	true;
 			tb_3ddetail_12.BackColor=	System.Drawing.Color.AliceBlue;
-			tb_3ddetail_12.Base=	(GLib.GTextBox.StringBase)(4);
-			tb_3ddetail_12.Case=	(GLib.GTextBox.StringCase)(1);
+			tb_3ddetail_12.Base=	GLib.GTextBox.StringBase.Hexadecimal;
+			tb_3ddetail_12.Case=	GLib.GTextBox.StringCase.Lower;
 			tb_3ddetail_12.ColorAplhanumeric=	System.Drawing.Color.Black;
 			tb_3ddetail_12.ColorBinary=	System.Drawing.Color.DarkGreen;
 			tb_3ddetail_12.ColorDecimal=	System.Drawing.Color.Black;
@@ -243,7 +243,7 @@ namespace EEdit2
 			tb_3ddetail_12.MaxValue=	(double)(15);
 			tb_3ddetail_12.MinValue=	(double)(0);
 			tb_3ddetail_12.Name=	"tb_3ddetail_12";
-			tb_3ddetail_12.Notation=	(GLib.GTextBox.StringNotation)(0);
+			tb_3ddetail_12.Notation=	GLib.GTextBox.StringNotation.Positional;
 			tb_3ddetail_12.RangeCheck=	true;
 			tb_3ddetail_12.Size=	new System.Drawing.Size(25,22);
 			tb_3ddetail_12.TabIndex=	213;
@@ -260,8 +260,8 @@ namespace EEdit2
 			//
 			tb_3dstructure_12.AutoColor=	true;
 			tb_3dstructure_12.BackColor=	System.Drawing.Color.AliceBlue;
-			tb_3dstructure_12.Base=	(GLib.GTextBox.StringBase)(4);
-			tb_3dstructure_12.Case=	(GLib.GTextBox.StringCase)(1);
+			tb_3dstructure_12.Base=	GLib.GTextBox.StringBase.Hexadecimal;
+			tb_3dstructure_12.Case=	GLib.GTextBox.StringCase.Lower;
 			tb_3dstructure_12.ColorAplhanumeric=	System.Drawing.Color.Black;
 			tb_3dstructure_12.ColorBinary=	System.Drawing.Color.DarkGreen;
 			tb_3dstructure_12.ColorDecimal=	System.Drawing.Color.Black;
@@ -277,7 +277,7 @@ namespace EEdit2
 			tb_3dstructure_12.MaxValue=	(double)(15);
 			tb_3dstructure_12.MinValue=	(double)(0);
 			tb_3dstructure_12.Name=	"tb_3dstructure_12";
-			tb_3dstructure_12.Notation=	(GLib.GTextBox.StringNotation)(0);
+			tb_3dstructure_12.Notation=	GLib.GTextBox.StringNotation.Positional;
 			tb_3dstructure_12.RangeCheck=	true;
 			tb_3dstructure_12.Size=	new System.Drawing.Size(25,22);
 			tb_3dstructure_12.TabIndex=	212;
@@ -294,8 +294,8 @@ namespace EEdit2
 			//
 			tb_vicorder_12.AutoColor=	true;
 			tb_vicorder_12.BackColor=	System.Drawing.Color.AliceBlue;
-			tb_vicorder_12.Base=	(GLib.GTextBox.StringBase)(4);
-			tb_vicorder_12.Case=	(GLib.GTextBox.StringCase)(1);
+			tb_vicorder_12.Base=	GLib.GTextBox.StringBase.Hexadecimal;
+			tb_vicorder_12.Case=	GLib.GTextBox.StringCase.Lower;
 			tb_vicorder_12.ColorAplhanumeric=	System.Drawing.Color.Black;
 			tb_vicorder_12.ColorBinary=	System.Drawing.Color.DarkGreen;
 			tb_vicorder_12.ColorDecimal=	System.Drawing.Color.Black;
@@ -311,7 +311,7 @@ namespace EEdit2
 			tb_vicorder_12.MaxValue=	(double)(15);
 			tb_vicorder_12.MinValue=	(double)(0);
 			tb_vicorder_12.Name=	"tb_vicorder_12";
-			tb_vicorder_12.Notation=	(GLib.GTextBox.StringNotation)(0);
+			tb_vicorder_12.Notation=	GLib.GTextBox.StringNotation.Positional;
 			tb_vicorder_12.RangeCheck=	true;
 			tb_vicorder_12.Size=	new System.Drawing.Size(25,22);
 			tb_vicorder_12.TabIndex=	211;
@@ -347,8 +347,8 @@ namespace EEdit2
 			//
 			tb_rsvd_11.AutoColor=	true;
 			tb_rsvd_11.BackColor=	System.Drawing.Color.AliceBlue;
-			tb_rsvd_11.Base=	(GLib.GTextBox.StringBase)(4);
-			tb_rsvd_11.Case=	(GLib.GTextBox.StringCase)(1);
+			tb_rsvd_11.Base=	GLib.GTextBox.StringBase.Hexadecimal;
+			tb_rsvd_11.Case=	GLib.GTextBox.StringCase.Lower;
 			tb_rsvd_11.ColorAplhanumeric=	System.Drawing.Color.Black;
 			tb_rsvd_11.ColorBinary=	System.Drawing.Color.DarkGreen;
 			tb_rsvd_11.ColorDecimal=	System.Drawing.Color.Black;
@@ -363,7 +363,7 @@ namespace EEdit2
 			tb_rsvd_11.MaxValue=	(double)(15);
 			tb_rsvd_11.MinValue=	(double)(0);
 			tb_rsvd_11.Name=	"tb_rsvd_11";
-			tb_rsvd_11.Notation=	(GLib.GTextBox.StringNotation)(0);
+			tb_rsvd_11.Notation=	GLib.GTextBox.StringNotation.Positional;
 			tb_rsvd_11.RangeCheck=	true;
 			tb_rsvd_11.Size=	new System.Drawing.Size(25,22);
 			tb_rsvd_11.TabIndex=	204;
@@ -380,8 +380,8 @@ namespace EEdit2
 			//
 			tb_3ddetail_11.AutoColor=	true;
 			tb_3ddetail_11.BackColor=	System.Drawing.Color.AliceBlue;
-			tb_3ddetail_11.Base=	(GLib.GTextBox.StringBase)(4);
-			tb_3ddetail_11.Case=	(GLib.GTextBox.StringCase)(1);
+			tb_3ddetail_11.Base=	GLib.GTextBox.StringBase.Hexadecimal;
+			tb_3ddetail_11.Case=	GLib.GTextBox.StringCase.Lower;
 			tb_3ddetail_11.ColorAplhanumeric=	System.Drawing.Color.Black;
 			tb_3ddetail_11.ColorBinary=	System.Drawing.Color.DarkGreen;
 			tb_3ddetail_11.ColorDecimal=	System.Drawing.Color.Black;
@@ -397,7 +397,7 @@ namespace EEdit2
 			tb_3ddetail_11.MaxValue=	(double)(15);
 			tb_3ddetail_11.MinValue=	(double)(0);
 			tb_3ddetail_11.Name=	"tb_3ddetail_11";
-			tb_3ddetail_11.Notation=	(GLib.GTextBox.StringNotation)(0);
+			tb_3ddetail_11.Notation=	GLib.GTextBox.StringNotation.Positional;
 			tb_3ddetail_11.RangeCheck=	true;
 			tb_3ddetail_11.Size=	new System.Drawing.Size(25,22);
 			tb_3ddetail_11.TabIndex=	203;
@@ -414,8 +414,8 @@ namespace EEdit2
 			//
 			tb_3dstructure_11.AutoColor=	true;
 			tb_3dstructure_11.BackColor=	System.Drawing.Color.AliceBlue;
-			tb_3dstructure_11.Base=	(GLib.GTextBox.StringBase)(4);
-			tb_3dstructure_11.Case=	(GLib.GTextBox.StringCase)(1);
+			tb_3dstructure_11.Base=	GLib.GTextBox.StringBase.Hexadecimal;
+			tb_3dstructure_11.Case=	GLib.GTextBox.StringCase.Lower;
 			tb_3dstructure_11.ColorAplhanumeric=	System.Drawing.Color.Black;
 			tb_3dstructure_11.ColorBinary=	System.Drawing.Color.DarkGreen;
 			tb_3dstructure_11.ColorDecimal=	System.Drawing.Color.Black;
@@ -431,7 +431,7 @@ namespace EEdit2
 			tb_3dstructure_11.MaxValue=	(double)(15);
 			tb_3dstructure_11.MinValue=	(double)(0);
 			tb_3dstructure_11.Name=	"tb_3dstructure_11";
-			tb_3dstructure_11.Notation=	(GLib.GTextBox.StringNotation)(0);
+			tb_3dstructure_11.Notation=	GLib.GTextBox.StringNotation.Positional;
 			tb_3dstructure_11.RangeCheck=	true;
 			tb_3dstructure_11.Size=	new System.Drawing.Size(25,22);
 			tb_3dstructure_11.TabIndex=	202;
@@ -448,8 +448,8 @@ namespace EEdit2
 			//
 			tb_vicorder_11.AutoColor=	true;
 			tb_vicorder_11.BackColor=	System.Drawing.Color.AliceBlue;
-			tb_vicorder_11.Base=	(GLib.GTextBox.StringBase)(4);
-			tb_vicorder_11.Case=	(GLib.GTextBox.StringCase)(1);
+			tb_vicorder_11.Base=	GLib.GTextBox.StringBase.Hexadecimal;
+			tb_vicorder_11.Case=	GLib.GTextBox.StringCase.Lower;
 			tb_vicorder_11.ColorAplhanumeric=	System.Drawing.Color.Black;
 			tb_vicorder_11.ColorBinary=	System.Drawing.Color.DarkGreen;
 			tb_vicorder_11.ColorDecimal=	System.Drawing.Color.Black;
@@ -465,7 +465,7 @@ namespace EEdit2
 			tb_vicorder_11.MaxValue=	(double)(15);
 			tb_vicorder_11.MinValue=	(double)(0);
 			tb_vicorder_11.Name=	"tb_vicorder_11";
-			tb_vicorder_11.Notation=	(GLib.GTextBox.StringNotation)(0);
+			tb_vicorder_11.Notation=	GLib.GTextBox.StringNotation.Positional;
 			tb_vicorder_11.RangeCheck=	true;
 			tb_vicorder_11.Size=	new System.Drawing.Size(25,22);
 			tb_vicorder_11.TabIndex=	201;
@@ -501,8 +501,8 @@ namespace EEdit2
 			//
 			tb_rsvd_10.AutoColor=	true;
 			tb_rsvd_10.BackColor=	System.Drawing.Color.AliceBlue;
-			tb_rsvd_10.Base=	(GLib.GTextBox.StringBase)(4);
-			tb_rsvd_10.Case=	(GLib.GTextBox.StringCase)(1);
+			tb_rsvd_10.Base=	GLib.GTextBox.StringBase.Hexadecimal;
+			tb_rsvd_10.Case=	GLib.GTextBox.StringCase.Lower;
 			tb_rsvd_10.ColorAplhanumeric=	System.Drawing.Color.Black;
 			tb_rsvd_10.ColorBinary=	System.Drawing.Color.DarkGreen;
 			tb_rsvd_10.ColorDecimal=	System.Drawing.Color.Black;
@@ -517,7 +517,7 @@ namespace EEdit2
 			tb_rsvd_10.MaxValue=	(double)(15);
 			tb_rsvd_10.MinValue=	(double)(0);
 			tb_rsvd_10.Name=	"tb_rsvd_10";
-			tb_rsvd_10.Notation=	(GLib.GTextBox.StringNotation)(0);
+			tb_rsvd_10.Notation=	GLib.GTextBox.StringNotation.Positional;
 			tb_rsvd_10.RangeCheck=	true;
 			tb_rsvd_10.Size=	new System.Drawing.Size(25,22);
 			tb_rsvd_10.TabIndex=	194;
@@ -534,8 +534,8 @@ namespace EEdit2
 			//
 			tb_3ddetail_10.AutoColor=	true;
 			tb_3ddetail_10.BackColor=	System.Drawing.Color.AliceBlue;
-			tb_3ddetail_10.Base=	(GLib.GTextBox.StringBase)(4);
-			tb_3ddetail_10.Case=	(GLib.GTextBox.StringCase)(1);
+			tb_3ddetail_10.Base=	GLib.GTextBox.StringBase.Hexadecimal;
+			tb_3ddetail_10.Case=	GLib.GTextBox.StringCase.Lower;
 			tb_3ddetail_10.ColorAplhanumeric=	System.Drawing.Color.Black;
 			tb_3ddetail_10.ColorBinary=	System.Drawing.Color.DarkGreen;
 			tb_3ddetail_10.ColorDecimal=	System.Drawing.Color.Black;
@@ -551,7 +551,7 @@ namespace EEdit2
 			tb_3ddetail_10.MaxValue=	(double)(15);
 			tb_3ddetail_10.MinValue=	(double)(0);
 			tb_3ddetail_10.Name=	"tb_3ddetail_10";
-			tb_3ddetail_10.Notation=	(GLib.GTextBox.StringNotation)(0);
+			tb_3ddetail_10.Notation=	GLib.GTextBox.StringNotation.Positional;
 			tb_3ddetail_10.RangeCheck=	true;
 			tb_3ddetail_10.Size=	new System.Drawing.Size(25,22);
 			tb_3ddetail_10.TabIndex=	193;
@@ -568,8 +568,8 @@ namespace EEdit2
 			//
 			tb_3dstructure_10.AutoColor=	true;
 			tb_3dstructure_10.BackColor=	System.Drawing.Color.AliceBlue;
-			tb_3dstructure_10.Base=	(GLib.GTextBox.StringBase)(4);
-			tb_3dstructure_10.Case=	(GLib.GTextBox.StringCase)(1);
+			tb_3dstructure_10.Base=	GLib.GTextBox.StringBase.Hexadecimal;
+			tb_3dstructure_10.Case=	GLib.GTextBox.StringCase.Lower;
 			tb_3dstructure_10.ColorAplhanumeric=	System.Drawing.Color.Black;
 			tb_3dstructure_10.ColorBinary=	System.Drawing.Color.DarkGreen;
 			tb_3dstructure_10.ColorDecimal=	System.Drawing.Color.Black;
@@ -585,7 +585,7 @@ namespace EEdit2
 			tb_3dstructure_10.MaxValue=	(double)(15);
 			tb_3dstructure_10.MinValue=	(double)(0);
 			tb_3dstructure_10.Name=	"tb_3dstructure_10";
-			tb_3dstructure_10.Notation=	(GLib.GTextBox.StringNotation)(0);
+			tb_3dstructure_10.Notation=	GLib.GTextBox.StringNotation.Positional;
 			tb_3dstructure_10.RangeCheck=	true;
 			tb_3dstructure_10.Size=	new System.Drawing.Size(25,22);
 			tb_3dstructure_10.TabIndex=	192;
@@ -602,8 +602,8 @@ namespace EEdit2
 			//
 			tb_vicorder_10.AutoColor=	true;
 			tb_vicorder_10.BackColor=	System.Drawing.Color.AliceBlue;
-			tb_vicorder_10.Base=	(GLib.GTextBox.StringBase)(4);
-			tb_vicorder_10.Case=	(GLib.GTextBox.StringCase)(1);
+			tb_vicorder_10.Base=	GLib.GTextBox.StringBase.Hexadecimal;
+			tb_vicorder_10.Case=	GLib.GTextBox.StringCase.Lower;
 			tb_vicorder_10.ColorAplhanumeric=	System.Drawing.Color.Black;
 			tb_vicorder_10.ColorBinary=	System.Drawing.Color.DarkGreen;
 			tb_vicorder_10.ColorDecimal=	System.Drawing.Color.Black;
@@ -619,7 +619,7 @@ namespace EEdit2
 			tb_vicorder_10.MaxValue=	(double)(15);
 			tb_vicorder_10.MinValue=	(double)(0);
 			tb_vicorder_10.Name=	"tb_vicorder_10";
-			tb_vicorder_10.Notation=	(GLib.GTextBox.StringNotation)(0);
+			tb_vicorder_10.Notation=	GLib.GTextBox.StringNotation.Positional;
 			tb_vicorder_10.RangeCheck=	true;
 			tb_vicorder_10.Size=	new System.Drawing.Size(25,22);
 			tb_vicorder_10.TabIndex=	191;
@@ -655,8 +655,8 @@ namespace EEdit2
 			//
 			tb_rsvd_9.AutoColor=	true;
 			tb_rsvd_9.BackColor=	System.Drawing.Color.AliceBlue;
-			tb_rsvd_9.Base=	(GLib.GTextBox.StringBase)(4);
-			tb_rsvd_9.Case=	(GLib.GTextBox.StringCase)(1);
+			tb_rsvd_9.Base=	GLib.GTextBox.StringBase.Hexadecimal;
+			tb_rsvd_9.Case=	GLib.GTextBox.StringCase.Lower;
 			tb_rsvd_9.ColorAplhanumeric=	System.Drawing.Color.Black;
 			tb_rsvd_9.ColorBinary=	System.Drawing.Color.DarkGreen;
 			tb_rsvd_9.ColorDecimal=	System.Drawing.Color.Black;
@@ -671,7 +671,7 @@ namespace EEdit2
 			tb_rsvd_9.MaxValue=	(double)(15);
 			tb_rsvd_9.MinValue=	(double)(0);
 			tb_rsvd_9.Name=	"tb_rsvd_9";
-			tb_rsvd_9.Notation=	(GLib.GTextBox.StringNotation)(0);
+			tb_rsvd_9.Notation=	GLib.GTextBox.StringNotation.Positional;
 			tb_rsvd_9.RangeCheck=	true;
 			tb_rsvd_9.Size=	new System.Drawing.Size(25,22);
 			tb_rsvd_9.TabIndex=	184;
@@ -688,8 +688,8 @@ namespace EEdit2
 			//
 			tb_3ddetail_9.AutoColor=	true;
 			tb_3ddetail_9.BackColor=	System.Drawing.Color.AliceBlue;
-			tb_3ddetail_9.Base=	(GLib.GTextBox.StringBase)(4);
-			tb_3ddetail_9.Case=	(GLib.GTextBox.StringCase)(1);
+			tb_3ddetail_9.Base=	GLib.GTextBox.StringBase.Hexadecimal;
+			tb_3ddetail_9.Case=	GLib.GTextBox.StringCase.Lower;
 			tb_3ddetail_9.ColorAplhanumeric=	System.Drawing.Color.Black;
 			tb_3ddetail_9.ColorBinary=	System.Drawing.Color.DarkGreen;
 			tb_3ddetail_9.ColorDecimal=	System.Drawing.Color.Black;
@@ -705,7 +705,7 @@ namespace EEdit2
 			tb_3ddetail_9.MaxValue=	(double)(15);
 			tb_3ddetail_9.MinValue=	(double)(0);
 			tb_3ddetail_9.Name=	"tb_3ddetail_9";
-			tb_3ddetail_9.Notation=	(GLib.GTextBox.StringNotation)(0);
+			tb_3ddetail_9.Notation=	GLib.GTextBox.StringNotation.Positional;
 			tb_3ddetail_9.RangeCheck=	true;
 			tb_3ddetail_9.Size=	new System.Drawing.Size(25,22);
 			tb_3ddetail_9.TabIndex=	183;
@@ -722,8 +722,8 @@ namespace EEdit2
 			//
 			tb_3dstructure_9.AutoColor=	true;
 			tb_3dstructure_9.BackColor=	System.Drawing.Color.AliceBlue;
-			tb_3dstructure_9.Base=	(GLib.GTextBox.StringBase)(4);
-			tb_3dstructure_9.Case=	(GLib.GTextBox.StringCase)(1);
+			tb_3dstructure_9.Base=	GLib.GTextBox.StringBase.Hexadecimal;
+			tb_3dstructure_9.Case=	GLib.GTextBox.StringCase.Lower;
 			tb_3dstructure_9.ColorAplhanumeric=	System.Drawing.Color.Black;
 			tb_3dstructure_9.ColorBinary=	System.Drawing.Color.DarkGreen;
 			tb_3dstructure_9.ColorDecimal=	System.Drawing.Color.Black;
@@ -739,7 +739,7 @@ namespace EEdit2
 			tb_3dstructure_9.MaxValue=	(double)(15);
 			tb_3dstructure_9.MinValue=	(double)(0);
 			tb_3dstructure_9.Name=	"tb_3dstructure_9";
-			tb_3dstructure_9.Notation=	(GLib.GTextBox.StringNotation)(0);
+			tb_3dstructure_9.Notation=	GLib.GTextBox.StringNotation.Positional;
 			tb_3dstructure_9.RangeCheck=	true;
 			tb_3dstructure_9.Size=	new System.Drawing.Size(25,22);
 			tb_3dstructure_9.TabIndex=	182;
@@ -756,8 +756,8 @@ namespace EEdit2
 			//
 			tb_vicorder_9.AutoColor=	true;
 			tb_vicorder_9.BackColor=	System.Drawing.Color.AliceBlue;
-			tb_vicorder_9.Base=	(GLib.GTextBox.StringBase)(4);
-			tb_vicorder_9.Case=	(GLib.GTextBox.StringCase)(1);
+			tb_vicorder_9.Base=	GLib.GTextBox.StringBase.Hexadecimal;
+			tb_vicorder_9.Case=	GLib.GTextBox.StringCase.Lower;
 			tb_vicorder_9.ColorAplhanumeric=	System.Drawing.Color.Black;
 			tb_vicorder_9.ColorBinary=	System.Drawing.Color.DarkGreen;
 			tb_vicorder_9.ColorDecimal=	System.Drawing.Color.Black;
@@ -773,7 +773,7 @@ namespace EEdit2
 			tb_vicorder_9.MaxValue=	(double)(15);
 			tb_vicorder_9.MinValue=	(double)(0);
 			tb_vicorder_9.Name=	"tb_vicorder_9";
-			tb_vicorder_9.Notation=	(GLib.GTextBox.StringNotation)(0);
+			tb_vicorder_9.Notation=	GLib.GTextBox.StringNotation.Positional;
 			tb_vicorder_9.RangeCheck=	true;
 			tb_vicorder_9.Size=	new System.Drawing.Size(25,22);
 			tb_vicorder_9.TabIndex=	181;
@@ -809,8 +809,8 @@ namespace EEdit2
 			//
 			tb_rsvd_8.AutoColor=	true;
 			tb_rsvd_8.BackColor=	System.Drawing.Color.AliceBlue;
-			tb_rsvd_8.Base=	(GLib.GTextBox.StringBase)(4);
-			tb_rsvd_8.Case=	(GLib.GTextBox.StringCase)(1);
+			tb_rsvd_8.Base=	GLib.GTextBox.StringBase.Hexadecimal;
+			tb_rsvd_8.Case=	GLib.GTextBox.StringCase.Lower;
 			tb_rsvd_8.ColorAplhanumeric=	System.Drawing.Color.Black;
 			tb_rsvd_8.ColorBinary=	System.Drawing.Color.DarkGreen;
 			tb_rsvd_8.ColorDecimal=	System.Drawing.Color.Black;
@@ -825,7 +825,7 @@ namespace EEdit2
 			tb_rsvd_8.MaxValue=	(double)(15);
 			tb_rsvd_8.MinValue=	(double)(0);
 			tb_rsvd_8.Name=	"tb_rsvd_8";
-			tb_rsvd_8.Notation=	(GLib.GTextBox.StringNotation)(0);
+			tb_rsvd_8.Notation=	GLib.GTextBox.StringNotation.Positional;
 			tb_rsvd_8.RangeCheck=	true;
 			tb_rsvd_8.Size=	new System.Drawing.Size(25,22);
 			tb_rsvd_8.TabIndex=	174;
@@ -842,8 +842,8 @@ namespace EEdit2
 			//
 			tb_3ddetail_8.AutoColor=	true;
 			tb_3ddetail_8.BackColor=	System.Drawing.Color.AliceBlue;
-			tb_3ddetail_8.Base=	(GLib.GTextBox.StringBase)(4);
-			tb_3ddetail_8.Case=	(GLib.GTextBox.StringCase)(1);
+			tb_3ddetail_8.Base=	GLib.GTextBox.StringBase.Hexadecimal;
+			tb_3ddetail_8.Case=	GLib.GTextBox.StringCase.Lower;
 			tb_3ddetail_8.ColorAplhanumeric=	System.Drawing.Color.Black;
 			tb_3ddetail_8.ColorBinary=	System.Drawing.Color.DarkGreen;
 			tb_3ddetail_8.ColorDecimal=	System.Drawing.Color.Black;
@@ -859,7 +859,7 @@ namespace EEdit2
 			tb_3ddetail_8.MaxValue=	(double)(15);
 			tb_3ddetail_8.MinValue=	(double)(0);
 			tb_3ddetail_8.Name=	"tb_3ddetail_8";
-			tb_3ddetail_8.Notation=	(GLib.GTextBox.StringNotation)(0);
+			tb_3ddetail_8.Notation=	GLib.GTextBox.StringNotation.Positional;
 			tb_3ddetail_8.RangeCheck=	true;
 			tb_3ddetail_8.Size=	new System.Drawing.Size(25,22);
 			tb_3ddetail_8.TabIndex=	173;
@@ -876,8 +876,8 @@ namespace EEdit2
 			//
 			tb_3dstructure_8.AutoColor=	true;
 			tb_3dstructure_8.BackColor=	System.Drawing.Color.AliceBlue;
-			tb_3dstructure_8.Base=	(GLib.GTextBox.StringBase)(4);
-			tb_3dstructure_8.Case=	(GLib.GTextBox.StringCase)(1);
+			tb_3dstructure_8.Base=	GLib.GTextBox.StringBase.Hexadecimal;
+			tb_3dstructure_8.Case=	GLib.GTextBox.StringCase.Lower;
 			tb_3dstructure_8.ColorAplhanumeric=	System.Drawing.Color.Black;
 			tb_3dstructure_8.ColorBinary=	System.Drawing.Color.DarkGreen;
 			tb_3dstructure_8.ColorDecimal=	System.Drawing.Color.Black;
@@ -893,7 +893,7 @@ namespace EEdit2
 			tb_3dstructure_8.MaxValue=	(double)(15);
 			tb_3dstructure_8.MinValue=	(double)(0);
 			tb_3dstructure_8.Name=	"tb_3dstructure_8";
-			tb_3dstructure_8.Notation=	(GLib.GTextBox.StringNotation)(0);
+			tb_3dstructure_8.Notation=	GLib.GTextBox.StringNotation.Positional;
 			tb_3dstructure_8.RangeCheck=	true;
 			tb_3dstructure_8.Size=	new System.Drawing.Size(25,22);
 			tb_3dstructure_8.TabIndex=	172;
@@ -910,8 +910,8 @@ namespace EEdit2
 			//
 			tb_vicorder_8.AutoColor=	true;
 			tb_vicorder_8.BackColor=	System.Drawing.Color.AliceBlue;
-			tb_vicorder_8.Base=	(GLib.GTextBox.StringBase)(4);
-			tb_vicorder_8.Case=	(GLib.GTextBox.StringCase)(1);
+			tb_vicorder_8.Base=	GLib.GTextBox.StringBase.Hexadecimal;
+			tb_vicorder_8.Case=	GLib.GTextBox.StringCase.Lower;
 			tb_vicorder_8.ColorAplhanumeric=	System.Drawing.Color.Black;
 			tb_vicorder_8.ColorBinary=	System.Drawing.Color.DarkGreen;
 			tb_vicorder_8.ColorDecimal=	System.Drawing.Color.Black;
@@ -927,7 +927,7 @@ namespace EEdit2
 			tb_vicorder_8.MaxValue=	(double)(15);
 			tb_vicorder_8.MinValue=	(double)(0);
 			tb_vicorder_8.Name=	"tb_vicorder_8";
-			tb_vicorder_8.Notation=	(GLib.GTextBox.StringNotation)(0);
+			tb_vicorder_8.Notation=	GLib.GTextBox.StringNotation.Positional;
 			tb_vicorder_8.RangeCheck=	true;
 			tb_vicorder_8.Size=	new System.Drawing.Size(25,22);
 			tb_vicorder_8.TabIndex=	171;
