@@ -6,7 +6,6 @@ namespace EEdit2
 	partial class FormVSDB:Form
 	{
 
-// Control definition section -------------------------------------------
 	
 		void InitializeComponentPart3()
 		{
