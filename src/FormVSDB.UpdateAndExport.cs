@@ -331,20 +331,20 @@ namespace EEdit2
 			_frameTimer.Dispose();
 		}
 		
-		void tb_b7_Leave(object sender, EventArgs e)
+		void tb_tmds_Leave(object sender, EventArgs e)
 		{
-			GTextBox temp = (GTextBox) sender;
-			Double dSampleQuanta = temp.ValueAsDecimal;
-			dSampleQuanta = 5.0 * Math.Round(dSampleQuanta / 5.0);
-			temp.ValueAsDecimal = (int)dSampleQuanta;
+			GTextBox tb = (GTextBox) sender;
+			Double value = tb.ValueAsDecimal;
+			value = 5.0 * Math.Round(value / 5.0);
+			tb.ValueAsDecimal = (int)value;
 		}
 		
 		void tb_videoLatency_Leave(object sender, EventArgs e)
 		{
-			GTextBox temp = (GTextBox) sender;
-			Double dSampleQuanta = temp.ValueAsDecimal;
-			dSampleQuanta = 2.0 * Math.Round(dSampleQuanta / 2.0);
-			temp.ValueAsDecimal = (int)dSampleQuanta;
+			GTextBox tb = (GTextBox) sender;
+			Double value = tb.ValueAsDecimal;
+			value = 2.0 * Math.Round(value / 2.0);
+			tb.ValueAsDecimal = (int)value;
 		}
 		
 		

@@ -39,7 +39,7 @@ namespace EEdit2
 			this.Load += new EventHandler(FormVSDB_Load);
 			btnSave.Click += new EventHandler(btnSave_Click);
 			btnCancel.Click += new EventHandler(btnCancel_Click);
-			tb_tmds.Leave += new EventHandler(tb_b7_Leave);
+			tb_tmds.Leave += new EventHandler(tb_tmds_Leave);
 			tb_videoLatency.Leave += new EventHandler(tb_videoLatency_Leave);
 			tb_audioLatency.Leave += new EventHandler(tb_videoLatency_Leave);
 			tb_interlacedVideoLatency.Leave += new EventHandler(tb_videoLatency_Leave);

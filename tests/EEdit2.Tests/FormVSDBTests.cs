@@ -109,7 +109,7 @@ namespace EEdit2.Tests
         }
 
         [Theory]
-        [InlineData("tb_tmds", "tb_b7_Leave")]
+        [InlineData("tb_tmds", "tb_tmds_Leave")]
         [InlineData("tb_audioLatency", "tb_videoLatency_Leave")]
         public void LeavingAnEmptyBoxShowsZero(string box, string handler)
         {
