@@ -60,7 +60,7 @@ namespace EEdit2 {
             p.Offset(2, 0);
             int ww;
             ww = Util.MeasureDisplayStringWidth(g, "00", Font);
-            gtb = Util.GTB(p, ww, 1, GTextBox.StringBase.HEX, 2, 2, HorizontalAlignment.Center);
+            gtb = Util.GTB(p, ww, TAG_TAG, GTextBox.StringBase.HEX, 2, 2, HorizontalAlignment.Center);
             // Tag and revision are read-only and fixed at 2 and 3.
             gtb.ReadOnly = true;
             gtb.Format = "X";
@@ -69,7 +69,7 @@ namespace EEdit2 {
 
             p.Offset(0,h);
             ww = Util.MeasureDisplayStringWidth(g, "00", Font);
-            gtb = Util.GTB(p, ww, 2, GTextBox.StringBase.HEX, 3, 3, HorizontalAlignment.Center);
+            gtb = Util.GTB(p, ww, TAG_REV, GTextBox.StringBase.HEX, 3, 3, HorizontalAlignment.Center);
             gtb.ReadOnly = true;
             gtb.ValueAsHexadecimal = 3;
             gtb.Format = "X";
@@ -77,7 +77,7 @@ namespace EEdit2 {
 
             p.Offset(0,h);
             ww = Util.MeasureDisplayStringWidth(g, "00", Font);
-            gtb = Util.GTB(p, ww, 3, GTextBox.StringBase.HEX, 0, 255, HorizontalAlignment.Center);
+            gtb = Util.GTB(p, ww, TAG_OFFSET, GTextBox.StringBase.HEX, 0, 255, HorizontalAlignment.Center);
             gtb.Format = "X";
             gtb.ReadOnly = true;
             Controls.Add(gtb);
@@ -85,7 +85,7 @@ namespace EEdit2 {
             p.Offset(0,h);
             ww = Util.MeasureDisplayStringWidth(g, "00", Font);
             g.Dispose();
-            gtb = Util.GTB(p, ww, 4, GTextBox.StringBase.HEX, 0, 15, HorizontalAlignment.Center);
+            gtb = Util.GTB(p, ww, TAG_DTDS, GTextBox.StringBase.HEX, 0, 15, HorizontalAlignment.Center);
             gtb.Format = "X";
             gtb.ReadOnly = true;
             Controls.Add(gtb);
@@ -93,19 +93,19 @@ namespace EEdit2 {
             // Checkboxes go in a third column to the right of the value boxes.
             p1.Offset(gtb.Width+4*Bld.padding, 0);
             ECB ecb;
-            ecb=new ECB(new Tag(5,false),"Underscan",p1);
+            ecb=new ECB(new Tag(TAG_UNDER,false),"Underscan",p1);
             Controls.Add(ecb);
 
             p1.Offset(0,h);
-            ecb=new ECB(new Tag(6,false),"Audio",p1);
+            ecb=new ECB(new Tag(TAG_AUDIO,false),"Audio",p1);
             Controls.Add(ecb);
 
             p1.Offset(0,h);
-            ecb=new ECB(new Tag(7,false),"YCbCr 444",p1);
+            ecb=new ECB(new Tag(TAG_444,false),"YCbCr 444",p1);
             Controls.Add(ecb);
 
             p1.Offset(0,h);
-            ecb=new ECB(new Tag(8,false),"YCbCr 422",p1);
+            ecb=new ECB(new Tag(TAG_422,false),"YCbCr 422",p1);
             Controls.Add(ecb);
 
             attachEvents();

@@ -31,7 +31,7 @@ namespace EEdit2 {
             ww = Util.MeasureDisplayStringWidth(g, "00", Font);
             g.Dispose();
             // The checksum box is read-only and always shown as two hex digits.
-            gtb = Util.GTB(p, ww, 1, GTextBox.StringBase.HEX, 0, 0, HorizontalAlignment.Center);
+            gtb = Util.GTB(p, ww, TAG_CHECK, GTextBox.StringBase.HEX, 0, 0, HorizontalAlignment.Center);
             gtb.ReadOnly = true;
             gtb.Format = "X2";
             Controls.Add(gtb);
