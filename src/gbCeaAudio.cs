@@ -174,7 +174,7 @@ namespace EEdit2
             }
 
             // Adding 32 sets bit 5 above the 5-bit length field. For example, 2 entries give 0x26.
-            update.data[0] = (byte)(32 + BLOCK_SIZE * blockCount);
+            update.data[0] = (byte)(BTAG_AUDIO + BLOCK_SIZE * blockCount);
             for (int i = 1; i < BLOCK_SIZE * blockCount + 1; ++i)
             {
                 update.data[i] = blockData[i];
@@ -372,10 +372,10 @@ namespace EEdit2
             // The low five bits of the header byte are the payload length in bytes, and each entry
             // takes three of them. For example, a header of 0x29 gives a length of 9, which is 3
             // entries.
-            blockCount = (b[offset] & 0x1f) / BLOCK_SIZE;
+            blockCount = (b[offset] & PAYLOADMASK) / BLOCK_SIZE;
             // Copies the header byte and the bytes it counts, up to nine 3-byte entries. The buffer
             // always keeps the header at index 0 and entry i at indexes 3i+1 to 3i+3.
-            for (int i = 0; i <= (b[offset] & 0x1f); i++)
+            for (int i = 0; i <= (b[offset] & PAYLOADMASK); i++)
             {
                 blockData[i] = b[offset + i];
             }

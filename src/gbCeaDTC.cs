@@ -46,7 +46,7 @@ namespace EEdit2
             {
                 // The low 5 bits of the header byte hold the payload length, and one is added for
                 // the header itself. For example, a header of 0xA3 copies 4 bytes.
-                uint numBytes = (uint)(dbs[i].data[0] & 0x1F) + 1;  // Add header byte.
+                uint numBytes = (uint)(dbs[i].data[0] & PAYLOADMASK) + 1;  // Add header byte.
                 for (int j = 0; j < numBytes; ++j)
                 {
                     // The limit is checked before every byte is written. Once offset reaches 123,
@@ -77,12 +77,12 @@ namespace EEdit2
             if (index > (dbs.Count() - 1))
             {
                 // New dataBlock.
-                dataBlock db = new dataBlock(b, offset, (b[offset] & 0x1F) + 1);
+                dataBlock db = new dataBlock(b, offset, (b[offset] & PAYLOADMASK) + 1);
                 dbs.Add(db);
             }
             else
             {
-                bool temp = dbs[index].update(b, offset, (b[offset] & 0x1F) + 1);
+                bool temp = dbs[index].update(b, offset, (b[offset] & PAYLOADMASK) + 1);
                 if (!temp)
                 {
                     string path = this.Parent.Parent.Parent.Parent.Text + ":" + this.Parent.Parent.Text;
@@ -188,7 +188,7 @@ namespace EEdit2
         {
             for (int i = 0; i < dbs.Count(); ++i)
             {
-                int limit = dbs[i].data[0] & 0x1F;
+                int limit = dbs[i].data[0] & PAYLOADMASK;
 
                 GLib.GTextBox gtb = (GLib.GTextBox)Util.findControl(Controls, new Tag(TAG_SIZE + (0x100 * i)));
                 gtb.ValueAsDecimal = limit;
@@ -220,7 +220,7 @@ namespace EEdit2
                 // This rebuilds the header as 0xA0 plus the 5-bit size. 0xA0 puts 5 in the top
                 // three bits, which is the tag code in the group title. For example, a size of 7
                 // gives 0xA7, and a size of 33 is masked to 1.
-                dbs[i].data[0] = (byte)(0xA0 + (gtb.ValueAsDecimal & 0x1F));
+                dbs[i].data[0] = (byte)(BTAG_DTC + (gtb.ValueAsDecimal & PAYLOADMASK));
 
                 for (int j = 0; j < 31; ++j)
                 {
@@ -275,7 +275,7 @@ namespace EEdit2
                 // clears and rebuilds every control.
                 updateList();
                 byte[] b = new byte[32];
-                b[0] = 0xA0;
+                b[0] = BTAG_DTC;
                 dataBlock db = new dataBlock(b, 0, 32);
                 dbs.Add(db);
                 createDisplay();

@@ -70,7 +70,7 @@ namespace EEdit2
             {
                 // The low 5 bits of the header count the bytes after the header, so one is added
                 // for the header itself. A header of 0xe5 packs 6 bytes.
-                len = (((uint)dbs[i].data[0] & 0x1f) + 1);
+                len = (((uint)dbs[i].data[0] & PAYLOADMASK) + 1);
 
                 for (int j = 0; j < len; j++)
                 {
@@ -103,12 +103,12 @@ namespace EEdit2
             // An index past the end appends a new block, so blocks must be supplied in order.
             if (index > dbs.Count() - 1)
             {
-                dataBlock db = new dataBlock(b, offset, (b[offset] & 0x1f) + 1);
+                dataBlock db = new dataBlock(b, offset, (b[offset] & PAYLOADMASK) + 1);
                 dbs.Add(db);
             }
             else
             {
-                if (!dbs[index].update(b, offset, (b[offset] & 0x1f) + 1))
+                if (!dbs[index].update(b, offset, (b[offset] & PAYLOADMASK) + 1))
                 {
                     String errMsg = Parent.Parent.Parent.Parent.Text + ":" + Parent.Parent.Text;
                     Form1.setStatusError(errMsg + " exceeding 128 bytes per block");
@@ -282,7 +282,7 @@ namespace EEdit2
 
                 // The Size box shows payload bytes only, so the code byte is taken off the header
                 // count. A header of 0xe5 shows 4.
-                len = (dbs[i].data[0] & 0x1f) - 1;
+                len = (dbs[i].data[0] & PAYLOADMASK) - 1;
 
                 gtb = findGTB(TAG_SIZE + (i * 256));
                 gtb.ValueAsDecimal = len;
@@ -320,7 +320,7 @@ namespace EEdit2
                 gtb = (GTextBox)Util.findControl(this.Controls, new Tag(TAG_SIZE + (256 * i)));
                 // The header keeps 0xe0 in its top 3 bits and stores size plus one for the code
                 // byte. A size of 4 gives 0xe0 + 4 + 1 = 0xe5.
-                dbs[i].data[0] = (byte)(0xe0 + (0x1f & gtb.ValueAsDecimal) + 1);
+                dbs[i].data[0] = (byte)(BTAG_EXT + (PAYLOADMASK & gtb.ValueAsDecimal) + 1);
 
                 gtb = (GTextBox)Util.findControl(this.Controls, new Tag(TAG_CODE + (256 * i)));
                 dbs[i].data[1] = (byte)gtb.ValueAsHexadecimal;

@@ -76,7 +76,7 @@ namespace EEdit2 {
 
                 // The header byte holds the tag code in bits 7-5 and the payload length in bits
                 // 4-0. Tag code 4 gives 0x80, so one block of 3 bytes gives 0x80 + 3 = 0x83.
-                blockData[0] = (byte)(0x80 + BLOCK_SIZE * blockCount);
+                blockData[0] = (byte)(BTAG_SPEAKER + BLOCK_SIZE * blockCount);
                 blockData[1] = b;
                 blockData[2] = c;
                 // d is never set after being cleared, so the third payload byte is always written
@@ -104,7 +104,7 @@ namespace EEdit2 {
         public override void updateValues(byte[] b, int offset) {
             // The low five bits are the payload length in bytes. For example, a header of 0x83
             // gives 3 / 3 = 1 block, and a header of 0x80 gives 0, which shows the panel as empty.
-            blockCount = (b[offset] & 0x1f) / BLOCK_SIZE;
+            blockCount = (b[offset] & PAYLOADMASK) / BLOCK_SIZE;
             // This copies BLOCK_MAX (9) bytes no matter what the header says, so the caller must
             // supply at least offset + 9 readable bytes.
             for (int i = 0; i < BLOCK_MAX; i++) blockData[i] = b[offset + i];
@@ -117,7 +117,7 @@ namespace EEdit2 {
 
             Point ptStart = new Point(ptDelButton.X + szDelButton.Width +  Bld.padding / 2, ptDelButton.Y);
             byte bz = b[offset];
-            int length = (bz & 0x1f);
+            int length = (bz & PAYLOADMASK);
             ECB cb;
             Point pt;
 
@@ -353,7 +353,7 @@ namespace EEdit2 {
                 if (blockCount > 0) {
                     // Deleting keeps the tag code in the header but sets the length to zero. With
                     // blockCount at 0, updateData then reports a length of 0.
-                    blockData[0] = 0x80;
+                    blockData[0] = BTAG_SPEAKER;
                     blockData[1] = 0;
                     blockData[2] = 0;
                     blockData[3] = 0;

@@ -67,7 +67,7 @@ namespace EEdit2 {
 				}
 				// The header is 0x60 plus the length that follows it, so 3 OUI bytes plus the
 				// payload. A size of 5 gives 0x68.
-				dbs[x].data[0] = (byte)(0x60 + i2 + 3);
+				dbs[x].data[0] = (byte)(BTAG_VENDOR + i2 + 3);
 			}
 		}
 
@@ -118,10 +118,10 @@ namespace EEdit2 {
 			dataBlock db;
 			string s;
 			if (index > dbs.Count() - 1) {
-				db = new dataBlock(b, offset, (b[offset] & 0x1f) + 1);
+				db = new dataBlock(b, offset, (b[offset] & PAYLOADMASK) + 1);
 				this.dbs.Add(db);
 			} else {
-				success = dbs[index].update(b, offset, (b[offset] & 0x1f) + 1);
+				success = dbs[index].update(b, offset, (b[offset] & PAYLOADMASK) + 1);
 				if (!success) {
 					s = this.Parent.Parent.Parent.Parent.Text + ":" + this.Parent.Parent.Text;
 					Form1.setStatusError(s + " exceeding 128 bytes per block");
@@ -239,7 +239,7 @@ namespace EEdit2 {
 				gtb.ValueAsHexadecimal = iA;
 				// The low 5 bits of the header hold the length. Subtracting the 3 OUI bytes gives
 				// the payload size, and anything under 3 shows as 0. For example, 0x68 gives 5.
-				iA = dbs[x].data[0] & (uint)0x1f;
+				iA = dbs[x].data[0] & (uint)PAYLOADMASK;
 				iA = iA < 3 ? 0 : iA - 3;
 				gtb = (GTextBox)Util.findControl(this.Controls, new Tag(TAG_SIZE + 256 * x));
 				gtb.ValueAsDecimal = (int)iA;
@@ -295,7 +295,7 @@ namespace EEdit2 {
 				case GTAG_ADD:
 					this.updateList();
 					byte[] b = new byte[32];
-					b[0] = 0x60;
+					b[0] = BTAG_VENDOR;
 					dataBlock db = new dataBlock(b, 0, 32);
 					// A new block starts with a 2-byte payload, since 0x65 is 0x60 plus 3 plus 2,
 					// and the OUI bytes set here.
