@@ -18,12 +18,12 @@ namespace EEdit2
         public const int INDEX     = 0x01;
         public const int INDEXMASK = 0xFF;
         // for no button
-        public const int KEYMASK  = unchecked((int)0x7FFFFF00);
+        public const int KEYMASK  = 0x7FFFFF00;
         /// <summary>
         /// Bits 24 to 30 hold the button kind (GTAG_*), and KEYMASK also covers the key bits 8 to
         /// 23. Neither mask includes bit 31 or the low byte.
         /// </summary>
-        public const int GKEYMASK = unchecked((int)0x7F000000);
+        public const int GKEYMASK = 0x7F000000;
         // DBlock extension types
         public const byte BTAG_AUDIO   = 0x20;
         public const byte BTAG_VIDEO   = 0x40;

@@ -109,7 +109,7 @@ namespace EEdit2
                 // count minus one in bits 0 to 2. For example, format 1 with 2 channels gives
                 // 0x09.
                 OcByte = (byte)(selectedIndex << 3);
-                OcByte += (byte)(((GTextBox)Util.findControl(this.Controls, new Tag((int)(TAG_CH + i))))
+                OcByte += (byte)(((GTextBox)Util.findControl(this.Controls, new Tag(TAG_CH + i)))
                     .ValueAsDecimal - 1);
 
                 // The second byte holds one flag per sample rate, from 0x40 for 192 kHz down to
@@ -127,7 +127,7 @@ namespace EEdit2
                     case 0:
                         // With format code 0, only the format bits are kept. The channel bits and
                         // the other two bytes are written as zero.
-                        OcByte &= (byte)(AFCMASK);
+                        OcByte &= AFCMASK;
                         EbByte = 0;
                         TbByte = 0;
                         break;
@@ -220,14 +220,14 @@ namespace EEdit2
                 ptLoop.Offset(btn.Width, 0);
 
                 img = (Image)Form1.resource.GetObject("ArrowUp");
-                btn = addImageButton(ptLoop, null, new Tag((int)(GTAG_UP + i)), img, "Move up");
+                btn = addImageButton(ptLoop, null, new Tag(GTAG_UP + i), img, "Move up");
                 // The up button is hidden on the first row and the down button on the last row.
                 // This keeps the swaps in btn_Click inside the list.
                 btn.Visible = (i != 0);
                 ptLoop.Offset(btn.Width, 0);
 
                 img = (Image)Form1.resource.GetObject("ArrowDown");
-                btn = addImageButton(ptLoop, null, new Tag((int)(GTAG_DOWN + i)), img, "Move down");
+                btn = addImageButton(ptLoop, null, new Tag(GTAG_DOWN + i), img, "Move down");
                 btn.Visible = (i != blockCount - 1);
                 string s = "#" + (i + 1).ToString();
                 ptLoop.Offset(btn.Width + Bld.padding/2, 0);
@@ -240,7 +240,7 @@ namespace EEdit2
                 cbb1.Width = Util.MeasureDisplayStringWidth(g, "8888888888", cbb1.Font);
                 // Every control tag is a type constant plus the entry index in the low byte.
                 // findControl and the event handlers rely on this to locate a row's controls.
-                cbb1.Tag = (object)new Tag((int)(TAG_AFC + i));
+                cbb1.Tag = new Tag(TAG_AFC + i);
                 cbb1.Location = ptLoop;
                 cbb1.Items.AddRange(arrayAudio_CT);
                 cbb1.SelectedIndexChanged += new System.EventHandler(this.cbb_SelectedIndexChanged);
@@ -250,10 +250,10 @@ namespace EEdit2
                 // Channels
                 int w = Util.MeasureDisplayStringWidth(g, "88",  this.Font);
                 gtb1 = Util.GTB(ptLoop, w,
-                    (int)(TAG_CH + i), GTextBox.StringBase.DEC, 1, 8, HorizontalAlignment.Center);
+                    TAG_CH + i, GTextBox.StringBase.DEC, 1, 8, HorizontalAlignment.Center);
                 Controls.Add(gtb1);
 
-                cb1 = new ECB(new Tag((int)(TAG_192 + i)), "", ptLoop);
+                cb1 = new ECB(new Tag(TAG_192 + i), "", ptLoop);
                 int space = (btn.Height - cb1.Height)/2;
                 ptLoop.Offset(gtb1.Width + 2*Bld.padding, space);
                 cb1.Location = ptLoop;
@@ -261,32 +261,32 @@ namespace EEdit2
 
                 // 176
                 ptLoop.Offset(cb1.Width + Bld.padding / 2, 0);
-                cb2 = new ECB(new Tag((int)(TAG_176 + i)), "", ptLoop);
+                cb2 = new ECB(new Tag(TAG_176 + i), "", ptLoop);
                 Controls.Add(cb2);
 
                 // 96
                 ptLoop.Offset(cb2.Width + Bld.padding / 2, 0);
-                cb3 = new ECB(new Tag((int)(TAG_96 + i)), "", ptLoop);
+                cb3 = new ECB(new Tag(TAG_96 + i), "", ptLoop);
                 Controls.Add(cb3);
 
                 // 88
                 ptLoop.Offset(cb3.Width + Bld.padding / 2, 0);
-                cb4 = new ECB(new Tag((int)(TAG_88 + i)), "", ptLoop);
+                cb4 = new ECB(new Tag(TAG_88 + i), "", ptLoop);
                 Controls.Add(cb4);
 
                 // 48
                 ptLoop.Offset(cb4.Width + Bld.padding / 2, 0);
-                cb5 = new ECB(new Tag((int)(TAG_48 + i)), "", ptLoop);
+                cb5 = new ECB(new Tag(TAG_48 + i), "", ptLoop);
                 Controls.Add(cb5);
 
                 // 44
                 ptLoop.Offset(cb5.Width + Bld.padding / 2, 0);
-                cb6 = new ECB(new Tag((int)(TAG_44 + i)), "", ptLoop);
+                cb6 = new ECB(new Tag(TAG_44 + i), "", ptLoop);
                 Controls.Add(cb6);
 
                 // 32
                 ptLoop.Offset(cb6.Width + Bld.padding / 2, 0);
-                cb7 = new ECB(new Tag((int)(TAG_32 + i)), "", ptLoop);
+                cb7 = new ECB(new Tag(TAG_32 + i), "", ptLoop);
                 Controls.Add(cb7);
 
                 // Bit depth
@@ -294,15 +294,15 @@ namespace EEdit2
                 ptLoop.Y = ptTmp.Y - Font.Height/2;
 
                 ptLoop.Offset(Bld.padding, 10);
-                cb11 = new ECB(new Tag((int)(TAG_24 + i)), "", ptLoop);
+                cb11 = new ECB(new Tag(TAG_24 + i), "", ptLoop);
                 Controls.Add(cb11);
 
                 ptLoop.Offset(cb11.Width + Bld.padding / 2, 0);
-                cb12 = new ECB(new Tag((int)(TAG_20 + i)), "", ptLoop);
+                cb12 = new ECB(new Tag(TAG_20 + i), "", ptLoop);
                 Controls.Add(cb12);
 
                 ptLoop.Offset(cb12.Width + Bld.padding / 2, 0);
-                cb13 = new ECB(new Tag((int)(TAG_16 + i)), "", ptLoop);
+                cb13 = new ECB(new Tag(TAG_16 + i), "", ptLoop);
                 Controls.Add(cb13);
                 ptLoop.Offset(cb13.Width + Bld.padding, 0);
 
@@ -310,28 +310,28 @@ namespace EEdit2
                 // Max Bit Rate
                 w = Util.MeasureDisplayStringWidth(g, "888", this.Font);
                 gtb2 = Util.GTB(ptLoop, w,
-                    (int)(TAG_MBR + i), GTextBox.StringBase.DEC, 0, 2040, HorizontalAlignment.Center);
+                    TAG_MBR + i, GTextBox.StringBase.DEC, 0, 2040, HorizontalAlignment.Center);
                 Controls.Add(gtb2);
                 ptLoop.Offset(gtb2.Width + Bld.padding, 0);
 
                 // AFC dv
                 w = Util.MeasureDisplayStringWidth(g, "88", this.Font);
                 gtb3 = Util.GTB(ptLoop, w,
-                    (int)(TAG_AFCDV + i), GTextBox.StringBase.DEC, 0, 255, HorizontalAlignment.Center);
+                    TAG_AFCDV + i, GTextBox.StringBase.DEC, 0, 255, HorizontalAlignment.Center);
                 Controls.Add(gtb3);
                 ptLoop.Offset(gtb3.Width + Bld.padding, 0);
 
                 // Profile
                 w = Util.MeasureDisplayStringWidth(g, "88", this.Font);
                 gtb4 = Util.GTB(ptLoop, w,
-                    (int)(TAG_PROFILE + i), GTextBox.StringBase.DEC, 0, 7, HorizontalAlignment.Center);
+                    TAG_PROFILE + i, GTextBox.StringBase.DEC, 0, 7, HorizontalAlignment.Center);
                 Controls.Add(gtb4);
                 ptLoop.Offset(gtb4.Width + Bld.padding, 0);
 
                 // Audio Codec Extension Types
                 cbb2 = new ComboBox();
                 cbb2.Width = Util.MeasureDisplayStringWidth(g, "88888888888888", cbb1.Font);
-                cbb2.Tag = (object)new Tag((int)(TAG_EXT + i));
+                cbb2.Tag = new Tag(TAG_EXT + i);
                 cbb2.Location = ptLoop;
                 cbb2.Items.AddRange(arrayAudio_CTX);
                 cbb2.SelectedIndexChanged += new System.EventHandler(this.cbbx_SelectedIndexChanged);
@@ -356,7 +356,7 @@ namespace EEdit2
                 pnl.Size = new System.Drawing.Size(
                     cbb2.Location.X - cbb1.Location.X + cbb2.Width,
                     ptBase.Y - cbb1.Height * 2);
-                pnl.Tag = (object)new Tag((int)TAG_PNL);
+                pnl.Tag = new Tag(TAG_PNL);
                 pnl.Paint += new PaintEventHandler(pnl_Paint);
                 Controls.Add(pnl);
             }            
@@ -492,8 +492,8 @@ namespace EEdit2
                 return;
             
             Tag gtag = (Tag)cbb.Tag;
-            int id = (int)(gtag.id & 0x7fffff00);
-            int n = (int)(gtag.id & 0x000FF);
+            int id = gtag.id & KEYMASK;
+            int n = gtag.id & 0x000FF;
 
             blockData[BLOCK_SIZE * n + 1] =
                 (byte)((blockData[BLOCK_SIZE * n + 1] & ~AFCMASK) + (cbb.SelectedIndex << 3));
@@ -569,9 +569,9 @@ namespace EEdit2
         public override void btn_Click(object sender, System.EventArgs e)
         {
             Button btn = (Button)sender;
-            Tag gtag = (Tag)((Button)sender).Tag;
-            int id = (int)gtag.id & (int)KEYMASK;
-            int n = (int)gtag.id & 0xff;
+            Tag gtag = (Tag)btn.Tag;
+            int id = gtag.id & KEYMASK;
+            int n = gtag.id & 0xff;
 
             // Edits still in the row controls are copied into blockData first, because
             // createDisplay rebuilds every row from blockData.

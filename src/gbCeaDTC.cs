@@ -254,12 +254,12 @@ namespace EEdit2
         public override void btn_Click(object sender, EventArgs e)
         {
             Button btn = (Button)sender;
-            Tag t = (Tag)((Button)sender).Tag;
+            Tag t = (Tag)btn.Tag;
             // Only bits 16-30 of the tag select the action. Bits 8-15 carry the block index and
             // bits 0-7 the byte column. For example, GTAG_UP + 0x100 * 2 gives id3 = 2.
             int id = (int)(t.id & 0x7FFFFF00 & 0xFFFF0000);
-            int id2 = (int)(t.id & 0x00FF);
-            int id3 = (int)(t.id & 0xFF00) >> 8;
+            int id2 = t.id & 0x00FF;
+            int id3 = (t.id & 0xFF00) >> 8;
 
             if (id == GTAG_DEL)
             {

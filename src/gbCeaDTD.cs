@@ -170,7 +170,7 @@ private void createDisplay()
 	// determine label height based on label strings
 	Graphics g = CreateGraphics();
 	Panel pnl = new Panel();
-	pnl.Font = new Font(Bld.font_family, (float)Bld.font_size);
+	pnl.Font = new Font(Bld.font_family, Bld.font_size);
 	// The header height is set to the width of a long digit string, which leaves room for the
 	// column labels drawn above the rows.
 	ptStart.Y = Util.MeasureDisplayStringWidth(g,
@@ -558,8 +558,8 @@ private void refreshDataBlockEntry(GTextBox gtb)
 
 	// The low byte of a tag is the block index and the rest is the field key, so at most 256
 	// blocks can be told apart.
-	i = (int)t.id & 0x00FF;
-	key = (int)t.id & KEYMASK;
+	i = t.id & 0x00FF;
+	key = t.id & KEYMASK;
 
 	// Fraction boxes are read through ValueAsDecimalFraction instead, so the value here is only
 	// for the hex fields.
@@ -664,8 +664,8 @@ private void refreshDataBlockEntry(ERB erb)
 	Tag t = (Tag)erb.Tag;
 	int key, i;
 
-	i = (int)t.id & 0x00FF;
-	key = (int)t.id & KEYMASK;
+	i = t.id & 0x00FF;
+	key = t.id & KEYMASK;
 
 	ECB rbCol = findCB(TAG_CB1 + i);
 	ECB rbCol2 = findCB(TAG_CB2 + i);
@@ -769,8 +769,8 @@ private void refreshDataBlockEntry(ECB ecb)
 	Tag t = (Tag)ecb.Tag;
 	int key, i;
 
-	i = (int)t.id & 0x00FF;
-	key = (int)t.id & KEYMASK;
+	i = t.id & 0x00FF;
+	key = t.id & KEYMASK;
 
 	switch (key)
 	{
@@ -787,7 +787,7 @@ private void refreshDataBlockEntry(ECB ecb)
 private void pnl_Paint(object sender, PaintEventArgs e)
 {
 	Graphics g = e.Graphics;
-	Font font = new Font(Bld.font_family, (float)Bld.font_size);
+	Font font = new Font(Bld.font_family, Bld.font_size);
 
 	float x, y;
 
@@ -917,8 +917,8 @@ private void rbSS_Click(object sender, EventArgs e)
 {
 	ERB erb = (ERB)sender;
 	Tag t = (Tag)erb.Tag;
-	int key = (int)t.id & KEYMASK;
-	int i = (int)t.id & 0x00FF;
+	int key = t.id & KEYMASK;
+	int i = t.id & 0x00FF;
 	byte b = dbs[i].data[17];
 
 	// The two sync-scheme bits are rewritten straight away and the line is redrawn, so the flag
@@ -936,8 +936,8 @@ public override void btn_Click(object sender, EventArgs e)
 {
 	Button b = (Button)sender;
 	Tag t = (Tag)b.Tag;
-	int key = (int)t.id & KEYMASK;
-	int i = (int)t.id & 0x00FF;
+	int key = t.id & KEYMASK;
+	int i = t.id & 0x00FF;
 
 	if (key == GTAG_DEL)
 	{

@@ -292,7 +292,7 @@ namespace EEdit2
                 {
                     val = dbs[i].data[j+2];
                     gtb = findGTB(TAG_BYTE + (i * 256) + j);
-                    gtb.ValueAsHexadecimal = (uint)(0xff & val);
+                    gtb.ValueAsHexadecimal = 0xff & val;
                     gtb.Refresh();
                 }
 
@@ -368,7 +368,7 @@ namespace EEdit2
 
                 gtb = findGTB(TAG_SIZE + (i * 256));
                 len = (uint)gtb.ValueAsDecimal;
-                len = (uint)Math.Min(30, len);
+                len = Math.Min(30, len);
                 enabled = gtb.Enabled;
 
                 // Only the first Size byte boxes stay editable, and only while the Size box itself
@@ -388,13 +388,13 @@ namespace EEdit2
         public override void btn_Click(object sender, EventArgs e)
         {
             Button btn = (Button)sender;
-            Tag tag = (Tag)((Button)sender).Tag;
+            Tag tag = (Tag)btn.Tag;
 
             // The button type is taken from bits 16 and up, the block from bits 8-15, and the byte
             // index from the low 8 bits.
-            int btnType = (int)(tag.id & 0x7fff0000);
-            int btnWhich = (int)(tag.id & 0xff);
-            int btnBlock = (int)((tag.id & 0xff00) >> 8);
+            int btnType = tag.id & 0x7fff0000;
+            int btnWhich = tag.id & 0xff;
+            int btnBlock = (tag.id & 0xff00) >> 8;
 
             // user clicked delete
             if (btnType == GTAG_DEL)

@@ -211,8 +211,8 @@ namespace EEdit2
         public override void btn_Click(object sender, System.EventArgs e)
         {
             Tag gtag = (Tag)((Button)sender).Tag;
-            int id = (int)gtag.id & (int)KEYMASK;
-            int n = (int)gtag.id & 0xff;
+            int id = gtag.id & KEYMASK;
+            int n = gtag.id & 0xff;
 
             // Edits still only on display are taken in before the rows are rebuilt.
             updateList();

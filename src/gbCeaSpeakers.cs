@@ -309,7 +309,7 @@ namespace EEdit2 {
         public override void cb_Click(Object sender, EventArgs e) {
             CheckBox cb = (CheckBox)sender;
             Tag t = (Tag)cb.Tag;
-            int tag = (int) t.id;
+            int tag = t.id;
 
             // Right-side boxes have no bit of their own, so clicking either member of a pair
             // copies its state to the other. updateData reads only the left member of each pair.
@@ -345,9 +345,9 @@ namespace EEdit2 {
 
         public override void btn_Click(Object sender, EventArgs e) {
             Button b = (Button)sender;
-            Tag t = (Tag)((Button)sender).Tag;
+            Tag t = (Tag)b.Tag;
             // The high bits of the tag id select the command, and the low byte is separated out.
-            int cmd = (int)t.id & KEYMASK, tag = (int)t.id & 0xff;
+            int cmd = t.id & KEYMASK, tag = t.id & 0xff;
 
             if (GTAG_DEL == cmd) {
                 if (blockCount > 0) {

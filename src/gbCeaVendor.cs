@@ -280,10 +280,10 @@ namespace EEdit2 {
 
 		public override void btn_Click(object sender, System.EventArgs e) {
 			Button btn = (Button)sender;
-			Tag t = (Tag)(((Button)sender).Tag);
+			Tag t = (Tag)btn.Tag;
 			// The upper bits hold the button type, and bits 8-15 hold the block index.
 			int btnType = t.id & 0x7fff0000;
-			int i = (int)t.id & 0xff00;
+			int i = t.id & 0xff00;
 			int si = i >> 8;
 			switch (btnType) {
 				case GTAG_DEL:
