@@ -82,8 +82,7 @@ namespace EEdit2
             }
             else
             {
-                bool temp = dbs[index].update(b, offset, (b[offset] & PAYLOADMASK) + 1);
-                if (!temp)
+                if (!dbs[index].update(b, offset, (b[offset] & PAYLOADMASK) + 1))
                 {
                     string path = this.Parent.Parent.Parent.Parent.Text + ":" + this.Parent.Parent.Text;
                     Form1.setStatusError(path + " exceeding 128 bytes per block");
@@ -97,10 +96,10 @@ namespace EEdit2
             GLib.GTextBox gtb;
             ELBL lbl;
 
-            int maxSpacerWidth = 0;
+            int width = 0;
 
-            // eplus = event source + blank control.
-            Point eplus = new Point(ptAddButton.X + szAddButton.Width + Bld.padding, ptAddButton.Y);
+            // Block rows start to the right of the Add button.
+            Point ptRow = new Point(ptAddButton.X + szAddButton.Width + Bld.padding, ptAddButton.Y);
 
             // Every control is rebuilt so each tag's block index matches its position in dbs after
             // an add, delete or move.
@@ -111,21 +110,21 @@ namespace EEdit2
             for (int i = 0; i < dbs.Count(); ++i)
             {
                 //* Delete button.
-                Point pp = eplus;
+                Point pp = ptRow;
                 Bitmap image = (Bitmap)Form1.resource.GetObject("Delete");
                 Button btn = addImageButton(pp, null, new Tag(GTAG_DEL + (0x100 * i)), image, "Delete");
                 pp.Offset(btn.Width, 0);
                 // Move up button.
                 image = (Bitmap)Form1.resource.GetObject("ArrowUp");
                 btn = addImageButton(pp, null, new Tag(GTAG_UP + (0x100 * i)), image, "Move up");
-                // The first block has no up button, so id3 - 1 in the click handler never goes
+                // The first block has no up button, so btnBlock - 1 in the click handler never goes
                 // below zero.
                 btn.Visible = (i == 0 ? false : true);
                 pp.Offset(btn.Width, 0);
                 // Move down button.
                 image = (Bitmap)Form1.resource.GetObject("ArrowDown");
                 btn = addImageButton(pp, null, new Tag(GTAG_DOWN + (0x100 * i)), image, "Move down");
-                // The last block has no down button, so id3 + 1 never runs past the end of dbs.
+                // The last block has no down button, so btnBlock + 1 never runs past the end of dbs.
                 btn.Visible = (i == (dbs.Count() - 1) ? false : true);
 
                 string text = "#" + (i + 1);
@@ -141,21 +140,21 @@ namespace EEdit2
 
                 // Data size text box.
                 pp.Offset(lbl.Width + Bld.padding / 2, 0);
-                maxSpacerWidth = Util.MeasureDisplayStringWidth(g, "88", Font);
-                gtb = Util.GTB(pp, maxSpacerWidth, TAG_SIZE + (0x100 * i), GLib.GTextBox.StringBase.DEC, 0, 30);
+                width = Util.MeasureDisplayStringWidth(g, "88", Font);
+                gtb = Util.GTB(pp, width, TAG_SIZE + (0x100 * i), GLib.GTextBox.StringBase.DEC, 0, 30);
                 Controls.Add(gtb);
                 // Update horizontal offset.
-                maxSpacerWidth = Util.MeasureDisplayStringWidth(g, "8", Font);
+                width = Util.MeasureDisplayStringWidth(g, "8", Font);
                 pp.Offset(gtb.Width + Bld.padding, 0);
 
                 // Loop over 16 columns.
-                Point twod = pp;
+                Point ptBytes = pp;
                 for (int j = 0; j < 16; ++j)
                 {
                     // Each box tag is TAG_BYTE plus the block index in bits 8-15 plus the column
                     // in bits 0-7. refreshDisplay and updateList look the boxes up by that same
                     // formula.
-                    gtb = Util.GTB(pp, maxSpacerWidth, TAG_BYTE + (0x100 * i) + j, GLib.GTextBox.StringBase.HEX, 0, 255);
+                    gtb = Util.GTB(pp, width, TAG_BYTE + (0x100 * i) + j, GLib.GTextBox.StringBase.HEX, 0, 255);
                     gtb.MaxLength = 2;
                     gtb.Format = "X2";
                     gtb.BackColor = Color.AliceBlue;
@@ -163,12 +162,12 @@ namespace EEdit2
                     pp.Offset(gtb.Width + (Bld.padding / 2), 0);
                 }
                 // Loop over remaining 15 columns.
-                pp = new Point(twod.X, twod.Y + gtb.Height + Bld.padding);
+                pp = new Point(ptBytes.X, ptBytes.Y + gtb.Height + Bld.padding);
                 // The second row holds columns 16-30, giving 31 byte boxes, which is the most a
                 // 5-bit length can address.
                 for (int j = 16; j < 31; ++j)
                 {
-                    gtb = Util.GTB(pp, maxSpacerWidth, TAG_BYTE + (0x100 * i) + j, GLib.GTextBox.StringBase.HEX, 0, 255);
+                    gtb = Util.GTB(pp, width, TAG_BYTE + (0x100 * i) + j, GLib.GTextBox.StringBase.HEX, 0, 255);
                     gtb.MaxLength = 2;
                     gtb.Format = "X2";
                     gtb.BackColor = Color.AliceBlue;
@@ -176,7 +175,7 @@ namespace EEdit2
                     pp.Offset(gtb.Width + (Bld.padding / 2), 0);
                 }
 
-                eplus = new Point(eplus.X, pp.Y + gtb.Height + (2 * Bld.padding));
+                ptRow = new Point(ptRow.X, pp.Y + gtb.Height + (2 * Bld.padding));
             }
             g.Dispose();
 
@@ -198,9 +197,8 @@ namespace EEdit2
                 // are shown as zero.
                 for (index = 0; index < limit; ++index)
                 {
-                    int temp = dbs[i].data[1 + index];
                     gtb = (GLib.GTextBox)Util.findControl(Controls, new Tag(TAG_BYTE + (0x100 * i) + index));
-                    gtb.ValueAsHexadecimal = (uint)temp;
+                    gtb.ValueAsHexadecimal = dbs[i].data[1 + index];
                     gtb.Refresh();
                 }
                 for (; index < 31; ++index)
@@ -256,20 +254,20 @@ namespace EEdit2
             Button btn = (Button)sender;
             Tag t = (Tag)btn.Tag;
             // Only bits 16-30 of the tag select the action. Bits 8-15 carry the block index and
-            // bits 0-7 the byte column. For example, GTAG_UP + 0x100 * 2 gives id3 = 2.
-            int id = (int)(t.id & 0x7FFFFF00 & 0xFFFF0000);
-            int id2 = t.id & 0x00FF;
-            int id3 = (t.id & 0xFF00) >> 8;
+            // bits 0-7 the byte column. For example, GTAG_UP + 0x100 * 2 gives btnBlock = 2.
+            int btnType = (int)(t.id & KEYMASK & 0xFFFF0000);
+            int btnWhich = t.id & 0x00FF;
+            int btnBlock = (t.id & 0xFF00) >> 8;
 
-            if (id == GTAG_DEL)
+            if (btnType == GTAG_DEL)
             {
                 updateList();
-                dbs.RemoveAt(id3);
+                dbs.RemoveAt(btnBlock);
                 createDisplay();
                 if (dbs.Count < 1)
                     _frameTimer.Enabled = false;
             }
-            else if (id == GTAG_ADD)
+            else if (btnType == GTAG_ADD)
             {
                 // Edits still in the text boxes are copied into dbs first, because createDisplay
                 // clears and rebuilds every control.
@@ -282,24 +280,24 @@ namespace EEdit2
                 // Periodic enabling of the byte boxes runs only while at least one block exists.
                 _frameTimer.Enabled = true;
             }
-            else if (id == GTAG_UP)
+            else if (btnType == GTAG_UP)
             {
                 updateList();
-                // This swaps the block with the one above. For id3 = 2, block 1 is removed, the
+                // This swaps the block with the one above. For btnBlock = 2, block 1 is removed, the
                 // list shifts, and the removed block is inserted back at index 2.
-                var db2 = dbs[id3 - 1];
-                dbs.RemoveAt(id3 - 1);
-                dbs.Insert(id3, db2);
+                var db2 = dbs[btnBlock - 1];
+                dbs.RemoveAt(btnBlock - 1);
+                dbs.Insert(btnBlock, db2);
                 createDisplay();
             }
-            else if (id == GTAG_DOWN)
+            else if (btnType == GTAG_DOWN)
             {
                 updateList();
                 // This swaps the block with the one below. The lower block is removed and
-                // reinserted at id3, which pushes the clicked block down one place.
-                var db2 = dbs[id3 + 1];
-                dbs.RemoveAt(id3 + 1);
-                dbs.Insert(id3, db2);
+                // reinserted at btnBlock, which pushes the clicked block down one place.
+                var db2 = dbs[btnBlock + 1];
+                dbs.RemoveAt(btnBlock + 1);
+                dbs.Insert(btnBlock, db2);
                 createDisplay();
             }
         }
