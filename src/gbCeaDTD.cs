@@ -667,11 +667,11 @@ private void refreshDataBlockEntry(ERB erb)
 	i = t.id & 0x00FF;
 	key = t.id & KEYMASK;
 
-	ECB rbCol = findCB(TAG_CB1 + i);
-	ECB rbCol2 = findCB(TAG_CB2 + i);
-	ECB rbStereo = findCB(TAG_CB3 + i);
-	ECB rbComp = findCB(TAG_CB4 + i);
-	ECB rbFG = findCB(TAG_CB5 + i);
+	ECB cbSerrate = findCB(TAG_CB1 + i);
+	ECB cbSyncOnRGB = findCB(TAG_CB2 + i);
+	ECB cbCompPolarity = findCB(TAG_CB3 + i);
+	ECB cbVPolarity = findCB(TAG_CB4 + i);
+	ECB cbHPolarity = findCB(TAG_CB5 + i);
 
 	switch (key)
 	{
@@ -717,8 +717,8 @@ private void refreshDataBlockEntry(ERB erb)
 		// Side-by-side sets all three stereo bits, 0x61. It also writes the 0x04 and 0x02 sync
 		// flags from CB1 and CB2, as the analog cases do.
 		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0x9E) | 0x40 | 0x20 | 0x01);
-		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFB) | (rbCol.Checked ? 0x04 : 0));
-		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFD) | (rbCol2.Checked ? 0x02 : 0));
+		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFB) | (cbSerrate.Checked ? 0x04 : 0));
+		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFD) | (cbSyncOnRGB.Checked ? 0x02 : 0));
 		break;
 
 	case TAG_ANA:
@@ -728,24 +728,24 @@ private void refreshDataBlockEntry(ERB erb)
 		// Each case then writes 0x04 and 0x02 from whichever checkboxes refreshDisplayLine shows
 		// for that scheme.
 		dbs[i].data[17] = (byte)(dbs[i].data[17] & 0xE7);
-		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFB) | (rbCol.Checked ? 0x04 : 0));
-		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFD) | (rbCol2.Checked ? 0x02 : 0));
+		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFB) | (cbSerrate.Checked ? 0x04 : 0));
+		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFD) | (cbSyncOnRGB.Checked ? 0x02 : 0));
 		break;
 
 	case TAG_ANAB:
 		if (!erb.Checked)
 			break;
 		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xE7) | 0x08);
-		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFB) | (rbCol.Checked ? 0x04 : 0));
-		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFD) | (rbCol2.Checked ? 0x02 : 0));
+		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFB) | (cbSerrate.Checked ? 0x04 : 0));
+		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFD) | (cbSyncOnRGB.Checked ? 0x02 : 0));
 		break;
 
 	case TAG_DIG:
 		if (!erb.Checked)
 			break;
 		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xE7) | 0x10);
-		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFB) | (rbCol.Checked ? 0x04 : 0));
-		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFD) | (rbStereo.Checked ? 0x02 : 0));
+		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFB) | (cbSerrate.Checked ? 0x04 : 0));
+		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFD) | (cbCompPolarity.Checked ? 0x02 : 0));
 		break;
 
 	case TAG_DIGSEP:
@@ -754,8 +754,8 @@ private void refreshDataBlockEntry(ERB erb)
 		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xE7) | 0x18);
 		// For digital separate, 0x04 comes from CB4 and 0x02 from CB5, not from CB1 and CB2,
 		// matching their visibility in refreshDisplayLine.
-		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFB) | (rbComp.Checked ? 0x04 : 0));
-		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFD) | (rbFG.Checked ? 0x02 : 0));
+		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFB) | (cbVPolarity.Checked ? 0x04 : 0));
+		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFD) | (cbHPolarity.Checked ? 0x02 : 0));
 		break;
 
 	default:
