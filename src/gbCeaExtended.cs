@@ -132,7 +132,7 @@ namespace EEdit2
 
             ELBL elbl;
             GTextBox gtb;
-            System.Drawing.Image delImage;
+            System.Drawing.Image image;
 
             int textWidth;
 
@@ -151,30 +151,30 @@ namespace EEdit2
             for (int i = 0; i < dbs.Count(); i++)
             {
                 pt = ptRow;
-                delImage = (System.Drawing.Image)Form1.resource.GetObject("Delete");
+                image = (System.Drawing.Image)Form1.resource.GetObject("Delete");
                 // Buttons share the text box tag layout: the block index times 256 is added to the
                 // button type.
                 btn = this.addImageButton(pt, null, new Tag(GTAG_DEL + (256 * i)),
-                                          delImage, "Delete");
+                                          image, "Delete");
                 pt.Offset(btn.Width, 0);
 
-                delImage = (System.Drawing.Image)Form1.resource.GetObject("ArrowUp");
+                image = (System.Drawing.Image)Form1.resource.GetObject("ArrowUp");
                 btn = this.addImageButton(pt, null, new Tag(GTAG_UP + (256 * i)),
-                                          delImage, "Move up");
+                                          image, "Move up");
                 // Up is hidden on the first row and Down on the last, so the swap handlers never
                 // index past the list.
                 btn.Visible = i == 0 ? false : true;
                 pt.Offset(btn.Width, 0);
 
-                delImage = (System.Drawing.Image)Form1.resource.GetObject("ArrowDown");
+                image = (System.Drawing.Image)Form1.resource.GetObject("ArrowDown");
                 btn = this.addImageButton(pt, null, new Tag(GTAG_DOWN + (256 * i)),
-                                          delImage, "Move down");
+                                          image, "Move down");
                 btn.Visible = i == dbs.Count() - 1 ? false : true;
                 pt.Offset(btn.Width, 0);
 
-                delImage = (System.Drawing.Image)Form1.resource.GetObject("Expand");
+                image = (System.Drawing.Image)Form1.resource.GetObject("Expand");
                 Tag tag = new Tag(GTAG_EXPAND + (256 * i));
-                btn = this.addImageButton(pt, null, tag, delImage, "Expand");
+                btn = this.addImageButton(pt, null, tag, image, "Expand");
                 
                 s = "#" + ((i+1).ToString());
                 pt.Offset(btn.Width + Bld.padding/2, 0);
