@@ -103,12 +103,12 @@ namespace EEdit2
                 Byte OcByte = 0, EbByte = 0, TbByte = 0;
                 // The format code comes from the stored byte, not the combo box.
                 // cbb_SelectedIndexChanged keeps the stored byte in step with the combo box.
-                int selectedIndex = getAFC(blockData[BLOCK_SIZE * i + 1]);
+                int formatCode = getAFC(blockData[BLOCK_SIZE * i + 1]);
 
                 // The first byte of an entry holds the format code in bits 3 to 6 and the channel
                 // count minus one in bits 0 to 2. For example, format 1 with 2 channels gives
                 // 0x09.
-                OcByte = (byte)(selectedIndex << 3);
+                OcByte = (byte)(formatCode << 3);
                 OcByte += (byte)(((GTextBox)Util.findControl(this.Controls, new Tag(TAG_CH + i)))
                     .ValueAsDecimal - 1);
 
@@ -122,7 +122,7 @@ namespace EEdit2
                 EbByte = setBit(EbByte, 0x02, ((ECB)Util.findControl(this.Controls, new Tag(TAG_44 + i))).Checked);
                 EbByte = setBit(EbByte, 0x01, ((ECB)Util.findControl(this.Controls, new Tag(TAG_32 + i))).Checked);
 
-                switch (selectedIndex)
+                switch (formatCode)
                 {
                     case 0:
                         // With format code 0, only the format bits are kept. The channel bits and
@@ -414,10 +414,10 @@ namespace EEdit2
             byte OcByte = blockData[BLOCK_SIZE * index + 1];
             byte EbByte = blockData[BLOCK_SIZE * index + 2];
             byte TbByte = blockData[BLOCK_SIZE * index + 3];
-            int selectedIndex = getAFC(OcByte);
+            int formatCode = getAFC(OcByte);
 
             cbb = (ComboBox)(Util.findControl(this.Controls, new Tag(TAG_AFC + index)));
-            cbb.Text = (string)cbb.Items[selectedIndex];
+            cbb.Text = (string)cbb.Items[formatCode];
             ((GTextBox)(Util.findControl(this.Controls, new Tag(TAG_CH + index))))
                 .ValueAsDecimal = (OcByte & 0x07) + 1;
             ((ECB)Util.findControl(this.Controls, new Tag(TAG_192 + index))).Checked
@@ -443,33 +443,33 @@ namespace EEdit2
             ((ECB)Util.findControl(this.Controls, new Tag(TAG_16 + index))).Checked
                 = ((TbByte & 0x01) != 0 ? true : false);
             ((ECB)Util.findControl(this.Controls, new Tag(TAG_24 + index))).Visible
-                = (selectedIndex == 1 ? true : false);
+                = (formatCode == 1 ? true : false);
             ((ECB)Util.findControl(this.Controls, new Tag(TAG_20 + index))).Visible
-                = (selectedIndex == 1 ? true : false);
+                = (formatCode == 1 ? true : false);
             ((ECB)Util.findControl(this.Controls, new Tag(TAG_16 + index))).Visible
-                = (selectedIndex == 1 ? true : false); ;
+                = (formatCode == 1 ? true : false); ;
 
             // MBR
             ((GTextBox)Util.findControl(this.Controls, new Tag(TAG_MBR + index))).ValueAsDecimal = (TbByte * 8);
             ((GTextBox)Util.findControl(this.Controls, new Tag(TAG_MBR + index))).Visible
-                = (selectedIndex >= 2 && selectedIndex <= 8 ? true : false); ;
+                = (formatCode >= 2 && formatCode <= 8 ? true : false); ;
 
             // AFC dv
             ((GTextBox)Util.findControl(this.Controls, new Tag(TAG_AFCDV + index))).ValueAsDecimal = TbByte;
             ((GTextBox)Util.findControl(this.Controls, new Tag(TAG_AFCDV + index))).Visible
-                = (selectedIndex >= 9 && selectedIndex <= 13 ? true : false); ;
+                = (formatCode >= 9 && formatCode <= 13 ? true : false); ;
 
             // Profile
             ((GTextBox)Util.findControl(this.Controls, new Tag(TAG_PROFILE + index))).ValueAsDecimal = TbByte & 0x07;
             ((GTextBox)Util.findControl(this.Controls, new Tag(TAG_PROFILE + index))).Visible
-                = (selectedIndex == 14 ? true : false);
+                = (formatCode == 14 ? true : false);
 
             // AFC extensions
             int selectedEXIndex = getAFCEXT(TbByte);
             // The extension list is filled from arrayAudio_CTX, so the index from getAFCEXT must
             // stay within its four items.
             cbb = (ComboBox)(Util.findControl(this.Controls, new Tag(TAG_EXT + index)));
-            cbb.Visible = (selectedIndex == 15 ? true : false);
+            cbb.Visible = (formatCode == 15 ? true : false);
             cbb.Text = (string)cbb.Items[selectedEXIndex];
         }
 
