@@ -125,8 +125,7 @@ namespace EEdit2
 
         public override Buffer updateData()
         {
-            Buffer data = new Buffer();
-            return data;
+            return new Buffer();
         }
 
         /// <summary>

@@ -154,12 +154,10 @@ namespace EEdit2
                     case 11:
                     case 12:
                     case 13:
-                        int AFCDV = ((GTextBox)Util.findControl(this.Controls, new Tag(TAG_AFCDV + i))).ValueAsDecimal;
-                        TbByte = (byte)AFCDV;
+                        TbByte = (byte)((GTextBox)Util.findControl(this.Controls, new Tag(TAG_AFCDV + i))).ValueAsDecimal;
                         break;
                     case 14:
-                        int Profile = ((GTextBox)Util.findControl(this.Controls, new Tag(TAG_PROFILE + i))).ValueAsDecimal;
-                        TbByte = (byte)Profile;
+                        TbByte = (byte)((GTextBox)Util.findControl(this.Controls, new Tag(TAG_PROFILE + i))).ValueAsDecimal;
                         break;
                     case 15:
                         int AFCX = ((ComboBox)Util.findControl(this.Controls, new Tag(TAG_EXT + i))).SelectedIndex;

@@ -86,7 +86,7 @@ public override Buffer updateData()
 	b.offset = 0;
 	int i;
 
-	i = updateDataFromControls(Controls);
+	updateDataFromControls(Controls);
 
 	i = 0;
 	while (i < dbs.Count())

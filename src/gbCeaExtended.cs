@@ -173,8 +173,7 @@ namespace EEdit2
                 pt.Offset(btn.Width, 0);
 
                 image = (System.Drawing.Image)Form1.resource.GetObject("Expand");
-                Tag tag = new Tag(GTAG_EXPAND + (256 * i));
-                btn = this.addImageButton(pt, null, tag, image, "Expand");
+                btn = this.addImageButton(pt, null, new Tag(GTAG_EXPAND + (256 * i)), image, "Expand");
                 
                 s = "#" + ((i+1).ToString());
                 pt.Offset(btn.Width + Bld.padding/2, 0);

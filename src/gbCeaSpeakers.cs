@@ -116,8 +116,6 @@ namespace EEdit2 {
             int unitWidth, unitHeight;
 
             Point ptStart = new Point(ptDelButton.X + szDelButton.Width +  Bld.padding / 2, ptDelButton.Y);
-            byte bz = b[offset];
-            int length = (bz & PAYLOADMASK);
             ECB cb;
             Point pt;
 

@@ -326,8 +326,7 @@ namespace EEdit2 {
 				case GTAG_EXPAND:
 					this.updateList();
 					db = dbs[si];
-					object o = this;
-					Form f = new FormVSDB(ref db, false, o);
+					Form f = new FormVSDB(ref db, false, this);
 					f.ShowDialog();
 					f.Dispose();
 					// The dialog takes the block by ref, so whatever it returns is put back at the

@@ -307,8 +307,7 @@ namespace EEdit2 {
 
             // Video
             tp = findTabPage(TAGCODE_VIDEO);
-            baseGroupBox nextControl = findBaseGBofType(tp, new gbCeaShortVideo());
-            b = nextControl.updateData();
+            b = findBaseGBofType(tp, new gbCeaShortVideo()).updateData();
             // A section that would pass byte 127 is reported and not copied. The offset still
             // advances, so later sections also fail and byte 2 reflects the attempted size.
             if ((i + b.len) > 127) {
