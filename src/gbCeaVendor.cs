@@ -84,11 +84,11 @@ namespace EEdit2 {
 			this.updateList();
 
 			GTextBox gtb;
-			uint i2;
+			uint size;
 			for (int x = 0; x < dbs.Count; x++) {
 				gtb = (GTextBox)Util.findControl(this.Controls, new Tag(TAG_SIZE + 256 * x));
-				i2 = (uint)gtb.ValueAsDecimal;
-				for (int y = 0; y < (4 + i2); y++) {
+				size = (uint)gtb.ValueAsDecimal;
+				for (int y = 0; y < (4 + size); y++) {
 					// The check runs before each write, so at most 123 bytes (offsets 0-122) are
 					// written.
 					if (buffer.offset >= 123) {
@@ -265,15 +265,15 @@ namespace EEdit2 {
 
 		public void updateControlsMethod() {
 			for (int x = 0; x < dbs.Count; x++) {
-				GTextBox gb = this.findGTB(TAG_SIZE + 0x100 * x);
-				uint iA = (uint)gb.ValueAsDecimal;
+				GTextBox gtb = this.findGTB(TAG_SIZE + 0x100 * x);
+				uint size = (uint)gtb.ValueAsDecimal;
 				// Since y is never above 27, capping at 30 does not change which boxes are
 				// enabled.
-				iA = Math.Min(30, iA);
-				bool e = gb.Enabled;
+				size = Math.Min(30, size);
+				bool enabled = gtb.Enabled;
 				for (int y = 0; y < 28; y++) {
-					gb = this.findGTB(TAG_BYTE + 0x100 * x + y);
-					gb.Enabled = e && y < iA;
+					gtb = this.findGTB(TAG_BYTE + 0x100 * x + y);
+					gtb.Enabled = enabled && y < size;
 				}
 			}
 		}
