@@ -103,13 +103,13 @@ namespace EEdit2
                 Byte OcByte = 0, EbByte = 0, TbByte = 0;
                 // The format code comes from the stored byte, not the combo box.
                 // cbb_SelectedIndexChanged keeps the stored byte in step with the combo box.
-                int selectedIndex = getAFC(blockData[BLOCK_SIZE * i + 1]);
+                int formatCode = getAFC(blockData[BLOCK_SIZE * i + 1]);
 
                 // The first byte of an entry holds the format code in bits 3 to 6 and the channel
                 // count minus one in bits 0 to 2. For example, format 1 with 2 channels gives
                 // 0x09.
-                OcByte = (byte)(selectedIndex << 3);
-                OcByte += (byte)(((GTextBox)Util.findControl(this.Controls, new Tag((int)(TAG_CH + i))))
+                OcByte = (byte)(formatCode << 3);
+                OcByte += (byte)(((GTextBox)Util.findControl(this.Controls, new Tag(TAG_CH + i)))
                     .ValueAsDecimal - 1);
 
                 // The second byte holds one flag per sample rate, from 0x40 for 192 kHz down to
@@ -122,12 +122,12 @@ namespace EEdit2
                 EbByte = setBit(EbByte, 0x02, ((ECB)Util.findControl(this.Controls, new Tag(TAG_44 + i))).Checked);
                 EbByte = setBit(EbByte, 0x01, ((ECB)Util.findControl(this.Controls, new Tag(TAG_32 + i))).Checked);
 
-                switch (selectedIndex)
+                switch (formatCode)
                 {
                     case 0:
                         // With format code 0, only the format bits are kept. The channel bits and
                         // the other two bytes are written as zero.
-                        OcByte &= (byte)(AFCMASK);
+                        OcByte &= AFCMASK;
                         EbByte = 0;
                         TbByte = 0;
                         break;
@@ -154,12 +154,10 @@ namespace EEdit2
                     case 11:
                     case 12:
                     case 13:
-                        int AFCDV = ((GTextBox)Util.findControl(this.Controls, new Tag(TAG_AFCDV + i))).ValueAsDecimal;
-                        TbByte = (byte)AFCDV;
+                        TbByte = (byte)((GTextBox)Util.findControl(this.Controls, new Tag(TAG_AFCDV + i))).ValueAsDecimal;
                         break;
                     case 14:
-                        int Profile = ((GTextBox)Util.findControl(this.Controls, new Tag(TAG_PROFILE + i))).ValueAsDecimal;
-                        TbByte = (byte)Profile;
+                        TbByte = (byte)((GTextBox)Util.findControl(this.Controls, new Tag(TAG_PROFILE + i))).ValueAsDecimal;
                         break;
                     case 15:
                         int AFCX = ((ComboBox)Util.findControl(this.Controls, new Tag(TAG_EXT + i))).SelectedIndex;
@@ -174,7 +172,7 @@ namespace EEdit2
             }
 
             // Adding 32 sets bit 5 above the 5-bit length field. For example, 2 entries give 0x26.
-            update.data[0] = (byte)(32 + BLOCK_SIZE * blockCount);
+            update.data[0] = (byte)(BTAG_AUDIO + BLOCK_SIZE * blockCount);
             for (int i = 1; i < BLOCK_SIZE * blockCount + 1; ++i)
             {
                 update.data[i] = blockData[i];
@@ -220,14 +218,14 @@ namespace EEdit2
                 ptLoop.Offset(btn.Width, 0);
 
                 img = (Image)Form1.resource.GetObject("ArrowUp");
-                btn = addImageButton(ptLoop, null, new Tag((int)(GTAG_UP + i)), img, "Move up");
+                btn = addImageButton(ptLoop, null, new Tag(GTAG_UP + i), img, "Move up");
                 // The up button is hidden on the first row and the down button on the last row.
                 // This keeps the swaps in btn_Click inside the list.
                 btn.Visible = (i != 0);
                 ptLoop.Offset(btn.Width, 0);
 
                 img = (Image)Form1.resource.GetObject("ArrowDown");
-                btn = addImageButton(ptLoop, null, new Tag((int)(GTAG_DOWN + i)), img, "Move down");
+                btn = addImageButton(ptLoop, null, new Tag(GTAG_DOWN + i), img, "Move down");
                 btn.Visible = (i != blockCount - 1);
                 string s = "#" + (i + 1).ToString();
                 ptLoop.Offset(btn.Width + Bld.padding/2, 0);
@@ -240,7 +238,7 @@ namespace EEdit2
                 cbb1.Width = Util.MeasureDisplayStringWidth(g, "8888888888", cbb1.Font);
                 // Every control tag is a type constant plus the entry index in the low byte.
                 // findControl and the event handlers rely on this to locate a row's controls.
-                cbb1.Tag = (object)new Tag((int)(TAG_AFC + i));
+                cbb1.Tag = new Tag(TAG_AFC + i);
                 cbb1.Location = ptLoop;
                 cbb1.Items.AddRange(arrayAudio_CT);
                 cbb1.SelectedIndexChanged += new System.EventHandler(this.cbb_SelectedIndexChanged);
@@ -250,10 +248,10 @@ namespace EEdit2
                 // Channels
                 int w = Util.MeasureDisplayStringWidth(g, "88",  this.Font);
                 gtb1 = Util.GTB(ptLoop, w,
-                    (int)(TAG_CH + i), GTextBox.StringBase.DEC, 1, 8, HorizontalAlignment.Center);
+                    TAG_CH + i, GTextBox.StringBase.DEC, 1, 8, HorizontalAlignment.Center);
                 Controls.Add(gtb1);
 
-                cb1 = new ECB(new Tag((int)(TAG_192 + i)), "", ptLoop);
+                cb1 = new ECB(new Tag(TAG_192 + i), "", ptLoop);
                 int space = (btn.Height - cb1.Height)/2;
                 ptLoop.Offset(gtb1.Width + 2*Bld.padding, space);
                 cb1.Location = ptLoop;
@@ -261,32 +259,32 @@ namespace EEdit2
 
                 // 176
                 ptLoop.Offset(cb1.Width + Bld.padding / 2, 0);
-                cb2 = new ECB(new Tag((int)(TAG_176 + i)), "", ptLoop);
+                cb2 = new ECB(new Tag(TAG_176 + i), "", ptLoop);
                 Controls.Add(cb2);
 
                 // 96
                 ptLoop.Offset(cb2.Width + Bld.padding / 2, 0);
-                cb3 = new ECB(new Tag((int)(TAG_96 + i)), "", ptLoop);
+                cb3 = new ECB(new Tag(TAG_96 + i), "", ptLoop);
                 Controls.Add(cb3);
 
                 // 88
                 ptLoop.Offset(cb3.Width + Bld.padding / 2, 0);
-                cb4 = new ECB(new Tag((int)(TAG_88 + i)), "", ptLoop);
+                cb4 = new ECB(new Tag(TAG_88 + i), "", ptLoop);
                 Controls.Add(cb4);
 
                 // 48
                 ptLoop.Offset(cb4.Width + Bld.padding / 2, 0);
-                cb5 = new ECB(new Tag((int)(TAG_48 + i)), "", ptLoop);
+                cb5 = new ECB(new Tag(TAG_48 + i), "", ptLoop);
                 Controls.Add(cb5);
 
                 // 44
                 ptLoop.Offset(cb5.Width + Bld.padding / 2, 0);
-                cb6 = new ECB(new Tag((int)(TAG_44 + i)), "", ptLoop);
+                cb6 = new ECB(new Tag(TAG_44 + i), "", ptLoop);
                 Controls.Add(cb6);
 
                 // 32
                 ptLoop.Offset(cb6.Width + Bld.padding / 2, 0);
-                cb7 = new ECB(new Tag((int)(TAG_32 + i)), "", ptLoop);
+                cb7 = new ECB(new Tag(TAG_32 + i), "", ptLoop);
                 Controls.Add(cb7);
 
                 // Bit depth
@@ -294,15 +292,15 @@ namespace EEdit2
                 ptLoop.Y = ptTmp.Y - Font.Height/2;
 
                 ptLoop.Offset(Bld.padding, 10);
-                cb11 = new ECB(new Tag((int)(TAG_24 + i)), "", ptLoop);
+                cb11 = new ECB(new Tag(TAG_24 + i), "", ptLoop);
                 Controls.Add(cb11);
 
                 ptLoop.Offset(cb11.Width + Bld.padding / 2, 0);
-                cb12 = new ECB(new Tag((int)(TAG_20 + i)), "", ptLoop);
+                cb12 = new ECB(new Tag(TAG_20 + i), "", ptLoop);
                 Controls.Add(cb12);
 
                 ptLoop.Offset(cb12.Width + Bld.padding / 2, 0);
-                cb13 = new ECB(new Tag((int)(TAG_16 + i)), "", ptLoop);
+                cb13 = new ECB(new Tag(TAG_16 + i), "", ptLoop);
                 Controls.Add(cb13);
                 ptLoop.Offset(cb13.Width + Bld.padding, 0);
 
@@ -310,28 +308,28 @@ namespace EEdit2
                 // Max Bit Rate
                 w = Util.MeasureDisplayStringWidth(g, "888", this.Font);
                 gtb2 = Util.GTB(ptLoop, w,
-                    (int)(TAG_MBR + i), GTextBox.StringBase.DEC, 0, 2040, HorizontalAlignment.Center);
+                    TAG_MBR + i, GTextBox.StringBase.DEC, 0, 2040, HorizontalAlignment.Center);
                 Controls.Add(gtb2);
                 ptLoop.Offset(gtb2.Width + Bld.padding, 0);
 
                 // AFC dv
                 w = Util.MeasureDisplayStringWidth(g, "88", this.Font);
                 gtb3 = Util.GTB(ptLoop, w,
-                    (int)(TAG_AFCDV + i), GTextBox.StringBase.DEC, 0, 255, HorizontalAlignment.Center);
+                    TAG_AFCDV + i, GTextBox.StringBase.DEC, 0, 255, HorizontalAlignment.Center);
                 Controls.Add(gtb3);
                 ptLoop.Offset(gtb3.Width + Bld.padding, 0);
 
                 // Profile
                 w = Util.MeasureDisplayStringWidth(g, "88", this.Font);
                 gtb4 = Util.GTB(ptLoop, w,
-                    (int)(TAG_PROFILE + i), GTextBox.StringBase.DEC, 0, 7, HorizontalAlignment.Center);
+                    TAG_PROFILE + i, GTextBox.StringBase.DEC, 0, 7, HorizontalAlignment.Center);
                 Controls.Add(gtb4);
                 ptLoop.Offset(gtb4.Width + Bld.padding, 0);
 
                 // Audio Codec Extension Types
                 cbb2 = new ComboBox();
                 cbb2.Width = Util.MeasureDisplayStringWidth(g, "88888888888888", cbb1.Font);
-                cbb2.Tag = (object)new Tag((int)(TAG_EXT + i));
+                cbb2.Tag = new Tag(TAG_EXT + i);
                 cbb2.Location = ptLoop;
                 cbb2.Items.AddRange(arrayAudio_CTX);
                 cbb2.SelectedIndexChanged += new System.EventHandler(this.cbbx_SelectedIndexChanged);
@@ -356,7 +354,7 @@ namespace EEdit2
                 pnl.Size = new System.Drawing.Size(
                     cbb2.Location.X - cbb1.Location.X + cbb2.Width,
                     ptBase.Y - cbb1.Height * 2);
-                pnl.Tag = (object)new Tag((int)TAG_PNL);
+                pnl.Tag = new Tag(TAG_PNL);
                 pnl.Paint += new PaintEventHandler(pnl_Paint);
                 Controls.Add(pnl);
             }            
@@ -372,10 +370,10 @@ namespace EEdit2
             // The low five bits of the header byte are the payload length in bytes, and each entry
             // takes three of them. For example, a header of 0x29 gives a length of 9, which is 3
             // entries.
-            blockCount = (b[offset] & 0x1f) / BLOCK_SIZE;
+            blockCount = (b[offset] & PAYLOADMASK) / BLOCK_SIZE;
             // Copies the header byte and the bytes it counts, up to nine 3-byte entries. The buffer
             // always keeps the header at index 0 and entry i at indexes 3i+1 to 3i+3.
-            for (int i = 0; i <= (b[offset] & 0x1f); i++)
+            for (int i = 0; i <= (b[offset] & PAYLOADMASK); i++)
             {
                 blockData[i] = b[offset + i];
             }
@@ -414,10 +412,10 @@ namespace EEdit2
             byte OcByte = blockData[BLOCK_SIZE * index + 1];
             byte EbByte = blockData[BLOCK_SIZE * index + 2];
             byte TbByte = blockData[BLOCK_SIZE * index + 3];
-            int selectedIndex = getAFC(OcByte);
+            int formatCode = getAFC(OcByte);
 
             cbb = (ComboBox)(Util.findControl(this.Controls, new Tag(TAG_AFC + index)));
-            cbb.Text = (string)cbb.Items[selectedIndex];
+            cbb.Text = (string)cbb.Items[formatCode];
             ((GTextBox)(Util.findControl(this.Controls, new Tag(TAG_CH + index))))
                 .ValueAsDecimal = (OcByte & 0x07) + 1;
             ((ECB)Util.findControl(this.Controls, new Tag(TAG_192 + index))).Checked
@@ -443,33 +441,33 @@ namespace EEdit2
             ((ECB)Util.findControl(this.Controls, new Tag(TAG_16 + index))).Checked
                 = ((TbByte & 0x01) != 0 ? true : false);
             ((ECB)Util.findControl(this.Controls, new Tag(TAG_24 + index))).Visible
-                = (selectedIndex == 1 ? true : false);
+                = (formatCode == 1 ? true : false);
             ((ECB)Util.findControl(this.Controls, new Tag(TAG_20 + index))).Visible
-                = (selectedIndex == 1 ? true : false);
+                = (formatCode == 1 ? true : false);
             ((ECB)Util.findControl(this.Controls, new Tag(TAG_16 + index))).Visible
-                = (selectedIndex == 1 ? true : false); ;
+                = (formatCode == 1 ? true : false); ;
 
             // MBR
             ((GTextBox)Util.findControl(this.Controls, new Tag(TAG_MBR + index))).ValueAsDecimal = (TbByte * 8);
             ((GTextBox)Util.findControl(this.Controls, new Tag(TAG_MBR + index))).Visible
-                = (selectedIndex >= 2 && selectedIndex <= 8 ? true : false); ;
+                = (formatCode >= 2 && formatCode <= 8 ? true : false); ;
 
             // AFC dv
             ((GTextBox)Util.findControl(this.Controls, new Tag(TAG_AFCDV + index))).ValueAsDecimal = TbByte;
             ((GTextBox)Util.findControl(this.Controls, new Tag(TAG_AFCDV + index))).Visible
-                = (selectedIndex >= 9 && selectedIndex <= 13 ? true : false); ;
+                = (formatCode >= 9 && formatCode <= 13 ? true : false); ;
 
             // Profile
             ((GTextBox)Util.findControl(this.Controls, new Tag(TAG_PROFILE + index))).ValueAsDecimal = TbByte & 0x07;
             ((GTextBox)Util.findControl(this.Controls, new Tag(TAG_PROFILE + index))).Visible
-                = (selectedIndex == 14 ? true : false);
+                = (formatCode == 14 ? true : false);
 
             // AFC extensions
             int selectedEXIndex = getAFCEXT(TbByte);
             // The extension list is filled from arrayAudio_CTX, so the index from getAFCEXT must
             // stay within its four items.
             cbb = (ComboBox)(Util.findControl(this.Controls, new Tag(TAG_EXT + index)));
-            cbb.Visible = (selectedIndex == 15 ? true : false);
+            cbb.Visible = (formatCode == 15 ? true : false);
             cbb.Text = (string)cbb.Items[selectedEXIndex];
         }
 
@@ -492,8 +490,8 @@ namespace EEdit2
                 return;
             
             Tag gtag = (Tag)cbb.Tag;
-            int id = (int)(gtag.id & 0x7fffff00);
-            int n = (int)(gtag.id & 0x000FF);
+            int id = gtag.id & KEYMASK;
+            int n = gtag.id & 0x000FF;
 
             blockData[BLOCK_SIZE * n + 1] =
                 (byte)((blockData[BLOCK_SIZE * n + 1] & ~AFCMASK) + (cbb.SelectedIndex << 3));
@@ -569,9 +567,9 @@ namespace EEdit2
         public override void btn_Click(object sender, System.EventArgs e)
         {
             Button btn = (Button)sender;
-            Tag gtag = (Tag)((Button)sender).Tag;
-            int id = (int)gtag.id & (int)KEYMASK;
-            int n = (int)gtag.id & 0xff;
+            Tag gtag = (Tag)btn.Tag;
+            int id = gtag.id & KEYMASK;
+            int n = gtag.id & 0xff;
 
             // Edits still in the row controls are copied into blockData first, because
             // createDisplay rebuilds every row from blockData.

@@ -86,7 +86,7 @@ public override Buffer updateData()
 	b.offset = 0;
 	int i;
 
-	i = updateDataFromControls(Controls);
+	updateDataFromControls(Controls);
 
 	i = 0;
 	while (i < dbs.Count())
@@ -170,7 +170,7 @@ private void createDisplay()
 	// determine label height based on label strings
 	Graphics g = CreateGraphics();
 	Panel pnl = new Panel();
-	pnl.Font = new Font(Bld.font_family, (float)Bld.font_size);
+	pnl.Font = new Font(Bld.font_family, Bld.font_size);
 	// The header height is set to the width of a long digit string, which leaves room for the
 	// column labels drawn above the rows.
 	ptStart.Y = Util.MeasureDisplayStringWidth(g,
@@ -558,8 +558,8 @@ private void refreshDataBlockEntry(GTextBox gtb)
 
 	// The low byte of a tag is the block index and the rest is the field key, so at most 256
 	// blocks can be told apart.
-	i = (int)t.id & 0x00FF;
-	key = (int)t.id & KEYMASK;
+	i = t.id & 0x00FF;
+	key = t.id & KEYMASK;
 
 	// Fraction boxes are read through ValueAsDecimalFraction instead, so the value here is only
 	// for the hex fields.
@@ -664,14 +664,14 @@ private void refreshDataBlockEntry(ERB erb)
 	Tag t = (Tag)erb.Tag;
 	int key, i;
 
-	i = (int)t.id & 0x00FF;
-	key = (int)t.id & KEYMASK;
+	i = t.id & 0x00FF;
+	key = t.id & KEYMASK;
 
-	ECB rbCol = findCB(TAG_CB1 + i);
-	ECB rbCol2 = findCB(TAG_CB2 + i);
-	ECB rbStereo = findCB(TAG_CB3 + i);
-	ECB rbComp = findCB(TAG_CB4 + i);
-	ECB rbFG = findCB(TAG_CB5 + i);
+	ECB cbSerrate = findCB(TAG_CB1 + i);
+	ECB cbSyncOnRGB = findCB(TAG_CB2 + i);
+	ECB cbCompPolarity = findCB(TAG_CB3 + i);
+	ECB cbVPolarity = findCB(TAG_CB4 + i);
+	ECB cbHPolarity = findCB(TAG_CB5 + i);
 
 	switch (key)
 	{
@@ -717,8 +717,8 @@ private void refreshDataBlockEntry(ERB erb)
 		// Side-by-side sets all three stereo bits, 0x61. It also writes the 0x04 and 0x02 sync
 		// flags from CB1 and CB2, as the analog cases do.
 		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0x9E) | 0x40 | 0x20 | 0x01);
-		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFB) | (rbCol.Checked ? 0x04 : 0));
-		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFD) | (rbCol2.Checked ? 0x02 : 0));
+		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFB) | (cbSerrate.Checked ? 0x04 : 0));
+		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFD) | (cbSyncOnRGB.Checked ? 0x02 : 0));
 		break;
 
 	case TAG_ANA:
@@ -728,24 +728,24 @@ private void refreshDataBlockEntry(ERB erb)
 		// Each case then writes 0x04 and 0x02 from whichever checkboxes refreshDisplayLine shows
 		// for that scheme.
 		dbs[i].data[17] = (byte)(dbs[i].data[17] & 0xE7);
-		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFB) | (rbCol.Checked ? 0x04 : 0));
-		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFD) | (rbCol2.Checked ? 0x02 : 0));
+		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFB) | (cbSerrate.Checked ? 0x04 : 0));
+		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFD) | (cbSyncOnRGB.Checked ? 0x02 : 0));
 		break;
 
 	case TAG_ANAB:
 		if (!erb.Checked)
 			break;
 		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xE7) | 0x08);
-		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFB) | (rbCol.Checked ? 0x04 : 0));
-		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFD) | (rbCol2.Checked ? 0x02 : 0));
+		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFB) | (cbSerrate.Checked ? 0x04 : 0));
+		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFD) | (cbSyncOnRGB.Checked ? 0x02 : 0));
 		break;
 
 	case TAG_DIG:
 		if (!erb.Checked)
 			break;
 		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xE7) | 0x10);
-		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFB) | (rbCol.Checked ? 0x04 : 0));
-		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFD) | (rbStereo.Checked ? 0x02 : 0));
+		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFB) | (cbSerrate.Checked ? 0x04 : 0));
+		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFD) | (cbCompPolarity.Checked ? 0x02 : 0));
 		break;
 
 	case TAG_DIGSEP:
@@ -754,8 +754,8 @@ private void refreshDataBlockEntry(ERB erb)
 		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xE7) | 0x18);
 		// For digital separate, 0x04 comes from CB4 and 0x02 from CB5, not from CB1 and CB2,
 		// matching their visibility in refreshDisplayLine.
-		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFB) | (rbComp.Checked ? 0x04 : 0));
-		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFD) | (rbFG.Checked ? 0x02 : 0));
+		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFB) | (cbVPolarity.Checked ? 0x04 : 0));
+		dbs[i].data[17] = (byte)((dbs[i].data[17] & 0xFD) | (cbHPolarity.Checked ? 0x02 : 0));
 		break;
 
 	default:
@@ -769,8 +769,8 @@ private void refreshDataBlockEntry(ECB ecb)
 	Tag t = (Tag)ecb.Tag;
 	int key, i;
 
-	i = (int)t.id & 0x00FF;
-	key = (int)t.id & KEYMASK;
+	i = t.id & 0x00FF;
+	key = t.id & KEYMASK;
 
 	switch (key)
 	{
@@ -787,7 +787,7 @@ private void refreshDataBlockEntry(ECB ecb)
 private void pnl_Paint(object sender, PaintEventArgs e)
 {
 	Graphics g = e.Graphics;
-	Font font = new Font(Bld.font_family, (float)Bld.font_size);
+	Font font = new Font(Bld.font_family, Bld.font_size);
 
 	float x, y;
 
@@ -917,8 +917,8 @@ private void rbSS_Click(object sender, EventArgs e)
 {
 	ERB erb = (ERB)sender;
 	Tag t = (Tag)erb.Tag;
-	int key = (int)t.id & KEYMASK;
-	int i = (int)t.id & 0x00FF;
+	int key = t.id & KEYMASK;
+	int i = t.id & 0x00FF;
 	byte b = dbs[i].data[17];
 
 	// The two sync-scheme bits are rewritten straight away and the line is redrawn, so the flag
@@ -936,8 +936,8 @@ public override void btn_Click(object sender, EventArgs e)
 {
 	Button b = (Button)sender;
 	Tag t = (Tag)b.Tag;
-	int key = (int)t.id & KEYMASK;
-	int i = (int)t.id & 0x00FF;
+	int key = t.id & KEYMASK;
+	int i = t.id & 0x00FF;
 
 	if (key == GTAG_DEL)
 	{

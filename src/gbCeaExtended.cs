@@ -70,7 +70,7 @@ namespace EEdit2
             {
                 // The low 5 bits of the header count the bytes after the header, so one is added
                 // for the header itself. A header of 0xe5 packs 6 bytes.
-                len = (((uint)dbs[i].data[0] & 0x1f) + 1);
+                len = (((uint)dbs[i].data[0] & PAYLOADMASK) + 1);
 
                 for (int j = 0; j < len; j++)
                 {
@@ -103,12 +103,12 @@ namespace EEdit2
             // An index past the end appends a new block, so blocks must be supplied in order.
             if (index > dbs.Count() - 1)
             {
-                dataBlock db = new dataBlock(b, offset, (b[offset] & 0x1f) + 1);
+                dataBlock db = new dataBlock(b, offset, (b[offset] & PAYLOADMASK) + 1);
                 dbs.Add(db);
             }
             else
             {
-                if (!dbs[index].update(b, offset, (b[offset] & 0x1f) + 1))
+                if (!dbs[index].update(b, offset, (b[offset] & PAYLOADMASK) + 1))
                 {
                     String errMsg = Parent.Parent.Parent.Parent.Text + ":" + Parent.Parent.Text;
                     Form1.setStatusError(errMsg + " exceeding 128 bytes per block");
@@ -132,7 +132,7 @@ namespace EEdit2
 
             ELBL elbl;
             GTextBox gtb;
-            System.Drawing.Image delImage;
+            System.Drawing.Image image;
 
             int textWidth;
 
@@ -151,30 +151,29 @@ namespace EEdit2
             for (int i = 0; i < dbs.Count(); i++)
             {
                 pt = ptRow;
-                delImage = (System.Drawing.Image)Form1.resource.GetObject("Delete");
+                image = (System.Drawing.Image)Form1.resource.GetObject("Delete");
                 // Buttons share the text box tag layout: the block index times 256 is added to the
                 // button type.
                 btn = this.addImageButton(pt, null, new Tag(GTAG_DEL + (256 * i)),
-                                          delImage, "Delete");
+                                          image, "Delete");
                 pt.Offset(btn.Width, 0);
 
-                delImage = (System.Drawing.Image)Form1.resource.GetObject("ArrowUp");
+                image = (System.Drawing.Image)Form1.resource.GetObject("ArrowUp");
                 btn = this.addImageButton(pt, null, new Tag(GTAG_UP + (256 * i)),
-                                          delImage, "Move up");
+                                          image, "Move up");
                 // Up is hidden on the first row and Down on the last, so the swap handlers never
                 // index past the list.
                 btn.Visible = i == 0 ? false : true;
                 pt.Offset(btn.Width, 0);
 
-                delImage = (System.Drawing.Image)Form1.resource.GetObject("ArrowDown");
+                image = (System.Drawing.Image)Form1.resource.GetObject("ArrowDown");
                 btn = this.addImageButton(pt, null, new Tag(GTAG_DOWN + (256 * i)),
-                                          delImage, "Move down");
+                                          image, "Move down");
                 btn.Visible = i == dbs.Count() - 1 ? false : true;
                 pt.Offset(btn.Width, 0);
 
-                delImage = (System.Drawing.Image)Form1.resource.GetObject("Expand");
-                Tag tag = new Tag(GTAG_EXPAND + (256 * i));
-                btn = this.addImageButton(pt, null, tag, delImage, "Expand");
+                image = (System.Drawing.Image)Form1.resource.GetObject("Expand");
+                btn = this.addImageButton(pt, null, new Tag(GTAG_EXPAND + (256 * i)), image, "Expand");
                 
                 s = "#" + ((i+1).ToString());
                 pt.Offset(btn.Width + Bld.padding/2, 0);
@@ -282,7 +281,7 @@ namespace EEdit2
 
                 // The Size box shows payload bytes only, so the code byte is taken off the header
                 // count. A header of 0xe5 shows 4.
-                len = (dbs[i].data[0] & 0x1f) - 1;
+                len = (dbs[i].data[0] & PAYLOADMASK) - 1;
 
                 gtb = findGTB(TAG_SIZE + (i * 256));
                 gtb.ValueAsDecimal = len;
@@ -292,7 +291,7 @@ namespace EEdit2
                 {
                     val = dbs[i].data[j+2];
                     gtb = findGTB(TAG_BYTE + (i * 256) + j);
-                    gtb.ValueAsHexadecimal = (uint)(0xff & val);
+                    gtb.ValueAsHexadecimal = 0xff & val;
                     gtb.Refresh();
                 }
 
@@ -320,7 +319,7 @@ namespace EEdit2
                 gtb = (GTextBox)Util.findControl(this.Controls, new Tag(TAG_SIZE + (256 * i)));
                 // The header keeps 0xe0 in its top 3 bits and stores size plus one for the code
                 // byte. A size of 4 gives 0xe0 + 4 + 1 = 0xe5.
-                dbs[i].data[0] = (byte)(0xe0 + (0x1f & gtb.ValueAsDecimal) + 1);
+                dbs[i].data[0] = (byte)(BTAG_EXT + (PAYLOADMASK & gtb.ValueAsDecimal) + 1);
 
                 gtb = (GTextBox)Util.findControl(this.Controls, new Tag(TAG_CODE + (256 * i)));
                 dbs[i].data[1] = (byte)gtb.ValueAsHexadecimal;
@@ -368,7 +367,7 @@ namespace EEdit2
 
                 gtb = findGTB(TAG_SIZE + (i * 256));
                 len = (uint)gtb.ValueAsDecimal;
-                len = (uint)Math.Min(30, len);
+                len = Math.Min(30, len);
                 enabled = gtb.Enabled;
 
                 // Only the first Size byte boxes stay editable, and only while the Size box itself
@@ -388,13 +387,13 @@ namespace EEdit2
         public override void btn_Click(object sender, EventArgs e)
         {
             Button btn = (Button)sender;
-            Tag tag = (Tag)((Button)sender).Tag;
+            Tag tag = (Tag)btn.Tag;
 
             // The button type is taken from bits 16 and up, the block from bits 8-15, and the byte
             // index from the low 8 bits.
-            int btnType = (int)(tag.id & 0x7fff0000);
-            int btnWhich = (int)(tag.id & 0xff);
-            int btnBlock = (int)((tag.id & 0xff00) >> 8);
+            int btnType = tag.id & 0x7fff0000;
+            int btnWhich = tag.id & 0xff;
+            int btnBlock = (tag.id & 0xff00) >> 8;
 
             // user clicked delete
             if (btnType == GTAG_DEL)

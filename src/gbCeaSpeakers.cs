@@ -76,7 +76,7 @@ namespace EEdit2 {
 
                 // The header byte holds the tag code in bits 7-5 and the payload length in bits
                 // 4-0. Tag code 4 gives 0x80, so one block of 3 bytes gives 0x80 + 3 = 0x83.
-                blockData[0] = (byte)(0x80 + BLOCK_SIZE * blockCount);
+                blockData[0] = (byte)(BTAG_SPEAKER + BLOCK_SIZE * blockCount);
                 blockData[1] = b;
                 blockData[2] = c;
                 // d is never set after being cleared, so the third payload byte is always written
@@ -104,7 +104,7 @@ namespace EEdit2 {
         public override void updateValues(byte[] b, int offset) {
             // The low five bits are the payload length in bytes. For example, a header of 0x83
             // gives 3 / 3 = 1 block, and a header of 0x80 gives 0, which shows the panel as empty.
-            blockCount = (b[offset] & 0x1f) / BLOCK_SIZE;
+            blockCount = (b[offset] & PAYLOADMASK) / BLOCK_SIZE;
             // This copies BLOCK_MAX (9) bytes no matter what the header says, so the caller must
             // supply at least offset + 9 readable bytes.
             for (int i = 0; i < BLOCK_MAX; i++) blockData[i] = b[offset + i];
@@ -116,8 +116,6 @@ namespace EEdit2 {
             int unitWidth, unitHeight;
 
             Point ptStart = new Point(ptDelButton.X + szDelButton.Width +  Bld.padding / 2, ptDelButton.Y);
-            byte bz = b[offset];
-            int length = (bz & 0x1f);
             ECB cb;
             Point pt;
 
@@ -309,7 +307,7 @@ namespace EEdit2 {
         public override void cb_Click(Object sender, EventArgs e) {
             CheckBox cb = (CheckBox)sender;
             Tag t = (Tag)cb.Tag;
-            int tag = (int) t.id;
+            int tag = t.id;
 
             // Right-side boxes have no bit of their own, so clicking either member of a pair
             // copies its state to the other. updateData reads only the left member of each pair.
@@ -345,15 +343,15 @@ namespace EEdit2 {
 
         public override void btn_Click(Object sender, EventArgs e) {
             Button b = (Button)sender;
-            Tag t = (Tag)((Button)sender).Tag;
+            Tag t = (Tag)b.Tag;
             // The high bits of the tag id select the command, and the low byte is separated out.
-            int cmd = (int)t.id & KEYMASK, tag = (int)t.id & 0xff;
+            int cmd = t.id & KEYMASK, tag = t.id & 0xff;
 
             if (GTAG_DEL == cmd) {
                 if (blockCount > 0) {
                     // Deleting keeps the tag code in the header but sets the length to zero. With
                     // blockCount at 0, updateData then reports a length of 0.
-                    blockData[0] = 0x80;
+                    blockData[0] = BTAG_SPEAKER;
                     blockData[1] = 0;
                     blockData[2] = 0;
                     blockData[3] = 0;

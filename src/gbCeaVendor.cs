@@ -67,7 +67,7 @@ namespace EEdit2 {
 				}
 				// The header is 0x60 plus the length that follows it, so 3 OUI bytes plus the
 				// payload. A size of 5 gives 0x68.
-				dbs[x].data[0] = (byte)(0x60 + i2 + 3);
+				dbs[x].data[0] = (byte)(BTAG_VENDOR + i2 + 3);
 			}
 		}
 
@@ -84,11 +84,11 @@ namespace EEdit2 {
 			this.updateList();
 
 			GTextBox gtb;
-			uint i2;
+			uint size;
 			for (int x = 0; x < dbs.Count; x++) {
 				gtb = (GTextBox)Util.findControl(this.Controls, new Tag(TAG_SIZE + 256 * x));
-				i2 = (uint)gtb.ValueAsDecimal;
-				for (int y = 0; y < (4 + i2); y++) {
+				size = (uint)gtb.ValueAsDecimal;
+				for (int y = 0; y < (4 + size); y++) {
 					// The check runs before each write, so at most 123 bytes (offsets 0-122) are
 					// written.
 					if (buffer.offset >= 123) {
@@ -118,10 +118,10 @@ namespace EEdit2 {
 			dataBlock db;
 			string s;
 			if (index > dbs.Count() - 1) {
-				db = new dataBlock(b, offset, (b[offset] & 0x1f) + 1);
+				db = new dataBlock(b, offset, (b[offset] & PAYLOADMASK) + 1);
 				this.dbs.Add(db);
 			} else {
-				success = dbs[index].update(b, offset, (b[offset] & 0x1f) + 1);
+				success = dbs[index].update(b, offset, (b[offset] & PAYLOADMASK) + 1);
 				if (!success) {
 					s = this.Parent.Parent.Parent.Parent.Text + ":" + this.Parent.Parent.Text;
 					Form1.setStatusError(s + " exceeding 128 bytes per block");
@@ -239,7 +239,7 @@ namespace EEdit2 {
 				gtb.ValueAsHexadecimal = iA;
 				// The low 5 bits of the header hold the length. Subtracting the 3 OUI bytes gives
 				// the payload size, and anything under 3 shows as 0. For example, 0x68 gives 5.
-				iA = dbs[x].data[0] & (uint)0x1f;
+				iA = dbs[x].data[0] & (uint)PAYLOADMASK;
 				iA = iA < 3 ? 0 : iA - 3;
 				gtb = (GTextBox)Util.findControl(this.Controls, new Tag(TAG_SIZE + 256 * x));
 				gtb.ValueAsDecimal = (int)iA;
@@ -265,25 +265,25 @@ namespace EEdit2 {
 
 		public void updateControlsMethod() {
 			for (int x = 0; x < dbs.Count; x++) {
-				GTextBox gb = this.findGTB(TAG_SIZE + 0x100 * x);
-				uint iA = (uint)gb.ValueAsDecimal;
+				GTextBox gtb = this.findGTB(TAG_SIZE + 0x100 * x);
+				uint size = (uint)gtb.ValueAsDecimal;
 				// Since y is never above 27, capping at 30 does not change which boxes are
 				// enabled.
-				iA = Math.Min(30, iA);
-				bool e = gb.Enabled;
+				size = Math.Min(30, size);
+				bool enabled = gtb.Enabled;
 				for (int y = 0; y < 28; y++) {
-					gb = this.findGTB(TAG_BYTE + 0x100 * x + y);
-					gb.Enabled = e && y < iA;
+					gtb = this.findGTB(TAG_BYTE + 0x100 * x + y);
+					gtb.Enabled = enabled && y < size;
 				}
 			}
 		}
 
 		public override void btn_Click(object sender, System.EventArgs e) {
 			Button btn = (Button)sender;
-			Tag t = (Tag)(((Button)sender).Tag);
+			Tag t = (Tag)btn.Tag;
 			// The upper bits hold the button type, and bits 8-15 hold the block index.
 			int btnType = t.id & 0x7fff0000;
-			int i = (int)t.id & 0xff00;
+			int i = t.id & 0xff00;
 			int si = i >> 8;
 			switch (btnType) {
 				case GTAG_DEL:
@@ -295,7 +295,7 @@ namespace EEdit2 {
 				case GTAG_ADD:
 					this.updateList();
 					byte[] b = new byte[32];
-					b[0] = 0x60;
+					b[0] = BTAG_VENDOR;
 					dataBlock db = new dataBlock(b, 0, 32);
 					// A new block starts with a 2-byte payload, since 0x65 is 0x60 plus 3 plus 2,
 					// and the OUI bytes set here.
@@ -326,8 +326,7 @@ namespace EEdit2 {
 				case GTAG_EXPAND:
 					this.updateList();
 					db = dbs[si];
-					object o = this;
-					Form f = new FormVSDB(ref db, false, o);
+					Form f = new FormVSDB(ref db, false, this);
 					f.ShowDialog();
 					f.Dispose();
 					// The dialog takes the block by ref, so whatever it returns is put back at the
