@@ -32,8 +32,8 @@ namespace EEdit2
             this.sPALocationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.rawToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.aardvarkXMLExportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.aarvvarkXMLImportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.aardvarkWriteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.aardvarkReadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.writeViaServerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.readViaServerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.scriptToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
@@ -179,8 +179,8 @@ namespace EEdit2
             // 
             this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.rawToolStripMenuItem,
-            this.aardvarkXMLExportToolStripMenuItem,
-            this.aarvvarkXMLImportToolStripMenuItem,
+            this.aardvarkWriteToolStripMenuItem,
+            this.aardvarkReadToolStripMenuItem,
             this.writeViaServerToolStripMenuItem,
             this.readViaServerToolStripMenuItem,
             this.scriptToolStripMenuItem1});
@@ -197,21 +197,21 @@ namespace EEdit2
             this.rawToolStripMenuItem.ToolTipText = "Opens saved data in external editor";
             this.rawToolStripMenuItem.Click += new System.EventHandler(this.RawStripMenuItem_Click);
             // 
-            // aardvarkXMLExportToolStripMenuItem
+            // aardvarkWriteToolStripMenuItem
             // 
-            this.aardvarkXMLExportToolStripMenuItem.Name = "aardvarkXMLExportToolStripMenuItem";
-            this.aardvarkXMLExportToolStripMenuItem.Size = new System.Drawing.Size(150, 22);
-            this.aardvarkXMLExportToolStripMenuItem.Text = "Aardvark write";
-            this.aardvarkXMLExportToolStripMenuItem.ToolTipText = "Aardvark write";
-            this.aardvarkXMLExportToolStripMenuItem.Click += new System.EventHandler(this.aardvarkXMLExportToolStripMenuItem_Click);
+            this.aardvarkWriteToolStripMenuItem.Name = "aardvarkWriteToolStripMenuItem";
+            this.aardvarkWriteToolStripMenuItem.Size = new System.Drawing.Size(150, 22);
+            this.aardvarkWriteToolStripMenuItem.Text = "Aardvark write";
+            this.aardvarkWriteToolStripMenuItem.ToolTipText = "Aardvark write";
+            this.aardvarkWriteToolStripMenuItem.Click += new System.EventHandler(this.aardvarkWriteToolStripMenuItem_Click);
             // 
-            // aarvvarkXMLImportToolStripMenuItem
+            // aardvarkReadToolStripMenuItem
             // 
-            this.aarvvarkXMLImportToolStripMenuItem.Name = "aarvvarkXMLImportToolStripMenuItem";
-            this.aarvvarkXMLImportToolStripMenuItem.Size = new System.Drawing.Size(150, 22);
-            this.aarvvarkXMLImportToolStripMenuItem.Text = "Aardvark read";
-            this.aarvvarkXMLImportToolStripMenuItem.ToolTipText = "Aardvark read";
-            this.aarvvarkXMLImportToolStripMenuItem.Click += new System.EventHandler(this.aarvvarkXMLImportToolStripMenuItem_Click);
+            this.aardvarkReadToolStripMenuItem.Name = "aardvarkReadToolStripMenuItem";
+            this.aardvarkReadToolStripMenuItem.Size = new System.Drawing.Size(150, 22);
+            this.aardvarkReadToolStripMenuItem.Text = "Aardvark read";
+            this.aardvarkReadToolStripMenuItem.ToolTipText = "Aardvark read";
+            this.aardvarkReadToolStripMenuItem.Click += new System.EventHandler(this.aardvarkReadToolStripMenuItem_Click);
             // 
             // writeViaServerToolStripMenuItem
             // 
@@ -408,8 +408,8 @@ namespace EEdit2
         private System.Windows.Forms.ToolStripMenuItem exportATVToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem sPALocationToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem aardvarkXMLExportToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem aarvvarkXMLImportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem aardvarkWriteToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem aardvarkReadToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem scriptToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem rawToolStripMenuItem;
         private System.Windows.Forms.ToolStrip toolStrip1;

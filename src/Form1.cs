@@ -755,8 +755,8 @@ namespace EEdit2
             HelpToolStripMenuItem.Enabled = true;
 
             toolsToolStripMenuItem.Enabled = true;
-            aardvarkXMLExportToolStripMenuItem.Enabled = _dataReal;
-            aarvvarkXMLImportToolStripMenuItem.Enabled = true;
+            aardvarkWriteToolStripMenuItem.Enabled = _dataReal;
+            aardvarkReadToolStripMenuItem.Enabled = true;
             readViaServerToolStripMenuItem.Enabled = true;
             writeViaServerToolStripMenuItem.Enabled = _dataReal;
         }
@@ -1529,7 +1529,7 @@ namespace EEdit2
             f.ShowDialog();
         }
 
-        private void aardvarkXMLExportToolStripMenuItem_Click(object sender, EventArgs e)
+        private void aardvarkWriteToolStripMenuItem_Click(object sender, EventArgs e)
         {
             errorStatus = "";
             byte[] data2write = new byte[2];
@@ -1587,7 +1587,7 @@ namespace EEdit2
             setStatusIdle();
         }
 
-        private void aarvvarkXMLImportToolStripMenuItem_Click(object sender, EventArgs e)
+        private void aardvarkReadToolStripMenuItem_Click(object sender, EventArgs e)
         {
             errorStatus = "";
 

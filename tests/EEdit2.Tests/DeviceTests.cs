@@ -66,7 +66,7 @@ namespace EEdit2.Tests
 
         [Theory]
         [InlineData("readViaServer")]
-        [InlineData("aarvvarkXMLImport")]
+        [InlineData("aardvarkRead")]
         public void ReadFillsTabsFromEeprom(string menu)
         {
             Eeprom(Edid(52));
@@ -82,7 +82,7 @@ namespace EEdit2.Tests
 
         [Theory]
         [InlineData("readViaServer", "Bad EDID header")]
-        [InlineData("aarvvarkXMLImport", "Bad header")]
+        [InlineData("aardvarkRead", "Bad header")]
         public void ReadOfBadHeaderKeepsData(string menu, string error)
         {
             App.Menu("new");
@@ -99,7 +99,7 @@ namespace EEdit2.Tests
 
         [Theory]
         [InlineData("writeViaServer")]
-        [InlineData("aardvarkXMLExport")]
+        [InlineData("aardvarkWrite")]
         public void WriteLeavesEditedBytesInEeprom(string menu)
         {
             string path = App.Write(Edid(52));
@@ -119,8 +119,8 @@ namespace EEdit2.Tests
         [Theory]
         [InlineData("readViaServer", "")]
         [InlineData("writeViaServer", "error reading from target")]
-        [InlineData("aarvvarkXMLImport", "Unable to open Aardvark adpater")]
-        [InlineData("aardvarkXMLExport", "Unable to open Aardvark adpater")]
+        [InlineData("aardvarkRead", "Unable to open Aardvark adpater")]
+        [InlineData("aardvarkWrite", "Unable to open Aardvark adpater")]
         public void NoServerFolderNorAdapterShowsError(string menu, string error)
         {
             App.Menu("new");
