@@ -195,7 +195,7 @@ namespace EEdit2
             this.rawToolStripMenuItem.Size = new System.Drawing.Size(150, 22);
             this.rawToolStripMenuItem.Text = "Raw";
             this.rawToolStripMenuItem.ToolTipText = "Opens saved data in external editor";
-            this.rawToolStripMenuItem.Click += new System.EventHandler(this.RawStripMenuItem_Click);
+            this.rawToolStripMenuItem.Click += new System.EventHandler(this.rawToolStripMenuItem_Click);
             // 
             // aardvarkWriteToolStripMenuItem
             // 

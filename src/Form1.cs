@@ -1423,7 +1423,7 @@ namespace EEdit2
             updateReadOnly(!_editMode);
         }
 
-        private void RawStripMenuItem_Click(object sender, EventArgs e)
+        private void rawToolStripMenuItem_Click(object sender, EventArgs e)
         {
             errorStatus = "";
 

@@ -66,7 +66,7 @@ namespace EEdit2.Tests
             App.Open(file);
             App.Edit(true);
 
-            App.Call("RawStripMenuItem_Click", null, EventArgs.Empty);
+            App.Call("rawToolStripMenuItem_Click", null, EventArgs.Empty);
 
             Assert.True(App.Wait(() => Form1.data[0x11] == 0x1C));
             Form1.persistentData.setBool("EnableWatcher", false);
