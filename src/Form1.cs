@@ -1365,7 +1365,7 @@ namespace EEdit2
             tcTop.Visible = true;
         }
 
-        private void deleteDataLBlock(int block)
+        private void deleteDataBlock(int block)
         {
             errorStatus = "";
 
@@ -1395,7 +1395,7 @@ namespace EEdit2
             {
                 if (data[0x7e] > 1 && tcTop.SelectedIndex > 0)
                 {
-                    deleteDataLBlock(tcTop.SelectedIndex);
+                    deleteDataBlock(tcTop.SelectedIndex);
                     data[0x7e] -= 1;
                 }
             }
