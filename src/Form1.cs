@@ -864,21 +864,21 @@ namespace EEdit2
 
         private string getConnectionType()
         {
-            string x = "";
-            string[] xx;
+            string reply = "";
+            string[] words;
 
             if (pipe == null)
                 return "NONE";
 
-            pipe.Transaction("CONNECTTYPE", ref x);
+            pipe.Transaction("CONNECTTYPE", ref reply);
 
-            xx = x.Trim().Split(new char[] { ' ' });
+            words = reply.Trim().Split(new char[] { ' ' });
             // A NACK reply maps to "" so that callers can tell a failure apart from "NONE". A
-            // reply with a single word would throw at xx[1].
-            if (xx[0].ToUpper() == "NACK")
+            // reply with a single word would throw at words[1].
+            if (words[0].ToUpper() == "NACK")
                 return "";
             else
-                return xx[1].ToUpper();
+                return words[1].ToUpper();
         }
 
         /// <summary>
@@ -887,9 +887,9 @@ namespace EEdit2
         /// </summary>
         private bool readEDIDviaServer()
         {
-            int j = 0;
+            int percent = 0;
             string cmd;
-            string x = "";
+            string reply = "";
             byte[] r = new byte[256];
 
             for (int i = 0; i < 256; i++)
@@ -898,24 +898,24 @@ namespace EEdit2
                 // byte 250.
                 if (i % 25 == 0)
                 {
-                    setStatus("Reading EDID " + j.ToString() + "%");
-                    j += 10;
+                    setStatus("Reading EDID " + percent.ToString() + "%");
+                    percent += 10;
                 }
 
                 cmd = "read port rdi2c A0 " + i.ToString("X2");
 
-                pipe.Transaction(cmd, ref x);
+                pipe.Transaction(cmd, ref reply);
 
-                string[] xx = x.Split(' ');
+                string[] words = reply.Split(' ');
 
-                if (xx.Count() < 4)
+                if (words.Count() < 4)
                 {
                     setStatusError("error reading from target");
                     setStatusIdle();
                     return false;
                 }
 
-                r[i] = Convert.ToByte(xx[3].Trim(), 16);
+                r[i] = Convert.ToByte(words[3].Trim(), 16);
             }
 
             if (!(r[0] == 0x00 && r[1] == 0xFF && r[2] == 0xFF && r[3] == 0xFF
@@ -981,25 +981,25 @@ namespace EEdit2
         /// </summary>
         private void writeEDIDviaServer()
         {
-            int j = 0;
+            int percent = 0;
             string cmd;
-            string x = "";
+            string reply = "";
 
             for (int i = 0; i < 256; i++)
             {
                 if (i % 25 == 0)
                 {
-                    setStatus("Writing EDID " + j.ToString() + "%");
-                    j += 10;
+                    setStatus("Writing EDID " + percent.ToString() + "%");
+                    percent += 10;
                 }
 
                 cmd = "write port wri2c A0 " + i.ToString("X2") + " " + data[i].ToString("X2");
 
-                pipe.Transaction(cmd, ref x);
+                pipe.Transaction(cmd, ref reply);
 
-                string[] xx = x.Split(' ');
+                string[] words = reply.Split(' ');
 
-                if (!(xx.Count() >= 1 && xx[0].ToUpper() == "ACK"))
+                if (!(words.Count() >= 1 && words[0].ToUpper() == "ACK"))
                 {
                     setStatusError("Error writing to target");
                     setStatusIdle();
@@ -1535,7 +1535,7 @@ namespace EEdit2
             byte[] data2write = new byte[2];
             AardvarkI2cStatus r;
             ushort i2cCount = 0;
-            int q = 0;
+            int percent = 0;
 
             check();
 
@@ -1550,8 +1550,8 @@ namespace EEdit2
                 {
                     if (i % 25 == 0)
                     {
-                        setStatus("Writing EDID " + q.ToString() + "%");
-                        q += 10;
+                        setStatus("Writing EDID " + percent.ToString() + "%");
+                        percent += 10;
                     }
 
                     data2write[0] = (byte)i;
