@@ -159,8 +159,7 @@ namespace EEdit2
 
             s += String.Format("{0}.{1}", v.Major, v.Minor.ToString("D2"));
 
-            Type type = typeof(Form1);
-            Assembly assembly = type.Assembly;
+            Assembly assembly = typeof(Form1).Assembly;
             Attribute[] attributes = Attribute.GetCustomAttributes(assembly);
 
             for (int j = 0; j < attributes.Length; j++)
@@ -548,7 +547,6 @@ namespace EEdit2
             testToolStripMenuItem_Click(null, null);
 
             {
-                TabPage tp;
                 List<Control> tpTop = Util.findControlsOfType(tcTop.Controls, new TabPage(), true);
                 // No page is selected while they go: under Mono, a focused control disposed with
                 // its page sends focus to tcTop, which throws when its selected page is gone.
@@ -1319,8 +1317,7 @@ namespace EEdit2
 
             if (persistentData.getBool("CloseTextEditor"))
             {
-                string s = persistentData.getString("Editor");
-                var name = System.IO.Path.GetFileNameWithoutExtension(s);
+                var name = System.IO.Path.GetFileNameWithoutExtension(persistentData.getString("Editor"));
                 Process[] ps;
                 try
                 {
