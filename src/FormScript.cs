@@ -154,16 +154,16 @@ namespace EEdit2
 
 		private void button1_Click(object sender, EventArgs e)
 		{
-			string text = this.pathToScriptFile();
+			string path = this.pathToScriptFile();
 			// The values are read before the dialog result is checked, so they are stored even
 			// when the save is cancelled.
 			this.address = (int)this.gTextBox1.ValueAsHexadecimal;
 			this.blocks = this.gTextBox2.ValueAsDecimal;
-			if (!text.Equals(""))
+			if (!path.Equals(""))
 			{
 				try
 				{
-					StreamWriter streamWriter = new StreamWriter(text);
+					StreamWriter streamWriter = new StreamWriter(path);
 					streamWriter.WriteLine(";");
 					streamWriter.WriteLine(string.Concat(new object[]
 					{
@@ -188,9 +188,9 @@ namespace EEdit2
 							// Each block is 128 bytes, so block 1 offset 5 is index 133; the
 							// offset is printed as X2, so beyond 255 it grows past two digits
 							// (block 2 starts at 100).
-							int num = 128 * i + j;
-							int num2 = (int)Form1.data[num];
-							streamWriter.WriteLine(this.address.ToString("X2") + " " + num.ToString("X2") + " " + num2.ToString("X2"));
+							int offset = 128 * i + j;
+							int value = Form1.data[offset];
+							streamWriter.WriteLine(this.address.ToString("X2") + " " + offset.ToString("X2") + " " + value.ToString("X2"));
 						}
 					}
 					streamWriter.WriteLine("End");
