@@ -44,15 +44,15 @@ namespace EEdit2 {
         /// the cursor to that value.
         /// </summary>
         public int findBlockOffset(int tag) {
-            int index = 0;
+            int offset = 0;
             foreach (blockOffset bo in lst) {
                 if (bo.tag == tag) {
-                    index = bo.offset;
+                    offset = bo.offset;
                     break;
                 }
             }
-            lastOffset = index;
-            return (index);
+            lastOffset = offset;
+            return (offset);
         }
         /// <summary>
         /// Returns the first entry with this tag whose offset is above the cursor, then moves the
