@@ -159,8 +159,7 @@ namespace EEdit2
 
             s += String.Format("{0}.{1}", v.Major, v.Minor.ToString("D2"));
 
-            Type type = typeof(Form1);
-            Assembly assembly = type.Assembly;
+            Assembly assembly = typeof(Form1).Assembly;
             Attribute[] attributes = Attribute.GetCustomAttributes(assembly);
 
             for (int j = 0; j < attributes.Length; j++)
@@ -548,7 +547,6 @@ namespace EEdit2
             testToolStripMenuItem_Click(null, null);
 
             {
-                TabPage tp;
                 List<Control> tpTop = Util.findControlsOfType(tcTop.Controls, new TabPage(), true);
                 // No page is selected while they go: under Mono, a focused control disposed with
                 // its page sends focus to tcTop, which throws when its selected page is gone.
@@ -755,8 +753,8 @@ namespace EEdit2
             HelpToolStripMenuItem.Enabled = true;
 
             toolsToolStripMenuItem.Enabled = true;
-            aardvarkXMLExportToolStripMenuItem.Enabled = _dataReal;
-            aarvvarkXMLImportToolStripMenuItem.Enabled = true;
+            aardvarkWriteToolStripMenuItem.Enabled = _dataReal;
+            aardvarkReadToolStripMenuItem.Enabled = true;
             readViaServerToolStripMenuItem.Enabled = true;
             writeViaServerToolStripMenuItem.Enabled = _dataReal;
         }
@@ -864,21 +862,21 @@ namespace EEdit2
 
         private string getConnectionType()
         {
-            string x = "";
-            string[] xx;
+            string reply = "";
+            string[] words;
 
             if (pipe == null)
                 return "NONE";
 
-            pipe.Transaction("CONNECTTYPE", ref x);
+            pipe.Transaction("CONNECTTYPE", ref reply);
 
-            xx = x.Trim().Split(new char[] { ' ' });
+            words = reply.Trim().Split(new char[] { ' ' });
             // A NACK reply maps to "" so that callers can tell a failure apart from "NONE". A
-            // reply with a single word would throw at xx[1].
-            if (xx[0].ToUpper() == "NACK")
+            // reply with a single word would throw at words[1].
+            if (words[0].ToUpper() == "NACK")
                 return "";
             else
-                return xx[1].ToUpper();
+                return words[1].ToUpper();
         }
 
         /// <summary>
@@ -887,9 +885,9 @@ namespace EEdit2
         /// </summary>
         private bool readEDIDviaServer()
         {
-            int j = 0;
+            int percent = 0;
             string cmd;
-            string x = "";
+            string reply = "";
             byte[] r = new byte[256];
 
             for (int i = 0; i < 256; i++)
@@ -898,24 +896,24 @@ namespace EEdit2
                 // byte 250.
                 if (i % 25 == 0)
                 {
-                    setStatus("Reading EDID " + j.ToString() + "%");
-                    j += 10;
+                    setStatus("Reading EDID " + percent.ToString() + "%");
+                    percent += 10;
                 }
 
                 cmd = "read port rdi2c A0 " + i.ToString("X2");
 
-                pipe.Transaction(cmd, ref x);
+                pipe.Transaction(cmd, ref reply);
 
-                string[] xx = x.Split(' ');
+                string[] words = reply.Split(' ');
 
-                if (xx.Count() < 4)
+                if (words.Count() < 4)
                 {
                     setStatusError("error reading from target");
                     setStatusIdle();
                     return false;
                 }
 
-                r[i] = Convert.ToByte(xx[3].Trim(), 16);
+                r[i] = Convert.ToByte(words[3].Trim(), 16);
             }
 
             if (!(r[0] == 0x00 && r[1] == 0xFF && r[2] == 0xFF && r[3] == 0xFF
@@ -981,25 +979,25 @@ namespace EEdit2
         /// </summary>
         private void writeEDIDviaServer()
         {
-            int j = 0;
+            int percent = 0;
             string cmd;
-            string x = "";
+            string reply = "";
 
             for (int i = 0; i < 256; i++)
             {
                 if (i % 25 == 0)
                 {
-                    setStatus("Writing EDID " + j.ToString() + "%");
-                    j += 10;
+                    setStatus("Writing EDID " + percent.ToString() + "%");
+                    percent += 10;
                 }
 
                 cmd = "write port wri2c A0 " + i.ToString("X2") + " " + data[i].ToString("X2");
 
-                pipe.Transaction(cmd, ref x);
+                pipe.Transaction(cmd, ref reply);
 
-                string[] xx = x.Split(' ');
+                string[] words = reply.Split(' ');
 
-                if (!(xx.Count() >= 1 && xx[0].ToUpper() == "ACK"))
+                if (!(words.Count() >= 1 && words[0].ToUpper() == "ACK"))
                 {
                     setStatusError("Error writing to target");
                     setStatusIdle();
@@ -1319,8 +1317,7 @@ namespace EEdit2
 
             if (persistentData.getBool("CloseTextEditor"))
             {
-                string s = persistentData.getString("Editor");
-                var name = System.IO.Path.GetFileNameWithoutExtension(s);
+                var name = System.IO.Path.GetFileNameWithoutExtension(persistentData.getString("Editor"));
                 Process[] ps;
                 try
                 {
@@ -1365,7 +1362,7 @@ namespace EEdit2
             tcTop.Visible = true;
         }
 
-        private void deleteDataLBlock(int block)
+        private void deleteDataBlock(int block)
         {
             errorStatus = "";
 
@@ -1395,7 +1392,7 @@ namespace EEdit2
             {
                 if (data[0x7e] > 1 && tcTop.SelectedIndex > 0)
                 {
-                    deleteDataLBlock(tcTop.SelectedIndex);
+                    deleteDataBlock(tcTop.SelectedIndex);
                     data[0x7e] -= 1;
                 }
             }
@@ -1423,7 +1420,7 @@ namespace EEdit2
             updateReadOnly(!_editMode);
         }
 
-        private void RawStripMenuItem_Click(object sender, EventArgs e)
+        private void rawToolStripMenuItem_Click(object sender, EventArgs e)
         {
             errorStatus = "";
 
@@ -1529,13 +1526,13 @@ namespace EEdit2
             f.ShowDialog();
         }
 
-        private void aardvarkXMLExportToolStripMenuItem_Click(object sender, EventArgs e)
+        private void aardvarkWriteToolStripMenuItem_Click(object sender, EventArgs e)
         {
             errorStatus = "";
             byte[] data2write = new byte[2];
             AardvarkI2cStatus r;
             ushort i2cCount = 0;
-            int q = 0;
+            int percent = 0;
 
             check();
 
@@ -1550,8 +1547,8 @@ namespace EEdit2
                 {
                     if (i % 25 == 0)
                     {
-                        setStatus("Writing EDID " + q.ToString() + "%");
-                        q += 10;
+                        setStatus("Writing EDID " + percent.ToString() + "%");
+                        percent += 10;
                     }
 
                     data2write[0] = (byte)i;
@@ -1587,7 +1584,7 @@ namespace EEdit2
             setStatusIdle();
         }
 
-        private void aarvvarkXMLImportToolStripMenuItem_Click(object sender, EventArgs e)
+        private void aardvarkReadToolStripMenuItem_Click(object sender, EventArgs e)
         {
             errorStatus = "";
 
